@@ -1,0 +1,38 @@
+using System.Windows.Forms;
+using System.Configuration;
+
+using AppControl;
+using AppHelper;
+using DevOperate;
+using static AppClient.FrmMainSingle;
+using System.Media;
+using System.Runtime.Remoting.Channels;
+using Microsoft.Win32;
+using System.Net.NetworkInformation;
+
+namespace AppClient
+{
+    public partial class FrmMainSingle : Win8Base
+    {
+
+        /// <summary>
+        /// Read once when the class is first used, so edits to MicDefaultNGKey need a restart; a
+        /// missing key falls back to Ctrl+F11.
+        /// </summary>
+        public static string ShortKey = (ConfigurationManager.AppSettings["MicDefaultNGKey"] ?? "Ctrl+F11").ToString();
+
+
+        public enum ConnectionType
+        {
+            /// <summary>
+            /// Values start at 1, so a default zero matches no member.
+            /// </summary>
+            COM = 1,
+            USB = 2,
+            WIFI = 3,
+            UDP = 4,
+            TCP = 5
+        }
+
+    }
+}
