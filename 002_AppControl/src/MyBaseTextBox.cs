@@ -13,10 +13,78 @@ namespace AppControl
     {
         public MyBaseTextBox()
         {
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
         /// <summary>
-        /// Values are fixed so they stay stable if stored or compared as numbers; Varchar turns
-        /// filtering off.
+        /// The box inside a MyComboBox; it reports itself disabled while its owner is.
+        /// </summary>
+        public MyBaseTextBox(MyComboBox owner)
+            : this()
+        {
+            this._owner = owner;
+        }
+        private MyComboBox _owner;
+        /// <summary>True while the box, or the combo box that owns it, is disabled.</summary>
+        [Browsable(false)]
+        public bool Disable
+        {
+            get { return !this.Enabled || (this._owner != null && !this._owner.Enabled); }
+        }
+        private ToolTip _tip;
+        private string _textTip = "";
+        /// <summary>Tool tip shown over the box; empty shows none.</summary>
+        [Category("附加属性"), Description("提示文字")]
+        public string TextTip
+        {
+            get { return _textTip; }
+            set
+            {
+                _textTip = value ?? "";
+                if (_tip == null && _textTip.Length > 0)
+                    _tip = new ToolTip();
+                if (_tip != null)
+                    _tip.SetToolTip(this, _textTip);
+            }
+        }
+        /// <summary>Same as InputTypeSet.</summary>
+        [Browsable(false)]
+        public Inputtype onInputtype { get { return InputTypeSet; } set { InputTypeSet = value; } }
+        /// <summary>Same as TextAlign.</summary>
+        [Browsable(false)]
+        public HorizontalAlignment SelectionAlignment { get { return TextAlign; } set { TextAlign = value; } }
+        private Color _textColor = Color.Empty;
+        private Color _enableBackColor = Color.Empty;
+        private Color _disableBackColor = Color.Empty;
+        /// <summary>Text colour; Color.Empty keeps ForeColor.</summary>
+        [Category("附加属性")]
+        public Color TextColor { get { return _textColor; } set { _textColor = value; ApplyStateColors(); } }
+        /// <summary>Back colour while enabled; Color.Empty keeps BackColor.</summary>
+        [Category("附加属性")]
+        public Color EnableBackColor { get { return _enableBackColor; } set { _enableBackColor = value; ApplyStateColors(); } }
+        /// <summary>Back colour while disabled; Color.Empty keeps BackColor.</summary>
+        [Category("附加属性")]
+        public Color DisableBackColor { get { return _disableBackColor; } set { _disableBackColor = value; ApplyStateColors(); } }
+        private void ApplyStateColors()
+        {
+            if (!_textColor.IsEmpty)
+                ForeColor = _textColor;
+            Color back = Enabled ? _enableBackColor : _disableBackColor;
+            if (!back.IsEmpty)
+                BackColor = back;
+        }
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            ApplyStateColors();
+            base.OnEnabledChanged(e);
+        }
+        /// <summary>True for the modes that filter typed characters.</summary>
+        internal static bool IsFiltered(Inputtype type)
+        {
+            return type == Inputtype.Integer || type == Inputtype.Decimal || type == Inputtype.Datetime || type == Inputtype.NumLetters;
+        }
+        /// <summary>
+        /// Values are fixed so they stay stable if stored or compared as numbers; Varchar and the
+        /// values from Normal on turn filtering off.
         /// </summary>
         public enum Inputtype
         {
@@ -24,7 +92,15 @@ namespace AppControl
             Integer = 1,
             Decimal = 2,
             Datetime = 3,
-            NumLetters = 4
+            NumLetters = 4,
+            Normal = 5,
+            AnyChar = 6,
+            All = 7,
+            Other = 8,
+            None = 9,
+            String = 10,
+            Text = 11,
+            empty = 12
         }
         private string _waterText = null;
         [Category("自定义属性"), Description("水印文字")]
@@ -62,12 +138,12 @@ namespace AppControl
             }
         }
         /// <summary>
-        /// Every mode except Varchar rejects a key by default and re-allows only backspace (char 8)
-        /// and the characters listed for that mode.
+        /// Every filtering mode (Integer, Decimal, Datetime, NumLetters) rejects a key by default and
+        /// re-allows only backspace (char 8) and the characters listed for that mode.
         /// </summary>
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            if (inputlx == Inputtype.Varchar)
+            if (!IsFiltered(inputlx))
                 return;
             e.Handled = true;
             switch (e.KeyChar)

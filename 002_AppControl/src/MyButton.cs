@@ -239,10 +239,10 @@ namespace AppControl
                 textFormatFlag1 = textFormatFlag1 | TextFormatFlags.HidePrefix;
             }
             // The text is drawn before the image, so the image covers any text it overlaps.
-            TextRenderer.DrawText(e.Graphics, this.Text, this.Font, r2, this.ForeColor, textFormatFlag | textFormatFlag1);
-            if (this.Image != null)
+            TextRenderer.DrawText(e.Graphics, this.PaintText, this.PaintFont, r2, this.PaintForeColor, textFormatFlag | textFormatFlag1);
+            if (this.PaintImage != null)
             {
-                e.Graphics.DrawImage(this.Image, r1);
+                e.Graphics.DrawImage(this.PaintImage, r1);
             }
             // The border shows only while the mouse is over or pressing the button, and only when
             // ShowBorder is true.

@@ -153,6 +153,8 @@ namespace AppControl{
             }
             set
             {
+                // A designer-serialised null is an empty list.
+                if (value == null) value = new string[0];
                 _items = value;
                 
                 int height = 30;
@@ -167,6 +169,9 @@ namespace AppControl{
                 // zero, this division throws.
                 if (_items.Length < MaxDropDowItems)
                     height = height * _items.Length / MaxDropDowItems;
+                // ControlHight caps the list height when it is set.
+                if (_controlHight > 0 && height > _controlHight)
+                    height = _controlHight;
 
                 // When ItemWidth is left at its default of 0, this gives the list a width of 0.
                 // Opening from the arrow button resets the width to the control's width, but
@@ -363,14 +368,16 @@ namespace AppControl{
                 switch (value)
                 {
                     case ComboBoxStyle.DropDown:
-                        // In DropDown mode the text field is enabled and the user can type into
-                        // it.
+                        // In DropDown mode the text field is shown and enabled and the user can
+                        // type into it.
                         BaseText.Enabled = true;
+                        BaseText.Visible = true;
                         break;
                     case ComboBoxStyle.DropDownList:
-                        // In DropDownList mode the text field is disabled, so the text can only be
-                        // set by picking an item or from code.
+                        // In DropDownList mode the text field is hidden and disabled, so the text
+                        // can only be set by picking an item or from code; OnPaint draws it.
                         BaseText.Enabled = false;
+                        BaseText.Visible = false;
                         break;
                     // The Simple style changes nothing about the text field.
                     case ComboBoxStyle.Simple:
@@ -383,6 +390,75 @@ namespace AppControl{
         #endregion
 
         #region //基本属性
+
+        private int _controlHight;
+        /// <summary>Largest height of the drop-down list in pixels; 0 = no limit.</summary>
+        [Category("附加属性")]
+        [DefaultValue(0)]
+        public int ControlHight
+        {
+            get { return _controlHight; }
+            set
+            {
+                _controlHight = value;
+                if (Items != null && Items.Length > 0)
+                    Items = Items;
+            }
+        }
+
+        private int _leftEdge = 4;
+        /// <summary>Space left of the drawn text.</summary>
+        [Category("附加属性")]
+        [DefaultValue(4)]
+        public int LeftEdge
+        {
+            get { return _leftEdge; }
+            set { _leftEdge = value; Invalidate(); }
+        }
+
+        private int _rightEdge;
+        /// <summary>Space right of the drawn text; 0 = up to the arrow.</summary>
+        [Category("附加属性")]
+        [DefaultValue(0)]
+        public int RightEdge
+        {
+            get { return _rightEdge; }
+            set { _rightEdge = value; Invalidate(); }
+        }
+
+        private StringFormat _textAlian;
+        /// <summary>Alignment of the drawn text; null = left, vertically centred.</summary>
+        [Browsable(false)]
+        public StringFormat TextAlian
+        {
+            get { return _textAlian; }
+            set { _textAlian = value; Invalidate(); }
+        }
+
+        /// <summary>Same as Text.</summary>
+        [Category("附加属性")]
+        public string TextValue
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+
+        /// <summary>
+        /// Index of the selected item; setting it also shows that item's text when it is inside
+        /// Items.
+        /// </summary>
+        [Category("附加属性")]
+        [DefaultValue(-1)]
+        public int Value
+        {
+            get { return _selectedIndex; }
+            set
+            {
+                _selectedIndex = value;
+                if (_items != null && value >= 0 && value < _items.Length)
+                    Text = _items[value];
+            }
+        }
 
         /// <summary>获取或设置要在文本框中显示的文本。</summary>
         [Browsable(true)]
@@ -418,8 +494,8 @@ namespace AppControl{
 
             //输入控件
             BaseText = new MyBaseTextBox(this);
-            // The text field is kept hidden, so the painted border and the arrow make up all that
-            // is drawn.
+            // The text field starts hidden; DropDownStyle shows it for DropDown, otherwise
+            // OnPaint draws the text.
             BaseText.Visible = false;
             //集合
             this.Controls.Add(BaseText);
@@ -714,6 +790,7 @@ namespace AppControl{
         {
             if (MyTextChanged != null)
                 MyTextChanged(this, null); //触发文本改变事件
+            Invalidate();
         }
 
         #endregion
@@ -831,6 +908,19 @@ namespace AppControl{
             rects.Inflate(0, 0);
             drawSjx(e.Graphics, rects, DownButtonMouseState);
             #endregion
+
+            // Without the text field the text is drawn here, between LeftEdge and the arrow (or
+            // RightEdge when that is set).
+            if (!BaseText.Visible)
+            {
+                int right = _rightEdge > 0 ? Width - _rightEdge : rects.Left - 2;
+                RectangleF textRect = new RectangleF(_leftEdge, 0, Math.Max(0, right - _leftEdge), Height);
+                StringFormat format = _textAlian ?? new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap };
+                using (SolidBrush brush = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
+                {
+                    e.Graphics.DrawString(Text, Font, brush, textRect, format);
+                }
+            }
 
         }
         #endregion

@@ -424,7 +424,7 @@ namespace AppControl
                     {
                         //绘制背景色
                         PaintHelper.CreateGraphicsPath(new Rectangle(0, 0, this.Width, this.Height - 1), false)
-                            .GradientCenterAndSurround(Color.FromArgb(0, Color.White), FocusColor, FocusColor, 0.5f, 0.5f, 2f, 2f);
+                            .GradientCenterAndSurround(g, Color.FromArgb(0, Color.White), FocusColor, FocusColor, 0.5f, 0.5f, 2f, 2f);
                     }
                     #region 以图片显示颜色
 
@@ -527,7 +527,7 @@ namespace AppControl
                         {
                             //绘制背景色
                             PaintHelper.CreateGraphicsPath(new Rectangle(0, 0, this.Width, this.Height - 1), false)
-                                .GradientCenterAndSurround(Color.FromArgb(0, Color.White), HoverColor, HoverColor, 0.5f, 0.5f, 2f, 2f);
+                                .GradientCenterAndSurround(g, Color.FromArgb(0, Color.White), HoverColor, HoverColor, 0.5f, 0.5f, 2f, 2f);
                         }
 
                     }

@@ -19,7 +19,33 @@ namespace AppControl
             SunkenRaised,
             Sunken,
             None,
-            ColorRaised
+            ColorRaised,
+            /// <summary>Full frame in BorderColor (the flat styles below all draw it).</summary>
+            Single,
+            FixedSingle,
+            Flat,
+            FlatBorder,
+            FlatShow,
+            FlatInRectangle,
+            FingerFlat,
+            Rectangle,
+            Etched,
+            RaisedInner,
+            Notify,
+            FillInRectI,
+            /// <summary>Frame drawn twice, the second 2 px inside the first.</summary>
+            FixedDouble,
+            /// <summary>No frame.</summary>
+            NoFill,
+            /// <summary>Bottom line only.</summary>
+            BottomOut,
+            /// <summary>Edge flags; combine them with | to draw only those edges.</summary>
+            Left = 0x100,
+            Top = 0x200,
+            Right = 0x400,
+            Bottom = 0x800,
+            Bottom_Right = Bottom | Right,
+            All = Left | Top | Right | Bottom
         }
 
         private BorderMode _border3DStyle;
@@ -48,7 +74,7 @@ namespace AppControl
         {
             base.OnPaint(e);
             
-            if (_border3DStyle == BorderMode.None)
+            if (_border3DStyle == BorderMode.None || _border3DStyle == BorderMode.NoFill)
                 return;
             
             // The pen width is subtracted so the lines stay inside the client area. For example,
@@ -77,6 +103,28 @@ namespace AppControl
                     pointf = new PointF[] { new PointF(width + 2f, this.BorderWith), new PointF(width + 2f, height + 2f), new PointF(this.BorderWith, height + 2f) };
                     break;
 
+                case BorderMode.BottomOut:
+                    pointf = new PointF[] { new PointF(this.BorderWith, height), new PointF(width, height) };
+                    break;
+
+                default:
+                    if (((int)_border3DStyle & (int)BorderMode.All) != 0)
+                    {
+                        // Edge flags: each set edge is drawn as its own line.
+                        DrawEdges(e.Graphics, width, height);
+                        return;
+                    }
+                    // The flat styles: the same closed frame as Raised.
+                    pointArr = new PointF[] { new PointF(this.BorderWith, height), new PointF(this.BorderWith, this.BorderWith), new PointF(width, this.BorderWith) };
+                    pointf = new PointF[] { new PointF(width, this.BorderWith), new PointF(width, height), new PointF(this.BorderWith, height) };
+                    if (_border3DStyle == BorderMode.FixedDouble)
+                    {
+                        using (Pen inner = new Pen(BorderColor, BorderWith))
+                        {
+                            e.Graphics.DrawRectangle(inner, this.BorderWith + 2f, this.BorderWith + 2f, width - this.BorderWith - 4f, height - this.BorderWith - 4f);
+                        }
+                    }
+                    break;
 
             }
             Pen pen3 = new Pen(BorderColor, BorderWith);
@@ -87,6 +135,25 @@ namespace AppControl
             if (pointf != null)
             {
                 e.Graphics.DrawLines(pen3, pointf);
+            }
+        }
+
+        /// <summary>
+        /// Draws the edges whose flags are set in Border3DStyle, inside the same bounds as the
+        /// frame.
+        /// </summary>
+        private void DrawEdges(Graphics g, float width, float height)
+        {
+            using (Pen pen = new Pen(BorderColor, BorderWith))
+            {
+                if ((_border3DStyle & BorderMode.Left) == BorderMode.Left)
+                    g.DrawLine(pen, this.BorderWith, this.BorderWith, this.BorderWith, height);
+                if ((_border3DStyle & BorderMode.Top) == BorderMode.Top)
+                    g.DrawLine(pen, this.BorderWith, this.BorderWith, width, this.BorderWith);
+                if ((_border3DStyle & BorderMode.Right) == BorderMode.Right)
+                    g.DrawLine(pen, width, this.BorderWith, width, height);
+                if ((_border3DStyle & BorderMode.Bottom) == BorderMode.Bottom)
+                    g.DrawLine(pen, this.BorderWith, height, width, height);
             }
         }
 

@@ -11,7 +11,7 @@ namespace AppControl
     /// buttons, the arrow keys, a repeat timer and the mouse wheel step the value by Increment
     /// within MinValue to MaxValue.
     /// </summary>
-    public class MyUpDownText : UserControl
+    public partial class MyUpDownText : UserControl
     {
         private IContainer components;
 
@@ -130,6 +130,7 @@ namespace AppControl
             this.tm.Interval = 50;
             this.tm.Tick += tm_Tick;
             SetStyle(ControlStyles.ResizeRedraw, true);
+            this.InitShownText();
         }
 
         public event EventHandler IconClick;
@@ -223,8 +224,8 @@ namespace AppControl
 
         /// <summary>
         /// Read-only mode shows the disabled image, otherwise the enabled one. Null assignments are
-        /// ignored. OnPaint draws this image whenever ShowBorder is true, so it must not be null
-        /// then, since DrawImage throws on null.
+        /// ignored. OnPaint draws this image whenever ShowBorder is true; while none is set, a
+        /// plain frame in borderColor stands in.
         /// </summary>
         [Description("文本框背景"), Category("附加属性")]
         public virtual Image BorderImage
@@ -251,14 +252,14 @@ namespace AppControl
         }
 
         /// <summary>
-        /// Null is ignored, so once set this image cannot be cleared.
+        /// Null is ignored, so once set this image cannot be cleared. Unset, the plain frame is returned.
         /// </summary>
         [Description("控件可用时文本框背景"), Category("附加属性")]
         public Image EnableBorderImage
         {
             get
             {
-                return this._enableBorderImage;
+                return this._enableBorderImage ?? this.PlainBorderImage;
             }
             set
             {
@@ -275,7 +276,7 @@ namespace AppControl
         {
             get
             {
-                return this._disableBorderImage;
+                return this._disableBorderImage ?? this.PlainBorderImage;
             }
             set
             {
@@ -689,8 +690,8 @@ namespace AppControl
         }
 
         /// <summary>
-        /// 16 px wide, top half, just left of the drop button. Example: Width 100, Height 24 gives
-        /// (71, 0, 16, 12). When hidden, Right is -200 against X -100, so no mouse position can
+        /// SpinWidth (16 px by default) wide, top half, just left of the drop button. Example: Width
+        /// 100, Height 24 gives (71, 0, 16, 12). When hidden, Right is -200 against X -100, so no mouse position can
         /// match.
         /// </summary>
         protected virtual Rectangle UpSpinButtonRect
@@ -699,7 +700,7 @@ namespace AppControl
             {
                 if (this.ShowUpDown)
                 {
-                    return new Rectangle(base.Width - this.DownButtonRect.Width - 16, 0, 16, base.Height / 2);
+                    return new Rectangle(base.Width - this.DownButtonRect.Width - this.SpinWidth, 0, this.SpinWidth, base.Height / 2);
                 }
                 return new Rectangle(-100, -100, -100, -100);
             }
@@ -715,7 +716,7 @@ namespace AppControl
             {
                 if (this.ShowUpDown)
                 {
-                    return new Rectangle(base.Width - this.DownButtonRect.Width - 16, base.Height / 2, 16, base.Height / 2);
+                    return new Rectangle(base.Width - this.DownButtonRect.Width - this.SpinWidth, base.Height / 2, this.SpinWidth, base.Height / 2);
                 }
                 return new Rectangle(-100, -100, -100, -100);
             }
@@ -1123,6 +1124,7 @@ namespace AppControl
                 e.Graphics.RotateTransform(180f);
                 drawSjx(e.Graphics, true);
             }
+            this.PaintUpDownText(e.Graphics);
         }
 
         /// <summary>

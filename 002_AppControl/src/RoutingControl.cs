@@ -100,7 +100,7 @@ namespace AppControl
 		/// 附加属性，输入列表，需要在Inlit()初始化分配按钮8个，每个元素文本：1、2…………
 		/// </summary>
 		[Description("按钮列表"), Category("附加属性")]
-		public MyButtonList ButtonList
+		public ToolBar ButtonList
 		{
 			get { return btn_Inlist; }
 		}

@@ -38,9 +38,9 @@ namespace AppControl
             }
             set
             {
-                // Null passes through as a null string. Any non-string value throws
+                // The string is parsed as a decimal; null gives 0. Any non-string value throws
                 // InvalidCastException.
-                this.Value = (string)value;
+                this.Value = Convert.ToDecimal((string)value);
             }
         }
 

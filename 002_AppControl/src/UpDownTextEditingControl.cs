@@ -40,7 +40,7 @@ namespace AppControl
             {
                 // The value must be a boxed decimal. Any other type throws InvalidCastException,
                 // and null throws NullReferenceException when unboxed.
-                this.Value = (decimal)value;
+                this.Value = (float)(decimal)value;
             }
         }
 

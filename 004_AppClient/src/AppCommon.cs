@@ -1079,7 +1079,7 @@ namespace AppClient
         /// 读反制表参数
         /// </summary>
         /// <returns>返回值是将写入串口的命令，序列</returns>
-        public static Queue<DataFrame> GetDevParam(DataRow dr, CFunIndex funIndex, byte presetIndex, bool getPresetNames)
+        public static Queue<DataFrame> GetDevParam(DataRow dr, CFunIndex funIndex, byte presetIndex = 0, bool getPresetNames = false)
         {
             DevMess dm = dr["mess"] as DevMess;
             Queue<DataFrame> dfqueue = new Queue<DataFrame>();

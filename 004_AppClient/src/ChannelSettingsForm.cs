@@ -10,15 +10,10 @@ using AppHelper;
 
 namespace AppClient
 {
-    public partial class ChannelSettingsForm : FormBase, IForm, ILangForm
+    public partial class Frm003 : FormBase, IForm, ILangForm
     {
         #region 全局变量
 
-        /// <summary>
-        /// Static, so every instance of this form shares it. Its keys are also used as keys into
-        /// DataSend.DevFrameList, so each key must exist there too.
-        /// </summary>
-        public static Dictionary<string, Queue<DataFrame>> _tempDic;
 
         public Color ChnBtnColor
         {

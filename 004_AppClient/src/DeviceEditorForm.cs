@@ -31,8 +31,8 @@ namespace AppClient
         string gName = "";
 
         public MixerForm OverForm { get; set; }
-        public ChannelForm InForm { get; set; }
-        public ChannelSettingsForm OutForm { get; set; }
+        public Frm002 InForm { get; set; }
+        public Frm003 OutForm { get; set; }
         public DataRow DevRow { get; set; }
         public string Channel { get; set; }
 
@@ -242,7 +242,7 @@ namespace AppClient
 
             Application.DoEvents();
 
-            InForm = new ChannelForm();
+            InForm = new Frm002();
             InForm.MuteChanged += () =>
             {
                 if (MuteChanged != null) MuteChanged();
@@ -267,7 +267,7 @@ namespace AppClient
             #region OutForm
 
             Application.DoEvents();
-            OutForm = new ChannelSettingsForm();
+            OutForm = new Frm003();
             OutForm.MuteChanged += () =>
             {
                 if (MuteChanged != null) MuteChanged();

@@ -43,12 +43,12 @@ namespace AppClient
         public event EventHandler FrmLoadComplated = null;
         #region 	参数
 
-        public ChannelForm InForm
+        public Frm002 InForm
         {
             get;
             set;
         }
-        public ChannelSettingsForm OutForm
+        public Frm003 OutForm
         {
             get;
             set;
@@ -129,14 +129,14 @@ namespace AppClient
             // The page buttons stay disabled until all three child forms exist, because
             // btn_ButtonClick dereferences each of them.
             this.btn_List.Enabled = false;
-            InForm = new ChannelForm();
+            InForm = new Frm002();
             InForm.DevRow = DevRow;
             InForm.Channel = "In0";
             InForm.InNetPara = this.InNetPara;//组网联调参数
             InForm.DeviceRows = DeviceRows;
             InForm.InitiForm();
 
-            OutForm = new ChannelSettingsForm();
+            OutForm = new Frm003();
             OutForm.DevRow = DevRow;
             OutForm.Channel = "Out0";
             OutForm.OutNetPara = this.OutNetPara;
@@ -222,9 +222,9 @@ namespace AppClient
             }
             // VU reading is restarted only for the page currently in the panel.
             if (pnl.Controls.Count == 0) return;
-            if (pnl.Controls[0] is ChannelForm)
+            if (pnl.Controls[0] is Frm002)
                 InForm.ReadVu = true;
-            else if (pnl.Controls[0] is ChannelSettingsForm)
+            else if (pnl.Controls[0] is Frm003)
                 OutForm.ReadVu = true;
             RefreshText();
         }

@@ -149,6 +149,72 @@ namespace AppClient
         public ContextMenuStrip FormContextMenu { get; set; }
 
         /// <summary>
+        /// 通道联调组（设备行的 ingains 或 outgains），由派生窗体给出
+        /// </summary>
+        protected virtual string LinkGains
+        {
+            get { return ""; }
+        }
+
+        /// <summary>
+        /// 组网联调参数，由派生窗体给出
+        /// </summary>
+        protected virtual string NetLinkPara
+        {
+            get { return ""; }
+        }
+
+        /// <summary>
+        /// 通道联调判断
+        /// </summary>
+        protected bool IsLink(string chntype, string module, string paraname, out string chnname)
+        {
+            string[] data = LinkGains.Split('|');
+            string temp = "";
+            foreach (string item in data)
+            {
+                if (item.Contains(chntype.ToUpper()))
+                {
+                    temp = item;
+                    break;
+                }
+            }
+
+            chnname = temp.Split('-')[0];
+            if (temp.Split('-').Length < 3) return false;
+            string[] moduledata = temp.Split('-')[2].Split('.');
+            for (int i = 0; i < moduledata.Length; i++)
+            {
+                if (moduledata[i].Split('=')[0] == module
+                    && moduledata[i].Split('=')[1].Contains(paraname))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 组网联调判断
+        /// </summary>
+        public bool IsNetLink(string chntype, string module, string paraname)
+        {
+            string netPara = NetLinkPara;
+            if (string.IsNullOrEmpty(netPara)) return false;
+
+            string[] moduledata = netPara.Split('.');
+            for (int i = 0; i < moduledata.Length; i++)
+            {
+                if (moduledata[i].Split('=')[0] == module)
+                {
+                    if (paraname == "" || moduledata[i].Split('=')[1].Contains(paraname))
+                        return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
         /// 窗口加载事件
         /// </summary>
         /// <param name="e"></param>

@@ -693,7 +693,6 @@ namespace AppClient
             }
         }
 
-        private delegate void SetPowerEnableCallBack(bool isEnable);
         private void SetPowerEnable(bool isEnable)
         {
             // Re-invokes itself on the UI thread when called from the power-change worker. The

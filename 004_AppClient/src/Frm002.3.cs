@@ -19,7 +19,6 @@ namespace AppClient
     {
         #region ** 定义对象及变量
 
-        public static Dictionary<string, Queue<DataFrame>> _tempDic;
         #endregion
 
         #region ** 事件处理

@@ -888,7 +888,7 @@ namespace AppClient
         //显示链接关系界面更改按键颜色
         private void Link_Click(object sender, EventArgs e)
         {
-            Frm005 frm = new Frm005();
+            ChannelGroupForm frm = new ChannelGroupForm();
             frm.DevRow = DevRow;
             frm.ChanType = "IN";
             frm.ShowDialog();

@@ -105,7 +105,7 @@ namespace AppClient
             this.tb_Niose = new AppControl.MyDrcControl();
             this.myLable10 = new AppControl.MyLable();
             this.myPanel5 = new AppControl.MyPanel();
-            this.delay = new DevOperate.DelayControl();
+            this.delay = new DelayControl();
             this.pnl_chn = new AppControl.MyPanel();
             this.In7 = new AppControl.MyBaseButton();
             this.In6 = new AppControl.MyBaseButton();

@@ -682,7 +682,6 @@ namespace AppClient
             }
         }
 
-        public static Dictionary<string, Queue<DataFrame>> _tempDic = new Dictionary<string, Queue<DataFrame>>();
 
         private void BuiltFrameData(string key, DataFrame data)
         {

@@ -16,7 +16,6 @@ namespace AppClient
     /// </summary>
     public partial class Frm003 : FormBase,IForm,ILangForm
     {
-        public static Dictionary<string, Queue<DataFrame>> _tempDic;
 
 
         #region "按钮事件"

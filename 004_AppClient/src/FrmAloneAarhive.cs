@@ -17,7 +17,7 @@ namespace AppClient
     /// its state and connects it, then lists programs on the right and the device panel on the
     /// left.
     /// </summary>
-    public class FrmAloneAarhive : ThemeSkin.Win8Base
+    public class FrmAloneAarhive : Win8Base
     {
         #region 属性
         /// <summary>
@@ -457,13 +457,9 @@ namespace AppClient
             base.Controls.Add(this.panel1);
             base.Controls.Add(this.panel2);
             this.DoubleBuffered = true;
-            base.MainPanelColor = System.Drawing.Color.White;
             base.Margin = new System.Windows.Forms.Padding(2);
             base.MaximizeBox = false;
             base.Name = "FrmAloneAarhive";
-            base.Radius = 0;
-            base.ShowRightButton = false;
-            base.SkinColor = System.Drawing.Color.White;
             base.Text = "FrmAloneAarhive";
             base.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmAarhive_FormClosing);
             base.Shown += new System.EventHandler(this.FrmAloneAarhive_Shown);

@@ -174,7 +174,7 @@ namespace AppClient
                             if (CSysMess.ProjectDt != null)
                                 CSysMess.ProjectDt.Clear();
                             CSysMess.CurDevRow = null;
-                            Frm001 frm = ActiveMdiChild as Frm001;
+                            DeviceWorkspaceForm frm = ActiveMdiChild as DeviceWorkspaceForm;
                             if (frm != null)
                             {
                                 frm.Close();
@@ -189,7 +189,7 @@ namespace AppClient
                             tv.Nodes.Clear();
                             CSysMess.ProjectDt.Clear();
                             CSysMess.CurDevRow = null;
-                            Frm001 frm = ActiveMdiChild as Frm001;
+                            DeviceWorkspaceForm frm = ActiveMdiChild as DeviceWorkspaceForm;
                             if (frm != null)
                             {
                                 frm.Close();
@@ -406,7 +406,7 @@ namespace AppClient
             {
                 if (frmRoute.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    Frm001 frm = ActiveMdiChild as Frm001;
+                    DeviceWorkspaceForm frm = ActiveMdiChild as DeviceWorkspaceForm;
                     if (frm != null)
                         frm.RefreshForm();
                 }
@@ -658,14 +658,14 @@ namespace AppClient
                     this.Text = AppCommon.GetText("C0010") + " - " + name;
 
                     Tsp.Enabled = menu.Enabled = false;
-                    Frm001 form003 = ActiveMdiChild as Frm001;
+                    DeviceWorkspaceForm form003 = ActiveMdiChild as DeviceWorkspaceForm;
                     if (form003 != null)
                     {
                         form003.Close();
                         form003.Dispose();
                     }
 
-                    Frm001 Frm001 = new Frm001();
+                    DeviceWorkspaceForm Frm001 = new DeviceWorkspaceForm();
                     Frm001.FrmLoadComplated += new EventHandler((object sender, EventArgs e) => { Tsp.Enabled = menu.Enabled = true; });
                     Frm001.FormClosed += new FormClosedEventHandler((object sender, FormClosedEventArgs e) => { Frm001.Dispose(); GC.Collect(); });
                     Frm001.DevRow = CSysMess.CurDevRow;

@@ -65,7 +65,7 @@ namespace AppClient
                 bool isExist = false;
                 foreach (Form item in this.MdiChildren)
                 {
-                    Frm001 frm = (Frm001)item;
+                    DeviceWorkspaceForm frm = (DeviceWorkspaceForm)item;
                     isExist = true;
                     item.Activate();
                     if (frm.DevRow["guid"].ToString() != selectNode.Name)
@@ -88,7 +88,7 @@ namespace AppClient
                     }
                     Tsp.Enabled = menu.Enabled = false;
 
-                    Frm001 Frm001 = new Frm001();
+                    DeviceWorkspaceForm Frm001 = new DeviceWorkspaceForm();
                     Frm001.FrmLoadComplated += delegate (object sender1, EventArgs e1)
                     {
                         Tsp.Enabled = menu.Enabled = true;
@@ -297,7 +297,7 @@ namespace AppClient
         private void RefrshModeFrm()
         {
             if (ActiveMdiChild == null) return;
-            Frm001 frm = (ActiveMdiChild as Frm001);
+            DeviceWorkspaceForm frm = (ActiveMdiChild as DeviceWorkspaceForm);
 
             frm.InitiForm();
             frm.RefreshForm();
@@ -343,7 +343,7 @@ namespace AppClient
         private void cm_Export_Click(object sender, EventArgs e)
         {
             if (ActiveMdiChild == null) return;
-            Frm001 frm = (ActiveMdiChild as Frm001);
+            DeviceWorkspaceForm frm = (ActiveMdiChild as DeviceWorkspaceForm);
             if (frm.DevRow == null) return;
             DevPreset _dev = AppCommon.BuildDevSet(frm.DevRow);
             using (SaveFileDialog saveFileDialog = new SaveFileDialog())
@@ -386,7 +386,7 @@ namespace AppClient
         private void cm_Import_Click(object sender, EventArgs e)
         {
             if (ActiveMdiChild == null) return;
-            Frm001 frm = (ActiveMdiChild as Frm001);
+            DeviceWorkspaceForm frm = (ActiveMdiChild as DeviceWorkspaceForm);
             if (frm.DevRow == null) return;
             DevMess _mess = frm.DevRow["mess"] as DevMess;
 
@@ -458,7 +458,7 @@ namespace AppClient
                 frm.DevRow = CSysMess.CurDevRow;
                 frm.ShowDialog();
             }
-            Frm001 frm001 = ActiveMdiChild as Frm001;
+            DeviceWorkspaceForm frm001 = ActiveMdiChild as DeviceWorkspaceForm;
 
             if (frm001 != null) frm001.RefreshForm();
 
@@ -790,8 +790,8 @@ namespace AppClient
             {
                 if (queue.Count == 0) return;
                 Form frm = queue.Dequeue();
-                if ((frm is FrmMainSingle) || (frm is Frm001) || (frm is Frm002)
-                    || (frm is Frm003) || (frm is Frm004))
+                if ((frm is FrmMainSingle) || (frm is DeviceWorkspaceForm) || (frm is Frm002)
+                    || (frm is Frm003) || (frm is MixerForm))
                 {
                     continue;
                 }
@@ -811,7 +811,7 @@ namespace AppClient
 
             if (ActiveMdiChild != null)
             {
-                Frm001 _frm = (ActiveMdiChild as Frm001);
+                DeviceWorkspaceForm _frm = (ActiveMdiChild as DeviceWorkspaceForm);
                 if (!_frm.Controls.ContainsKey("FrmProcess"))
                 {
                     _pro.Show();

@@ -118,8 +118,8 @@ namespace AppClient
             AppCommon.InilitiEqForm(newDevRow);
 
             Tsp.Enabled = menu.Enabled = false;
-            Frm001 _Frm001 = null;
-            _Frm001 = new Frm001();
+            DeviceWorkspaceForm _Frm001 = null;
+            _Frm001 = new DeviceWorkspaceForm();
             _Frm001.FrmLoadComplated += delegate (object sender, EventArgs e)
             {
                 Tsp.Enabled = menu.Enabled = true;
@@ -301,7 +301,7 @@ namespace AppClient
                     FrmProcess f = null;
                     if (ActiveMdiChild != null)
                     {
-                        Frm001 frm001 = ActiveMdiChild as Frm001;
+                        DeviceWorkspaceForm frm001 = ActiveMdiChild as DeviceWorkspaceForm;
                         f = frm001.Controls["FrmProcess"] as FrmProcess;
                     }
                     else
@@ -389,7 +389,7 @@ namespace AppClient
 
                                     bool isFind = false;
                                     //判断Mdi中是否已经存在该子窗体
-                                    foreach (Frm001 frm in MdiChildren)
+                                    foreach (DeviceWorkspaceForm frm in MdiChildren)
                                     {
                                         isFind = true;
                                         frm.Activate();
@@ -406,8 +406,8 @@ namespace AppClient
                                     if (!isFind)
                                     {
                                         Tsp.Enabled = menu.Enabled = false;
-                                        Frm001 _Frm001 = null;
-                                        _Frm001 = new Frm001();
+                                        DeviceWorkspaceForm _Frm001 = null;
+                                        _Frm001 = new DeviceWorkspaceForm();
                                         _Frm001.FrmLoadComplated += delegate (object sender1, EventArgs e1)
                                         {
                                             Tsp.Enabled = menu.Enabled = true;
@@ -637,7 +637,7 @@ namespace AppClient
         {
             if (ActiveMdiChild != null)
             {
-                Frm001 frm001 = ActiveMdiChild as Frm001;
+                DeviceWorkspaceForm frm001 = ActiveMdiChild as DeviceWorkspaceForm;
             }
             tv.Enabled = enable;
             menu.Enabled = enable;
@@ -693,7 +693,7 @@ namespace AppClient
                                 FrmProcess f = null;
                                 if (ActiveMdiChild != null)
                                 {
-                                    Frm001 frm001 = ActiveMdiChild as Frm001;
+                                    DeviceWorkspaceForm frm001 = ActiveMdiChild as DeviceWorkspaceForm;
                                     f = frm001.Controls["FrmProcess"] as FrmProcess;
                                 }
                                 else
@@ -767,7 +767,7 @@ namespace AppClient
                                     FrmProcess f = null;
                                     if (ActiveMdiChild != null)
                                     {
-                                        Frm001 frm001 = ActiveMdiChild as Frm001;
+                                        DeviceWorkspaceForm frm001 = ActiveMdiChild as DeviceWorkspaceForm;
                                         f = frm001.Controls["FrmProcess"] as FrmProcess;
                                     }
                                     else

@@ -21,7 +21,6 @@ namespace AppClient
     /// </summary>
     public partial class FrmMainSingle : Win8Base
     {
-        public static string ShortKey;
 
         /// <summary>
         /// 导出模块预设
@@ -568,7 +567,7 @@ namespace AppClient
 
                 this.InitiDevice(connectType);
             }
-            else//5是摄像头，3是USB开机不重新加载页面
+            else//USB and the camera link do not reload the page at start
             {
                 StartTimer();//窗口不重新加载
             }

@@ -362,7 +362,7 @@ namespace AppClient
                         if (ActiveMdiChild == null) return;
                         // Any active MDI child is assumed to be Frm001; another child type would
                         // give null here.
-                        var x = ActiveMdiChild as AppClient.Frm001;
+                        var x = ActiveMdiChild as AppClient.DeviceWorkspaceForm;
                         x.RefreshText();
                 }));
         }

@@ -2,9 +2,9 @@ namespace AppClient
 {
     partial class FrmPortSelecta
     {
-        private AppControl.MyComboBox cob_Rate;
+        protected AppControl.MyComboBox cob_Rate;
         private AppControl.MyLable myLable2;
-        private AppControl.MyComboBox cob_Port;
+        protected AppControl.MyComboBox cob_Port;
         private AppControl.MyLable myLable1;
 
         private System.ComponentModel.IContainer components = null;

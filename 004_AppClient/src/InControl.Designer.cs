@@ -11,7 +11,7 @@ namespace AppClient
         private AppControl.MyUpDownText txt_Delay;
         private ValueButton btn_Delay;
         private ValueButton btn_Power;
-        private InputControl btn_Input;
+        private InputControl1 btn_Input;
         private ValueButton btn_FeedBack;
         private AppControl.MyLable btn_InputMode;
         private AppControl.MyComboBox cboMicGain;
@@ -53,7 +53,7 @@ namespace AppClient
             this.btn_Phase = new AppClient.ValueButton();
             this.btn_Delay = new AppClient.ValueButton();
             this.btn_Power = new AppClient.ValueButton();
-            this.btn_Input = new AppClient.InputControl();
+            this.btn_Input = new AppClient.InputControl1();
             this.btn_FeedBack = new AppClient.ValueButton();
             this.btn_InputMode = new AppControl.MyLable();
             this.cboMicGain = new AppControl.MyComboBox();

@@ -216,7 +216,7 @@ namespace AppClient
         private void btnSave_Click(object sender, EventArgs e)
         {
             //只能是TCP Server模式
-            cboWorkMode.Text = NetDev.NetWorkType.TCP_SVR.ToString();
+            cboWorkMode.Text = NetDev.NetWorkType.TCPServer.ToString();
 
             //如果是静态 IP
             if (cboIPType.Text.Equals(NetDev.IPType.Static.ToString()))
@@ -253,7 +253,7 @@ namespace AppClient
                     NetDev netDev = dgvr.Tag as NetDev;
                     // Enum.Parse throws unless the text is exactly an enum name. The combo boxes
                     // are filled from Enum.GetNames for this reason, and the work mode was just
-                    // set to TCP_SVR.
+                    // set to TCPServer.
                     netDev.ipType = (NetDev.IPType)Enum.Parse(typeof(NetDev.IPType), cboIPType.Text);//动静态类型
                     netDev.workType = (NetDev.NetWorkType)Enum.Parse(typeof(NetDev.NetWorkType), cboWorkMode.Text);//工作模式
                     netDev.Gateway = txtGateway.Text;
@@ -263,7 +263,7 @@ namespace AppClient
                     netDev.PortNo = Convert.ToUInt16(txtPortNo.Text);
                     netDev.SubnetMask = txtSubnetMask.Text;
                     // These fixed values are written on every save, whatever the device reported.
-                    netDev.BaudRate = (uint)460800;
+                    netDev.BaudRate = 460800;
                     netDev.ClearBuffer = 1;
                     netDev.Index = 1;
                     netDev.KickOffOldConn = 1;
