@@ -363,9 +363,100 @@ namespace DevOperate
         /// </summary>
         public static NetDev RestoreNetDevInfo(Dictionary<string,NetDev> netDevList, byte[] frame,int frameLength)
         {
-          
-
+            // 搜索应答 FF len 01 IP(4) MAC(6) sum; 参数应答 FF len 03 MAC(6) ipType IP mask gateway workType
+            // port(2) remoteIP(4) remotePort(2) baud(4) parity dataSize stopBits clearBuffer index kickOff
+            // tcpSvrCount sum. A reply for a MAC already in the list updates that NetDev.
+            if (frameLength < 4 || frame[0] != 0xFF || frame[1] + 3 != frameLength)
+                return null;
+            byte sum = 0;
+            for (int i = 1; i < frameLength - 1; i++)
+                sum += frame[i];
+            if (sum != frame[frameLength - 1])
+                return null;
+            NetDev dev;
+            switch (frame[2])
+            {
+                case 0x01:
+                    {
+                        if (frameLength < 14) return null;
+                        string ip = ByteToIp(frame, 3);
+                        string mac = ByteToMAC(frame, 7);
+                        if (!netDevList.TryGetValue(mac, out dev))
+                        {
+                            dev = new NetDev(ip, mac);
+                            netDevList[mac] = dev;
+                        }
+                        dev.IP = ip;
+                        return dev;
+                    }
+                case 0x03:
+                    {
+                        if (frameLength < 43) return null;
+                        string mac = ByteToMAC(frame, 3);
+                        if (!netDevList.TryGetValue(mac, out dev))
+                        {
+                            dev = new NetDev(ByteToIp(frame, 10), mac);
+                            netDevList[mac] = dev;
+                        }
+                        dev.ipType = (IPType)frame[9];
+                        dev.IP = ByteToIp(frame, 10);
+                        dev.SubnetMask = ByteToIp(frame, 14);
+                        dev.Gateway = ByteToIp(frame, 18);
+                        dev.workType = (NetWorkType)frame[22];
+                        dev.PortNo = (uint)(frame[23] << 8 | frame[24]);
+                        dev.RemoteIP = ByteToIp(frame, 25);
+                        dev.RemotePortNo = (uint)(frame[29] << 8 | frame[30]);
+                        dev.BaudRate = frame[31] << 24 | frame[32] << 16 | frame[33] << 8 | frame[34];
+                        dev.Parity = frame[35];
+                        dev.DataSize = frame[36];
+                        dev.StopBits = frame[37];
+                        dev.ClearBuffer = frame[38];
+                        dev.Index = frame[39];
+                        dev.KickOffOldConn = frame[40];
+                        dev.TCPSvrCount = frame[41];
+                        dev.paraFrame = dev.GetParaPackageFrame();
+                        return dev;
+                    }
+            }
             return null;
+        }
+
+        private static string ByteToIp(byte[] frame, int start)
+        {
+            return string.Format("{0}.{1}.{2}.{3}", frame[start], frame[start + 1], frame[start + 2], frame[start + 3]);
+        }
+
+        private static string ByteToMAC(byte[] frame, int start)
+        {
+            string[] parts = new string[6];
+            for (int i = 0; i < 6; i++)
+                parts[i] = frame[start + i].ToString("X2");
+            return string.Join("-", parts);
+        }
+
+        /// <summary>
+        /// 模块帧: FF, len (bytes from cmd to the end of the data), cmd, data, sum (of len .. data, modulo
+        /// 256). Commands: 01 search, 02 restart, 03 read parameters, 05 set network parameters, 06 set serial
+        /// port parameters. The module acknowledges a set or restart with FF 01 cmd 4B.
+        /// </summary>
+        private static byte[] ModuleFrame(byte cmd, List<byte> data)
+        {
+            List<byte> frame = new List<byte>();
+            frame.Add(0xFF);
+            frame.Add((byte)(data.Count + 1));
+            frame.Add(cmd);
+            frame.AddRange(data);
+            frame.Add(0);
+            return FillCRCStatic(frame.ToArray());
+        }
+
+        private static byte[] FillCRCStatic(byte[] memorySpage)
+        {
+            byte sum = 0;
+            for (int i = 1; i < memorySpage.Length - 1; i++)
+                sum += memorySpage[i];
+            memorySpage[memorySpage.Length - 1] = sum;
+            return memorySpage;
         }
 
         #endregion
@@ -379,7 +470,8 @@ namespace DevOperate
         /// </summary>
         public byte[] GetParaPackageFrame()
         {
-            return null;
+            List<byte> data = new List<byte>(ConvertMACToByte(MAC));
+            return ModuleFrame(0x03, data);
         }
 
         /// <summary>
@@ -387,8 +479,16 @@ namespace DevOperate
         /// </summary>
         public byte[] SetStandParaPackageFrame()
         {
-            
-            return null;
+            List<byte> data = new List<byte>(ConvertMACToByte(MAC));
+            data.Add((byte)ipType);
+            data.AddRange(ConvertIpToByte(IP));
+            data.AddRange(ConvertIpToByte(SubnetMask));
+            data.AddRange(ConvertIpToByte(Gateway));
+            data.Add((byte)workType);
+            data.AddRange(ConvertIntToByte(PortNo, 2));
+            data.AddRange(ConvertIpToByte(RemoteIP));
+            data.AddRange(ConvertIntToByte(RemotePortNo, 2));
+            return ModuleFrame(0x05, data);
         }
 
         /// <summary>
@@ -396,7 +496,16 @@ namespace DevOperate
         /// </summary>
         public byte[] SetPortParaPackageFrame()
         {
-            return null;
+            List<byte> data = new List<byte>(ConvertMACToByte(MAC));
+            data.AddRange(ConvertIntToByte(BaudRate, 4));
+            data.Add((byte)Parity);
+            data.Add((byte)DataSize);
+            data.Add((byte)StopBits);
+            data.Add((byte)ClearBuffer);
+            data.Add((byte)Index);
+            data.Add((byte)KickOffOldConn);
+            data.Add((byte)TCPSvrCount);
+            return ModuleFrame(0x06, data);
         }
 
         /// <summary>
@@ -404,7 +513,7 @@ namespace DevOperate
         /// </summary>
         public byte[] RestartDevPackageFrame()
         {
-            return null;
+            return ModuleFrame(0x02, new List<byte>(ConvertMACToByte(MAC)));
         }
 
         /// <summary>
@@ -412,7 +521,11 @@ namespace DevOperate
         /// </summary>
         public byte[] ConvertMACToByte(string MAC)
         {
-            return null;
+            byte[] mac = new byte[6];
+            string[] parts = (MAC ?? "").Split('-', ':');
+            for (int i = 0; i < 6 && i < parts.Length; i++)
+                byte.TryParse(parts[i], System.Globalization.NumberStyles.HexNumber, null, out mac[i]);
+            return mac;
         }
 
         /// <summary>
@@ -420,7 +533,11 @@ namespace DevOperate
         /// </summary>
         public byte[] ConvertIpToByte(string ip)
         {
-            return null;
+            byte[] addr = new byte[4];
+            string[] parts = (ip ?? "").Trim().Split('.');
+            for (int i = 0; i < 4 && i < parts.Length; i++)
+                byte.TryParse(parts[i], out addr[i]);
+            return addr;
         }
 
 
@@ -429,7 +546,7 @@ namespace DevOperate
         /// </summary>
         public byte[] FillCRC(byte[] memorySpage)
         {
-            return null;
+            return FillCRCStatic(memorySpage);
         }
 
 
@@ -438,7 +555,7 @@ namespace DevOperate
         /// </summary>
         public byte[] ConvertIntToByte(int num,int length)
         {
-            return null;
+            return ConvertIntToByte((uint)num, length);
         }
 
         /// <summary>
@@ -446,7 +563,14 @@ namespace DevOperate
         /// </summary>
         public byte[] ConvertIntToByte(uint num, int length)
         {
-            return null;
+            // 高位在前 (network order)
+            byte[] bytes = new byte[length];
+            for (int i = length - 1; i >= 0; i--)
+            {
+                bytes[i] = (byte)num;
+                num >>= 8;
+            }
+            return bytes;
         }
 
         /// <summary>
