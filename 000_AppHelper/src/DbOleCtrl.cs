@@ -107,10 +107,14 @@ namespace AppHelper
                 {
                     try
                     {
-                        foreach (string sql in sqlList)
+                        SqlList withValues = sqlList as SqlList;
+                        for (int i = 0; i < sqlList.Count; i++)
                         {
-                            using (SqliteCommand cmd = new SqliteCommand(sql, conn, tran))
+                            using (SqliteCommand cmd = new SqliteCommand(sqlList[i], conn, tran))
                             {
+                                object[] values = withValues == null ? new object[0] : withValues.Values[i];
+                                for (int p = 0; p < values.Length; p++)
+                                    cmd.Parameters.AddWithValue("@p" + p, values[p]);
                                 cmd.ExecuteNonQuery();
                             }
                         }

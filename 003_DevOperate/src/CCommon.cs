@@ -95,22 +95,23 @@ namespace DevOperate
 		/// </summary>
 		public static List<string> AutoSql(string table, DataTable dt, string keyCols)
 		{
-			List<string> sqlList = new List<string>();
+			SqlList sqlList = new SqlList();
 			string[] keys = keyCols.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 			foreach (DataRow row in dt.Rows)
 			{
+				List<object> vals = new List<object>();
 				switch (row.RowState)
 				{
 					case DataRowState.Added:
 						{
 							List<string> cols = new List<string>();
-							List<string> vals = new List<string>();
+							List<string> marks = new List<string>();
 							foreach (DataColumn col in dt.Columns)
 							{
 								cols.Add(col.ColumnName);
-								vals.Add(SqlValue(row[col]));
+								marks.Add(Mark(vals, row[col]));
 							}
-							sqlList.Add("insert into " + table + "(" + string.Join(",", cols.ToArray()) + ") values(" + string.Join(",", vals.ToArray()) + ")");
+							sqlList.Add("insert into " + table + "(" + string.Join(",", cols.ToArray()) + ") values(" + string.Join(",", marks.ToArray()) + ")", vals.ToArray());
 						}
 						break;
 					case DataRowState.Modified:
@@ -118,37 +119,40 @@ namespace DevOperate
 							List<string> sets = new List<string>();
 							foreach (DataColumn col in dt.Columns)
 							{
-								sets.Add(col.ColumnName + "=" + SqlValue(row[col]));
+								sets.Add(col.ColumnName + "=" + Mark(vals, row[col]));
 							}
-							sqlList.Add("update " + table + " set " + string.Join(",", sets.ToArray()) + " where " + KeyWhere(row, keys, DataRowVersion.Original));
+							string where = KeyWhere(vals, row, keys);
+							sqlList.Add("update " + table + " set " + string.Join(",", sets.ToArray()) + " where " + where, vals.ToArray());
 						}
 						break;
 					case DataRowState.Deleted:
-						sqlList.Add("delete from " + table + " where " + KeyWhere(row, keys, DataRowVersion.Original));
+						{
+							string where = KeyWhere(vals, row, keys);
+							sqlList.Add("delete from " + table + " where " + where, vals.ToArray());
+						}
 						break;
 				}
 			}
 			return sqlList;
 		}
 
-		private static string KeyWhere(DataRow row, string[] keys, DataRowVersion version)
+		private static string KeyWhere(List<object> vals, DataRow row, string[] keys)
 		{
 			List<string> conds = new List<string>();
 			foreach (string key in keys)
 			{
-				conds.Add(key + "=" + SqlValue(row[key, version]));
+				conds.Add(key + "=" + Mark(vals, row[key, DataRowVersion.Original]));
 			}
 			return string.Join(" and ", conds.ToArray());
 		}
 
-		private static string SqlValue(object value)
+		/// <summary>
+		/// 值作为参数 @pN 加入列表，返回其名
+		/// </summary>
+		private static string Mark(List<object> vals, object value)
 		{
-			if (value == null || value == DBNull.Value) return "null";
-			if (value is string || value is char || value is DateTime || value is bool)
-			{
-				return "'" + Convert.ToString(value, CultureInfo.InvariantCulture).Replace("'", "''") + "'";
-			}
-			return Convert.ToString(value, CultureInfo.InvariantCulture);
+			vals.Add(value);
+			return "@p" + (vals.Count - 1);
 		}
 
 		/// <summary>

@@ -47,11 +47,10 @@ namespace DevOperate
         private static FrameReader _reader = new FrameReader();
         private static Dictionary<string, int> _miss = new Dictionary<string, int>();
 
-        /// <summary>启动串口发送线程 (a new thread when the old one has ended).</summary>
+        /// <summary>启动串口发送线程: a new thread each time (a running one is stopped first).</summary>
         public static void SendThreadStart()
         {
-            if (SendThd != null && SendThd.IsAlive && _running)
-                return;
+            SendThreadClose();
             _running = true;
             SendThd = new Thread(Send);
             SendThd.IsBackground = true;
@@ -72,7 +71,7 @@ namespace DevOperate
         /// </summary>
         private static void Send()
         {
-            while (_running)
+            while (_running && SendThd == Thread.CurrentThread)
             {
                 try
                 {
@@ -94,6 +93,7 @@ namespace DevOperate
                     if (port.BytesToRead > 0)
                         port.DiscardInBuffer();
                     _reader.Clear();
+                    string addr = RowAddr(key);
                     port.Write(df.Data, 0, df.Data.Length);
                     bool done = false;
                     DateTime end = DateTime.Now.AddMilliseconds(TimeOut);
@@ -111,10 +111,12 @@ namespace DevOperate
                         done = Deliver(key, _reader);
                     }
                     Answered(key, df, done, DevOffLine);
+                    if (done && addr != RowAddr(key) && ModAddr != null)
+                        ModAddr(key);
                 }
                 catch (Exception ex)
                 {
-                    if (ex is System.IO.IOException || ex is InvalidOperationException || ex is UnauthorizedAccessException)
+                    if (ex is System.IO.IOException || ex is UnauthorizedAccessException || !PortHelper.ComPort.IsOpen)
                     {
                         PortHelper.CloseComPort();
                         _portWasOpen = false;
@@ -124,6 +126,15 @@ namespace DevOperate
                         LogHelper.WriteLog(CSysMess.DBConnecting, ex);
                 }
             }
+        }
+
+        /// <summary>addr1/addr of the device's row ("" without a row): an answer that changes it raises ModAddr.</summary>
+        internal static string RowAddr(string key)
+        {
+            DataTable dt = CSysMess.ProjectDt;
+            if (dt == null || !dt.Columns.Contains("addr")) return "";
+            DataRow[] drs = dt.Select("guid='" + key.Replace("'", "''") + "'");
+            return drs.Length == 0 ? "" : drs[0]["addr1"] + "/" + drs[0]["addr"];
         }
 
         private static void RaiseReconnect()

@@ -18,7 +18,8 @@ namespace DevOperate
     ///             0x0004 VU levels
     ///  12     1   type. Requests: 0x01 write, 0x02 read, 0x03 command, 0x04 query.
     ///             Answers: 0x11 data, 0x12 ACK (last frame of the answer to a write, read or command;
-    ///             payload uint error, 0 = done), 0x13 reply (the answer to a query, last frame)
+    ///             payload uint error: 0 done, 1 refused (bad checksum, no such preset), 2 unknown command),
+    ///             0x13 reply (the answer to a query, last frame). Answers carry the device's own address.
     ///  13     1   preset index (DevMess.PresetIndex when built: 0 live parameters, 1..31 stored presets)
     ///  14     2   module address (ProBase.ModAddr; 0 when the frame carries no parameter)
     ///  16     1   channel (ProBase.Chn)
@@ -37,7 +38,9 @@ namespace DevOperate
     /// heartbeat reply float temperature; VU request ushort count then (ushort module, byte channel,
     /// byte band) per meter, VU reply the same records each followed by the meter value;
     /// preset state answer byte[32] PresetFlag, uint CurrentPreset, uint BootPreset;
-    /// preset name answer (0x0108) ProPresetSave (PresetNo, PresetName).
+    /// preset name answer (0x0108) ProPresetSave (PresetNo, PresetName); the camera-status poll (0x0120)
+    /// is a query answered with the parameter. BuildFrame with 2 arguments writes (0x0005). A device that
+    /// gets a frame with a wrong checksum changes nothing and answers ACK 1; the client drops such answers.
     /// Sending rule: every builder here (BuildFrame with 2, 3 or 4 arguments, Broadcast, OnlineTest,
     /// BuildVuFrame, Dormancy) puts the frame into DataSend.DevFrameList[key] and returns it. A DataFrame
     /// object is written at most once: a send thread drops a dequeued frame that is already sent. Callers

@@ -7,14 +7,19 @@ namespace DevOperate
 	/// </summary>
 	public class HIDDeviceException : ApplicationException
 	{
+		public HIDDeviceException(string strMessage) : base(strMessage)
+		{
+		}
+
+		/// <summary>The message with the last error of the system call before it.</summary>
 		public static HIDDeviceException GenerateWithWinError(string strMessage)
 		{
-			return null;
+			return new HIDDeviceException(string.Format("Msg:{0} WinEr:{1:X8}", strMessage, System.Runtime.InteropServices.Marshal.GetLastWin32Error()));
 		}
 
 		public static HIDDeviceException GenerateError(string strMessage)
 		{
-			return null;
+			return new HIDDeviceException(string.Format("Msg:{0}", strMessage));
 		}
 	}
 }

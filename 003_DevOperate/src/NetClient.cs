@@ -104,6 +104,15 @@ namespace DevOperate
 
 		public void DisConnect()
 		{
+			if (ByReader != null)
+				ByReader.Close();
+			if (ByWriter != null)
+				ByWriter.Close();
+			if (NetWork != null)
+				NetWork.Close();
+			ByReader = null;
+			ByWriter = null;
+			NetWork = null;
 		}
 	}
 }

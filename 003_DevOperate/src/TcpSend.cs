@@ -36,7 +36,7 @@ namespace DevOperate
 		#region 发送数据队列
 		private static void Send()
 		{
-			while (_running)
+			while (_running && SendThd == Thread.CurrentThread)
 			{
 				try
 				{
@@ -175,8 +175,7 @@ namespace DevOperate
 		#region 启动TCP通信线程,实现TCP的发送
 		public static void SendThreadStart()
 		{
-			if (SendThd != null && SendThd.IsAlive && _running)
-				return;
+			SendThreadClose();
 			_running = true;
 			SendThd = new Thread(new ThreadStart(Send));
 			SendThd.IsBackground = true;

@@ -79,8 +79,7 @@ namespace DevOperate
 
         public static void SendThreadStart()
         {
-            if (SendThd != null && SendThd.IsAlive && _running)
-                return;
+            SendThreadClose();
             _running = true;
             SendThd = new Thread(Send);
             SendThd.IsBackground = true;
@@ -97,7 +96,7 @@ namespace DevOperate
         /// <summary>发送线程: one frame at a time; the answer's datagrams go to DataReceive until it is complete.</summary>
         private static void Send()
         {
-            while (_running)
+            while (_running && SendThd == Thread.CurrentThread)
             {
                 try
                 {

@@ -88,8 +88,7 @@ namespace DevOperate
 
         public void SendThreadStart()
         {
-            if (SendThd != null && SendThd.IsAlive && _running)
-                return;
+            SendThreadClose();
             _running = true;
             SendThd = new Thread(Send);
             SendThd.IsBackground = true;
@@ -110,7 +109,7 @@ namespace DevOperate
         /// </summary>
         private void Send()
         {
-            while (_running)
+            while (_running && SendThd == Thread.CurrentThread)
             {
                 sendSuspend.WaitOne();
                 try
@@ -127,6 +126,7 @@ namespace DevOperate
                     sendKey = key;
                     write = df.Data;
                     _reader.Clear();
+                    string addr = DataSend.RowAddr(key);
                     for (int pos = 0; pos < write.Length; pos += UsbHidPort.ReportLength - 1)
                     {
                         byte[] report = new byte[UsbHidPort.ReportLength];
@@ -149,6 +149,8 @@ namespace DevOperate
                         _resucc = DataSend.Deliver(key, _reader);
                     }
                     DataSend.Answered(key, df, _resucc, DevOffLine);
+                    if (_resucc && addr != DataSend.RowAddr(key) && ModAddr != null)
+                        ModAddr(key);
                 }
                 catch (Exception ex)
                 {

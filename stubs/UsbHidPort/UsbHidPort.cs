@@ -17,13 +17,13 @@ namespace DevOperate
         private NetworkStream _stream;
 
         /// <summary>host:port of the device stand-in's USB link.</summary>
-        public string Address { get; set; }
+        private readonly string _address;
 
         public UsbHidPort()
         {
-            Address = ConfigurationManager.AppSettings["UsbHidAddress"];
-            if (string.IsNullOrEmpty(Address))
-                Address = "127.0.0.1:4003";
+            _address = ConfigurationManager.AppSettings["UsbHidAddress"];
+            if (string.IsNullOrEmpty(_address))
+                _address = "127.0.0.1:4003";
         }
 
         /// <summary>The device is present and open.</summary>
@@ -38,7 +38,7 @@ namespace DevOperate
             Close();
             try
             {
-                string[] parts = Address.Split(':');
+                string[] parts = _address.Split(':');
                 _client = new TcpClient();
                 _client.NoDelay = true;
                 IAsyncResult ar = _client.BeginConnect(parts[0], int.Parse(parts[1]), null, null);
