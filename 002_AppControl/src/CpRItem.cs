@@ -5,10 +5,15 @@ namespace AppControl
 
     /// <summary>
     /// Data for a single item that also carries a float value and a back colour; its rectangle uses
-    /// float coordinates.
+    /// float coordinates. For MyCompRatio's handles, point anchors the value label, points holds
+    /// the curve points (four normally, two in bypass), and rect is the handle square.
     /// </summary>
     public class CpRItem : IItem
     {
+        public Point point;
+        public PointF[] points;
+        public RectangleF rect;
+
         public CpRItem()
         {
         }

@@ -8,8 +8,47 @@ namespace AppControl
     /// One filter band shown in a list. Only the storage is shown here, so nothing checks the band
     /// fields or keeps them consistent with each other.
     /// </summary>
-    public class HlpItem : IItem
+    public class HlpItem : IGraphItem
     {
+        public HlpItem()
+        {
+            this.Visible = true;
+            this.BorderColor = Color.FromArgb(255, 80, 80, 80);
+            this.ItemSize = new Size(16, 16);
+        }
+        /// <summary>Number drawn on the handle.</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public int Id { get; set; }
+        /// <summary>Position of the item in MyEqualizer.HlpItems (kept by the control).</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public int Index { get; set; }
+        /// <summary>Bottom-left corner of the handle (the hit test runs from Y - ItemSize.Height to Y).</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Point Location { get; set; }
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Size ItemSize { get; set; }
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Color BorderColor { get; set; }
+        /// <summary>Vertical offset of the handle in dB (the filter itself has no gain).</summary>
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public float Gain { get; set; }
+        /// <summary>Frequency handed to the curve.</summary>
+        internal ushort _hlpFre
+        {
+            get { return this.Fc; }
+        }
+        /// <summary>Slope number handed to the curve.</summary>
+        internal int _hlType
+        {
+            get { return this.Slope; }
+        }
+        /// <summary>True while the filter works (not bypassed).</summary>
+        internal bool _pass
+        {
+            get { return this.Bypass == 0; }
+        }
+        /// <summary>Offset between the mouse and the handle while it is dragged.</summary>
+        internal Point _pClickOnItemDistance { get; set; }
         public string Name
         {
             get;

@@ -22,6 +22,19 @@ namespace AppControl
         }
 
         /// <summary>
+        /// Marks the item at index as selected (Hot) or not (any other state). An index outside
+        /// the list is ignored.
+        /// </summary>
+        public void SelectChange(int index, ControlState state)
+        {
+            if (index < 0 || index >= Count)
+            {
+                return;
+            }
+            this[index].IsSelect = state == ControlState.Hot;
+        }
+
+        /// <summary>
         /// Compares by reference, not by value, and returns -1 when the item is absent.
         /// </summary>
         public int GetIndexOfRange(HlpItem item)

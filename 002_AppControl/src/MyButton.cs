@@ -20,7 +20,7 @@ namespace AppControl
         /// <summary>
         /// Set by the mouse handlers below. Any state other than Normal draws the rounded border.
         /// </summary>
-        private ControlState _controlState;
+        private ControlState _controlState = ControlState.Normal;
         private int _imageWidth = 18;
         private RoundStyle _roundStyle = RoundStyle.All;
         private int _radius = 4;

@@ -10,16 +10,6 @@ using Microsoft.Win32;
 namespace AppControl
 {
     /// <summary>
-    /// Handle state. point anchors the value label, points holds the curve points (four normally,
-    /// two in bypass), and rect is the handle square.
-    /// </summary>
-    public class CpRItem
-    {
-        public Point point;
-        public PointF[] points;
-        public RectangleF rect;
-    }
-    /// <summary>
     /// Grid, curve and handles are rebuilt from Width, Height and the properties on every paint, so
     /// nothing drawn persists between paints.
     /// </summary>

@@ -40,6 +40,8 @@ namespace AppControl
             /// 显示区域框
             /// </summary>
             Box,
+            Single,
+            SingleLine,
         }
         /// <summary>
         /// TrackBar上刻度的样式
@@ -48,6 +50,8 @@ namespace AppControl
         {
             Standard,
             Precision,
+            AutoTicks,
+            None,
         }
         #endregion
         #region 字段
@@ -1463,9 +1467,9 @@ namespace AppControl
             if (_tickFrequency > 0)
             {
                 DrawTickText(g, drawRect
-                    , _tickFrequency, tBar.Minimum, tBar.Maximum, this.TextColor, pLeft.Font);
+                    , _tickFrequency, (int)tBar.Minimum, (int)tBar.Maximum, this.TextColor, pLeft.Font);
                 DrawTickLine(g, drawRect
-                    , _tickFrequency, 1, pLeft.Width - 6, 2, tBar.Minimum, tBar.Maximum, Color.Gray);
+                    , _tickFrequency, 1, pLeft.Width - 6, 2, (int)tBar.Minimum, (int)tBar.Maximum, Color.Gray);
             }
             #endregion
             #region 画箭头

@@ -7,11 +7,13 @@ using System.Drawing.Design;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using ItemMouseState = AppControl.ControlState;
+using ItemSelectState = AppControl.ControlState;
 
 namespace AppControl
 {
     [DefaultProperty("Items"), DefaultEvent("SelectedIndexChanged")]
-    public class MyEqualizer : PictureBox, IText
+    public partial class MyEqualizer : PictureBox, IText
     {
         #region Variant
 
@@ -34,9 +36,9 @@ namespace AppControl
             public byte Enable;
         }
 
-        public enum Select { Peq, Hp, Lp }
+        public enum Select { Peq, Hp, Lp, PEQ = Peq, OnlyEq = Peq }
 
-        public enum EqStyle { Fine, Rough }
+        public enum EqStyle { Fine, Rough, Compact, XOver }
 
         #endregion
 
@@ -231,6 +233,7 @@ namespace AppControl
 
 
             #endregion
+            this.InitGraph();
         }
 
         #region Properties
@@ -572,13 +575,15 @@ namespace AppControl
             {
                 _currEqIndex = value;
 
-                if (value < 0)
+                if (value < 0 || value >= this.EqItems.Count)
                     return;
 
-                // Negative values are stored without selecting an item, which leaves the previous
-                // CurrEqItem in place.
+                // Negative values, and values past the last item (the designer sets the index
+                // before it adds the items), are stored without selecting an item, which leaves the
+                // previous CurrEqItem in place.
                 _currEqItem = this.EqItems[value];
                 EqItems.SelectChange(value, ItemSelectState.Hot);
+                this.Invalidate();
             }
         }
 
@@ -607,11 +612,12 @@ namespace AppControl
             set
             {
                 _selectedHlpIndex = value;
-                if (value < 0)
+                if (value < 0 || value >= this.HlpItems.Count)
                     return;
 
                 _selectedHlpItem = HlpItems[value];
                 HlpItems.SelectChange(value, ItemSelectState.Hot);
+                this.Invalidate();
             }
         }
 
@@ -859,6 +865,7 @@ namespace AppControl
             set
             {
                 _showPhase = value;
+                this.Invalidate();
             }
         }
 
@@ -875,6 +882,7 @@ namespace AppControl
             set
             {
                 _allByPass = value;
+                this.Invalidate();
             }
         }
 
@@ -891,6 +899,7 @@ namespace AppControl
             set
             {
                 _allVisible = value;
+                this.Invalidate();
             }
         }
 
@@ -980,6 +989,7 @@ namespace AppControl
             set
             {
                 this._showNum = value;
+                this.Invalidate();
             }
         }
 
@@ -1109,7 +1119,7 @@ namespace AppControl
 
         }
 
-        private void DrawOneItem(Graphics g, StringFormat format, IItem item)
+        private void DrawOneItem(Graphics g, StringFormat format, IGraphItem item)
         {
             g.DrawString(item.Id.ToString(), BtnTextFont, new SolidBrush(BackColor), item.Location.X + item.ItemSize.Width / 2 - 1,
                            item.Location.Y + 1 - item.ItemSize.Height + this.Height - 1, format);
@@ -1139,73 +1149,74 @@ namespace AppControl
 
             int _currNum = _eqItems.Count > 20 ? 20 : _eqItems.Count;
 
-            Peq[] ptemp = new Peq[_currNum];
+            Peq[] ptemp = new Peq[20];
             Hlp[] htemp = new Hlp[6];
 
 
             #region 控点数据转化为控件真实值
 
-            if (!_hLpList.ContainsKey(-1))
+            if (!_hLpList.ContainsKey(_curveCount - 1))
             {
-                // Key -1 holds the live high/low-pass settings taken from the handles; it is
-                // created once and then reused on every redraw.
-                _hLpList.Add(-1, new Hlp[6]);
+                // Key CurveCount - 1 (0 for one curve) holds the live high/low-pass settings taken
+                // from the handles; it is created once and then reused on every redraw.
+                _hLpList.Add(_curveCount - 1, new Hlp[6]);
             }
-            if (!_peqList.ContainsKey(_curveCount))
+            if (!_peqList.ContainsKey(_curveCount - 1))
             {
                 // The array has 31 slots even though at most 20 are passed to the native library,
                 // so writes for up to 31 EQ items stay in bounds; a 32nd item would throw
                 // IndexOutOfRangeException below.
-                _peqList.Add(_curveCount, new Peq[31]);
+                _peqList.Add(_curveCount - 1, new Peq[31]);
             }
 
             for (int hi = 0; hi < _hlpItems.Count; hi++)
             {
-                _hLpList[-1][hi].Fc = (ushort)_hlpItems[hi]._hlpFre;
+                _hLpList[_curveCount - 1][hi].Fc = (ushort)_hlpItems[hi]._hlpFre;
                 // Type alternates with the item's Index, so even indexes give 1 and odd indexes
                 // give 0, which makes the two handles added by InitiHlp one of each kind.
-                _hLpList[-1][hi].Type = (byte)((_hlpItems[hi].Index + 1) % 2);
+                _hLpList[_curveCount - 1][hi].Type = (byte)((_hlpItems[hi].Index + 1) % 2);
                 // Maps handle type n to slope 2n-1, with 0 kept as 0; for example types 1, 2 and 3
                 // give slopes 1, 3 and 5.
-                _hLpList[-1][hi].Slope = _hlpItems[hi]._hlType == 0 ? (byte)0 : (byte)(_hlpItems[hi]._hlType * 2 - 1);
-                _hLpList[-1][hi].Enable = _hlpItems[hi]._pass ? (byte)1 : (byte)0;
+                _hLpList[_curveCount - 1][hi].Slope = _hlpItems[hi]._hlType == 0 ? (byte)0 : (byte)(_hlpItems[hi]._hlType * 2 - 1);
+                _hLpList[_curveCount - 1][hi].Enable = _hlpItems[hi]._pass ? (byte)1 : (byte)0;
             }
 
             for (int i = 0; i < _eqItems.Count; i++)
             {
-                _peqList[_curveCount][i].Fc = (uint)_eqItems[i]._eqFre;
-                _peqList[_curveCount][i].Type = _eqItems[i]._infoTag;
+                _peqList[_curveCount - 1][i].Fc = (uint)_eqItems[i]._eqFre;
+                _peqList[_curveCount - 1][i].Type = _eqItems[i]._infoTag;
                 // Gain is negated because the handle stores a screen-style offset where up is
                 // negative.
-                _peqList[_curveCount][i].Gain = -_eqItems[i]._gdFre;
-                _peqList[_curveCount][i].Bypass = _eqItems[i]._pass ? (byte)1 : ((byte)0);
-                // The Q sent to the library depends only on the type tag, 0.41 for tag 0 and 0.707
-                // otherwise, so any Q passed to SetEq has no effect on the drawn curve.
-                _peqList[_curveCount][i].Q = (float)(_eqItems[i]._infoTag == 0 ? 0.41F : 0.707F);
+                _peqList[_curveCount - 1][i].Gain = -_eqItems[i]._gdFre;
+                _peqList[_curveCount - 1][i].Bypass = _eqItems[i]._pass ? (byte)1 : ((byte)0);
+                // The Q is the band's own; an unset Q (0) falls back to 0.41 for tag 0 and 0.707
+                // otherwise.
+                _peqList[_curveCount - 1][i].Q = _eqItems[i].Q > 0F ? _eqItems[i].Q : (float)(_eqItems[i]._infoTag == 0 ? 0.41F : 0.707F);
 
             }
 
             #endregion
 
-            if (!_colorList.ContainsKey(_curveCount))
+            if (!_colorList.ContainsKey(_curveCount - 1))
             {
-                _colorList.Add(_curveCount, _mainCurveColor);
+                _colorList.Add(_curveCount - 1, _mainCurveColor);
             }
 
             // Curves are computed from the highest key down to 0, so _yOutList and _yPhaseOutList
             // end up holding the result for key 0; each pass overwrites the previous one.
             for (int j = _curveCount - 1; j >= 0; j--)
             {
+                // Curves whose settings were never given (SetOtherEq/SetOtherHlp need the keys)
+                // are skipped.
+                if (!_peqList.ContainsKey(j) || !_hLpList.ContainsKey(j) || !_colorList.ContainsKey(j))
+                    continue;
                 for (int i = 0; i < _currNum; i++)
                 {
-                    // _peqList[j] must exist for every j below _curveCount, because only key
-                    // _curveCount is created automatically above; a missing key throws
-                    // KeyNotFoundException.
                     ptemp[i].Fc = _peqList[j][i].Fc;
                     ptemp[i].Type = _peqList[j][i].Type;
                     ptemp[i].Gain = _peqList[j][i].Gain;
                     ptemp[i].Q = _peqList[j][i].Q;
-                    ptemp[i].Bypass = _peqList[j][i].Bypass;
+                    ptemp[i].Bypass = _allByPass ? (byte)1 : _peqList[j][i].Bypass;
                     // This runs once per band rather than once per curve, but only the alpha
                     // changes, so repeated runs give the same colour: alpha 150 with the original
                     // RGB kept.
@@ -1213,18 +1224,13 @@ namespace AppControl
                 }
                 for (int hi = 0; hi < _hlpItems.Count; hi++)
                 {
-                    // Reads _hLpList[j] for every curve index j from _curveCount-1 down to 0,
-                    // while only key -1 is filled from the handles above; any missing key throws
-                    // KeyNotFoundException here.
                     htemp[hi].Fc = _hLpList[j][hi].Fc;
                     htemp[hi].Type = _hLpList[j][hi].Type;
                     htemp[hi].Slope = _hLpList[j][hi].Slope;
                     htemp[hi].Enable = _hLpList[j][hi].Enable;
                 }
-                // The native calls always pass 20 PEQ and 6 HLP slots regardless of ptemp's actual
-                // length, so ptemp must hold at least 20 entries or the native side reads past the
-                // managed array; _currNum is capped at 20 but may be smaller when fewer items
-                // exist.
+                // The native calls always pass 20 PEQ and 6 HLP slots; ptemp and htemp hold exactly
+                // that many, and the slots past _currNum stay zero (no band).
                 FilterCurve(ptemp, 20, htemp, 6, ref _yOutList[0], _pixl);
                 FilterPhaseCurve(ptemp, 20, htemp, 6, ref _yPhaseOutList[0], _pixl);
             }
@@ -1277,43 +1283,16 @@ namespace AppControl
 
             if (this.SelectType == Select.Peq)
             {
-                // The drag axis is linear and is fitted so that x = xx maps to 100 Hz and x = xx1
-                // maps to 17000 Hz; both are offsets of the half-width divided by 0.7. For example
-                // with TableLeft 0 and TableRight 140, xx is 100 and xx1 is 700.
-                float xx = TableLeft + (((this.TableRight - this.TableLeft) / 2) / 0.7F) * 100 / 100;
-                float xx1 = TableLeft + (((this.TableRight - this.TableLeft) / 2) / 0.7F) * 700 / 100;
-                float xx2 = TableLeft + (((this.TableRight - this.TableLeft) / 2) / 0.7F) * 950 / 100;
-
-                // yy is the 0 dB reference row; gain equals the pixel distance above it divided by
-                // 100, rounded to one decimal.
-                float yy = TableTop + (this.TableBottom - this.TableTop) / 2 / 300 * 100;
-
-                // RCO_X and RCO_Y shift the mouse position into table coordinates; both are 0
-                // unless set elsewhere.
+                // The pointer maps back through the graph's axes: x to a frequency on the log
+                // scale, y to a gain, both clamped to the table (see XToFc / YToGain). RCO_X and
+                // RCO_Y shift the mouse position into table coordinates; both are 0 unless set
+                // elsewhere.
                 int moveBuff_x = e.Location.X + RCO_X;
                 int moveBuff_y = e.Location.Y + RCO_Y;
-
-                if (this._tableLeft <= moveBuff_x && moveBuff_x <= this._tableRight &&
-                    _tableTop <= moveBuff_y && moveBuff_y <= _tableBottom)
-                {
-                    // The frequency is clamped to 100–17000 Hz after the linear map, so dragging
-                    // past either end pins it there.
-                    float fre = ((moveBuff_x - xx) / (xx1 - xx) * (17000 - 100) + 100);
-
-                    fre = fre > 100 ? fre : 100;
-                    fre = fre < 17000 ? fre : 17000;
-                    item.Fc = (uint)fre;
-                }
-                // Only offsets strictly within ±300 px of the reference row update gain, which
-                // limits it to just under ±3.0.
-                if ((yy - moveBuff_y) > -300 && (yy - moveBuff_y) < 300)
-                {
-                    float t;
-                    t = (float)(yy - moveBuff_y) / 100;
-                    t = (float)Math.Round(t, 1);
-                    item.Gain = t;
-                }
+                item.Fc = (uint)Math.Round(this.XToFc(moveBuff_x));
+                item.Gain = (float)Math.Round(this.YToGain(moveBuff_y), 1);
             }
+            this.SyncLists();
             if (PeqMoved != null)
             {
                 PeqMoved(this, new MyEventArg(item));
@@ -1350,7 +1329,7 @@ namespace AppControl
                     float fre = (moveBuff_x - xx) / (xx1 - xx) * (17000 - 10) + 10;
                     fre = fre > 10 ? fre : 10;
                     fre = fre < 17000 ? fre : 17000;
-                    item.Fc = (uint)fre;
+                    item.Fc = (ushort)fre;
                 }
                 if ((yy - moveBuff_y) > -300 && (yy - moveBuff_y) < 300)
                 {
@@ -1424,6 +1403,8 @@ namespace AppControl
         {
             //清除原来的图形 
             g.Clear(this.BackColor);
+            this.DrawTable(g);
+            this.UpdateCurvePoints();
             // Draws _pixl-1 segments between consecutive points, so _eqPointList must hold _pixl
             // entries and curve_pen must be set before drawing.
             for (int i = 0; i < (this._pixl - 1); i++)
@@ -1528,6 +1509,7 @@ namespace AppControl
                 }
             }
             this.Invalidate();
+            base.OnMouseDown(e);
         }
 
         /// <summary>
@@ -1597,18 +1579,19 @@ namespace AppControl
                 }
             }
             this.Invalidate();
+            base.OnMouseUp(e);
         }
 
 
         /// <summary>
-        /// The HorL argument is ignored; lookup is by Index alone and returns the first match, or
-        /// null when none matches.
+        /// Lookup is by the pair number (HlpIndex) and the side ("H" or "L"; an item without a
+        /// side matches either) and returns the first match, or null when none matches.
         /// </summary>
         HlpItem GetHlpItem(int Index, string HorL)
         {
             foreach (HlpItem item in HlpItems)
             {
-                if (item.Index == Index)
+                if (item.HlpIndex == Index && (string.IsNullOrEmpty(item.HorL) || item.HorL == HorL))
                     return item;
             }
             return null;
@@ -1619,7 +1602,7 @@ namespace AppControl
             if (hitem == null)
                 return;
 
-            hitem.Fc = (uint)fc;
+            hitem.Fc = (ushort)fc;
         }
 
         public void SetHlpSlope(int Index, string HorL, byte slope)
@@ -1636,7 +1619,7 @@ namespace AppControl
             HlpItem hitem = GetHlpItem(Index, HorL);
             if (hitem == null)
                 return;
-            hitem.Bypass = bypass == 1 ? true : false;
+            hitem.Bypass = bypass == 1 ? (byte)1 : (byte)0;
         }
 
         public void SetHlp(int Index, string HorL, float fc, byte slope, byte bypass)
@@ -1644,6 +1627,8 @@ namespace AppControl
             SetHlpBypass(Index, HorL, bypass);
             SetHlpFc(Index, HorL, fc);
             SetHlpSlope(Index, HorL, slope);
+            this.SyncLists();
+            this.Invalidate();
         }
 
         public void SetEqGain(int eqIndex, float gain)
@@ -1673,6 +1658,7 @@ namespace AppControl
         {
             if (eqIndex >= EqItems.Count)
                 return;
+            EqItems[eqIndex].Q = Qvalue;
         }
 
         public void SetEqBypass(int eqIndex, byte bypass)
@@ -1692,6 +1678,8 @@ namespace AppControl
             // This indexes directly after the setters, so an out-of-range eqIndex that those
             // setters skipped still throws here.
             EqItems[eqIndex]._infoTag = type;
+            this.SyncLists();
+            this.Invalidate();
         }
 
         public void SetOtherEq(int index, int eqIndex, byte type, float fc, float gain, float Qvalue, byte bypass)
@@ -1743,13 +1731,14 @@ namespace AppControl
         public void SetLableText(string NameAndTexts)
         {
             // The input is a backslash-separated list of key,value pairs such as "Gain,增益\Fc,频率";
-            // empty pieces are skipped, and a piece without a comma throws
-            // IndexOutOfRangeException.
+            // empty pieces are skipped, and a piece without a comma is the channel name drawn on
+            // the graph.
             string[] sArr = NameAndTexts.Split('\\');
             foreach (string item in sArr)
             {
                 if (item == string.Empty) continue;
                 string[] kv = item.Split(',');
+                if (kv.Length < 2) { this._chnName = item; continue; }
                 this._textList[kv[0]] = kv[1];
             }
         }

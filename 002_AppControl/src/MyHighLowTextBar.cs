@@ -23,6 +23,7 @@ namespace AppControl
 			/// 精度
 			/// </summary>
 			Precision,
+			AutoTicks,
 		}
 
 		/// <summary>
@@ -42,6 +43,7 @@ namespace AppControl
 			/// 坡度改变，其它可能发生改变
 			/// </summary>
 			Bypass,
+			步进,
 		}
 
 		#region ==========成员变量============	
@@ -243,6 +245,7 @@ namespace AppControl
 				if (value > 0)
 				{
 					_maxValue = value;
+					SyncRange();
 				}
 			}
 		}
@@ -264,6 +267,7 @@ namespace AppControl
 				if (value >= 0)
 				{
 					_minValue = value;
+					SyncRange();
 				}
 			}
 		}
@@ -289,7 +293,28 @@ namespace AppControl
 					return;
 				}
 				_fcValue = value;
+				SyncRange();
 			}
+		}
+
+		/// <summary>
+		/// Gives the numeric box MinValue..MaxValue and the track bar one position per unit of
+		/// that range (position 1 is MinValue, see tBar_Scroll), and shows FcValue in both.
+		/// </summary>
+		private void SyncRange()
+		{
+			if (tBar == null || upDowTxt == null)
+				return;
+			if (_maxValue >= _minValue)
+			{
+				upDowTxt.MaxValue = _maxValue;
+				upDowTxt.MinValue = _minValue;
+			}
+			int positions = Math.Max(1, (int)_maxValue - (int)_minValue + 1);
+			tBar.MinValue = (int)_minValue;
+			tBar.SetRange(1, positions);
+			tBar.Value = Math.Max(1, Math.Min(positions, (int)_fcValue - (int)_minValue + 1));
+			upDowTxt.Value = _fcValue;
 		}
 
 		/// <summary>
@@ -716,8 +741,7 @@ namespace AppControl
 		{
 			set
 			{
-				cob_Slope.Items.Clear();
-				cob_Slope.Items.AddRange(value);
+				cob_Slope.Items = value;
 			}
 			get
 			{
@@ -766,6 +790,7 @@ namespace AppControl
 			set
 			{
 				_showTracBar = value;
+				SetControlSize();
 			}
 		}
 
@@ -1010,14 +1035,14 @@ namespace AppControl
 			// A null or empty string clears the slope items and changes no values.
 			if (string.IsNullOrEmpty(NameAndTexts) || strs.Length <= 0)
 			{
-				cob_Slope.Items.Clear();
+				cob_Slope.Items = new string[0];
 				return;
 			}
 
 			// The slope list is emptied before any token is applied. In Type mode, setting
 			// SelectedIndex on the empty list throws, that error is swallowed, and the selection
 			// is not changed.
-			cob_Slope.Items.Clear();
+			cob_Slope.Items = new string[0];
 
 			foreach (string str in strs)
 			{
@@ -1060,16 +1085,19 @@ namespace AppControl
 			tBar.TitleVisible = false;
 			// 40 pixels are kept free for the bypass button only when it is both visible and
 			// enabled by ShowBypassButton.
-			tBar.SizeWidth = Width - ((btn_Bypass.Visible && _showBypassButton) ? 40 : 0);
+			// Without the track bar (ShowTracBar false) the text box takes its place.
+			tBar.Visible = _showTracBar;
+			tBar.SizeWidth = _showTracBar ? Width - ((btn_Bypass.Visible && _showBypassButton) ? 40 : 0) : 0;
 			tBar.Height = tBar.BarButtonImage ? 35 : 30;
 			// Mod(h, 2) is true for an odd height, so this raises an odd height to the next even
 			// number, e.g. 35 becomes 36 while 30 stays 30.
 			tBar.Height = Mod(tBar.Height, 2) ? tBar.Height + 1 : tBar.Height;
-			upDowTxt.Left = tBar.Width + 10;
+			upDowTxt.Left = _showTracBar ? tBar.Width + 10 : 0;
 			// The text box fills the width to the right of the track bar. When the button is shown
 			// it also gives up the button's width beyond the 40 already reserved, plus a 10-pixel
 			// gap.
-			upDowTxt.Width = Width - tBar.Width - 10 - (btn_Bypass.Visible && _showBypassButton ? (btn_Bypass.Width + 10 - 40) : 0);
+			upDowTxt.Width = _showTracBar ? Width - tBar.Width - 10 - (btn_Bypass.Visible && _showBypassButton ? (btn_Bypass.Width + 10 - 40) : 0)
+				: Width - (btn_Bypass.Visible && _showBypassButton ? btn_Bypass.Width + 10 : 0);
 			// The text box and the bypass button are centred vertically in the control.
 			upDowTxt.Top = Height / 2 - upDowTxt.Height / 2;
 			btn_Bypass.Left = pnl_Control.Width - btn_Bypass.Width;
@@ -1209,9 +1237,9 @@ namespace AppControl
 
 		private void upDowTxt_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// A key is marked handled, and so blocked, when PublicControl.IsNumber returns true
-			// for it.
-			if (PublicControl.IsNumber(e.KeyChar))
+			// A key is marked handled, and so blocked, when PublicControl.IsNumber says it cannot
+			// be part of a number.
+			if (!PublicControl.IsNumber(e.KeyChar))
 				e.Handled = true;
 		}
 

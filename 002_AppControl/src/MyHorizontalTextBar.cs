@@ -244,7 +244,7 @@ namespace AppControl
                 {
                     _value = value;
                     upDowTxt.Value = _value;
-                    tBar.Value = _value;
+                    tBar.Value = (int)_value;
                     Invalidate();
                 }
             }
@@ -733,7 +733,7 @@ namespace AppControl
                 _value = _maxValue;
                 upDowTxt.Value = _maxValue;
             }
-            tBar.Value = _value;
+            tBar.Value = (int)_value;
             Invalidate();
         }
 
@@ -754,7 +754,7 @@ namespace AppControl
                     _value = _maxValue;
                     upDowTxt.Value = _maxValue;
                 }
-                tBar.Value = _value;
+                tBar.Value = (int)_value;
                 Invalidate();
             }
 
@@ -776,7 +776,7 @@ namespace AppControl
                 _value = _maxValue;
                 upDowTxt.Value = _maxValue;
             }
-            tBar.Value = _value;
+            tBar.Value = (int)_value;
             Invalidate();
         }
 
@@ -854,14 +854,14 @@ namespace AppControl
             {
                 _value += _smallChange;
                 if (_value > _maxValue) _value = _maxValue;
-                tBar.Value = _value;
+                tBar.Value = (int)_value;
                 upDowTxt.Value = _value;
             }
             else
             {
                 _value -= _smallChange;
                 if (_value < _minValue) _value = _minValue;
-                tBar.Value = _value;
+                tBar.Value = (int)_value;
                 upDowTxt.Value = _value;
             }
             Invalidate();

@@ -10,7 +10,7 @@ namespace AppControl
         
         public static DialogResult Show(string title, string text, MessageBoxButtons button, MessageBoxIcon icon)
         {
-            DialogResult dialogResult = DialogResult.OK;
+            DialogResult dialogResult = MessageBox.Show(text, title, button, icon);
             return dialogResult;
         }
     }

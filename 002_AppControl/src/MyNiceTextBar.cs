@@ -1706,7 +1706,13 @@ namespace AppControl
         public enum TickMode
         {
             Standard,
-            Precision
+            Precision,
+            AutoTicks,
+            Custom,
+            Mod,
+            None,
+            Step,
+            Top
         }
 
         /// <summary>
@@ -1715,7 +1721,12 @@ namespace AppControl
         public enum TitleMode
         {
             Line,
-            Box
+            Box,
+            Bottom,
+            Single,
+            SingleLine,
+            Title,
+            Value
         }
     }
 }

@@ -70,9 +70,55 @@ namespace AppControl
         [DefaultValue(typeof(Padding), "0"), Description("控件内部间距"), Category("附加属性")]
         public Padding Padding { get => _padding; set => _padding = value; }
 
+        private bool _drawBorder;
+        private Color _panelBackColor = Color.Empty;
+        private Image _panelBackImage;
+        private int _radius;
+        private RoundStyle _roundStyle = RoundStyle.None;
+
+        /// <summary>Draws a BorderColor frame along the (rounded) panel outline.</summary>
+        [Category("附加属性"), DefaultValue(false), Description("是否绘制圆角边框")]
+        public bool DrawBorder { get => _drawBorder; set { _drawBorder = value; Invalidate(); } }
+        /// <summary>Fill of the (rounded) panel outline; Color.Empty leaves the background as it is.</summary>
+        [Category("附加属性"), Description("面板背景色")]
+        public Color PanelBackColor { get => _panelBackColor; set { _panelBackColor = value; Invalidate(); } }
+        /// <summary>Image stretched over the panel, above PanelBackColor.</summary>
+        [Category("附加属性"), DefaultValue(null), Description("面板背景图")]
+        public Image PanelBackImage { get => _panelBackImage; set { _panelBackImage = value; Invalidate(); } }
+        [Category("附加属性"), DefaultValue(0), Description("圆角大小")]
+        public int Radius { get => _radius; set { _radius = value; Invalidate(); } }
+        [Category("附加属性"), DefaultValue(typeof(RoundStyle), "None"), Description("圆角样式")]
+        public RoundStyle RoundStyle { get => _roundStyle; set { _roundStyle = value; Invalidate(); } }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            Rectangle outline = new Rectangle(0, 0, Width - 1, Height - 1);
+            if (!_panelBackColor.IsEmpty)
+            {
+                using (System.Drawing.Drawing2D.GraphicsPath path = GraphicsPathHelper.CreatePath(outline, _radius * 2, _roundStyle, false))
+                using (SolidBrush brush = new SolidBrush(_panelBackColor))
+                {
+                    e.Graphics.FillPath(brush, path);
+                }
+            }
+            if (_panelBackImage != null)
+            {
+                e.Graphics.DrawImage(_panelBackImage, ClientRectangle);
+            }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            if (_drawBorder)
+            {
+                using (System.Drawing.Drawing2D.GraphicsPath path = GraphicsPathHelper.CreatePath(new Rectangle(0, 0, Width - 1, Height - 1), _radius * 2, _roundStyle, false))
+                using (Pen pen = new Pen(BorderColor))
+                {
+                    e.Graphics.DrawPath(pen, path);
+                }
+            }
             
             if (_border3DStyle == BorderMode.None || _border3DStyle == BorderMode.NoFill)
                 return;

@@ -13,7 +13,7 @@ namespace AppControl
     /// TrackBar with an optional read-only mode, custom track, thumb and tick drawing, and optional
     /// image thumbs.
     /// </summary>
-    public class MyTrackBar : TrackBar
+    public partial class MyTrackBar : TrackBar
     {
         public MyTrackBar()
             : base()

@@ -322,8 +322,10 @@ namespace AppControl
             {
                 if (this._unit != value)
                 {
+                    // The old unit is taken out of the text and the new one appended.
+                    string oldUnit = this._unit;
                     this._unit = value;
-                    this.BaseText.Text = this.BaseText.Text.Replace(this.Unit, "");
+                    this.BaseText.Text = oldUnit == "" ? this.BaseText.Text : this.BaseText.Text.Replace(oldUnit, "");
                     this.BaseText.Text = this.BaseText.Text + " " + value;
                 }
             }
@@ -1528,12 +1530,11 @@ namespace AppControl
         }
 
         /// <summary>
-        /// Reruns InitializeComponent each time, resetting the base back colour, double buffering
-        /// and scaling. The inner box is repainted too. Most setters call this.
+        /// Repaints the control and the inner box. Most setters call this. (Rerunning
+        /// InitializeComponent here would rescale the control by the font on every call.)
         /// </summary>
         public override void Refresh()
         {
-            this.InitializeComponent();
             base.Refresh();
             this.BaseText.Refresh();
         }

@@ -30,7 +30,7 @@ namespace AppControl
         {
             this.lbl_Output = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.btn_Inlist = new ToolBar();
+            this.btn_Inlist = new MyButtonList();
             this.SuspendLayout();
             // 
             // lbl_Output
@@ -91,7 +91,7 @@ namespace AppControl
 
         private System.Windows.Forms.Label lbl_Output;
         private System.Windows.Forms.Label label1;
-        private ToolBar btn_Inlist;
+        private MyButtonList btn_Inlist;
 
     }
 }

@@ -100,7 +100,7 @@ namespace AppControl
 		/// 附加属性，输入列表，需要在Inlit()初始化分配按钮8个，每个元素文本：1、2…………
 		/// </summary>
 		[Description("按钮列表"), Category("附加属性")]
-		public ToolBar ButtonList
+		public MyButtonList ButtonList
 		{
 			get { return btn_Inlist; }
 		}
@@ -118,7 +118,8 @@ namespace AppControl
 		/// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
 		private void btn_Inlist_ButtonClick(object sender, EventArgs e)
 		{
-			ToolItem Item = sender as ToolItem;
+			// The clicked button is the list's selected one; its ToolItem carries the lamp image.
+			ToolItem Item = btn_Inlist.ToolItems[btn_Inlist.SelectedIndex];
 			lbl_Output.Text = Item.Text;
 			// Button text must be a decimal integer or Convert.ToInt32 throws; with the texts from
 			// Inlit this gives 1 to 8.

@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+
+namespace AppControl
+{
+    /// <summary>
+    /// The EQ band points of MyEqualizer. ListBindable(false) keeps the designer from offering this
+    /// list as a data-binding source.
+    /// </summary>
+    [ListBindable(false)]
+    public class EqItemCollection : List<EqItem>
+    {
+        public EqItemCollection()
+            : base()
+        {
+        }
+
+        /// <summary>
+        /// Compares by reference, not by value, and returns -1 when the item is absent.
+        /// </summary>
+        public int GetIndexOfRange(EqItem item)
+        {
+            for (int i = 0; i < Count; i++)
+            {
+                if (this[i] == item)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Marks the item at index as selected (Hot) or not (any other state). An index outside
+        /// the list is ignored.
+        /// </summary>
+        public void SelectChange(int index, ControlState state)
+        {
+            if (index < 0 || index >= Count)
+            {
+                return;
+            }
+            this[index].IsSelect = state == ControlState.Hot;
+        }
+    }
+}
