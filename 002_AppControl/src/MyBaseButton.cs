@@ -10,8 +10,16 @@ namespace AppControl
     /// The second half of MyBaseButton: the face (state images, button colours), the texts per
     /// state and the layout of image and text that OnPaint draws.
     /// </summary>
-    public partial class MyBaseButton
+    public partial class MyBaseButton : ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         /// <summary>How the face of the button is drawn.</summary>
         public enum ButtonMode
         {

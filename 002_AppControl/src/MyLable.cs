@@ -13,8 +13,16 @@ namespace AppControl
     /// frame in BorderColor (ForeColor when BorderColor is empty). Any non-empty, non-transparent
     /// BorderColor also frames the other styles.
     /// </summary>
-    public class MyLable : Label
+    public class MyLable : Label, ISupportInitialize
     {
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+
         private TextStyle _textStyle = TextStyle.Normal;
         private Color _borderColor = Color.Empty;
 

@@ -1519,10 +1519,11 @@ namespace AppControl
                                         g.DrawLine(pen2, tf, new PointF(tf.X, tf2.Y + (drawRect.Height / 50f)));
                                         g.DrawLine(pen2, new PointF(num, tf.Y), new PointF(num, tf2.Y + (drawRect.Height / 50f)));
                                         // The image path is relative to the process working
-                                        // directory, not the executable folder. Image.FromFile
-                                        // throws if the file is missing; it does not return null,
-                                        // and the image is not disposed here.
-                                        Image image = Image.FromFile(@".\F1Item\RightBg.bmp");
+                                        // directory, not the executable folder. Loading throws if
+                                        // the file is missing; it does not return null, and the
+                                        // image is not disposed here. The bytes are read through
+                                        // File, which maps the backslash path under Mono.
+                                        Image image = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(@".\F1Item\RightBg.bmp")));
                                         if (image != null)
                                         {
                                             g.DrawImage(image, tf.X, (tf.Y - (drawRect.Height / 0x12)) - 3f);
@@ -1562,7 +1563,7 @@ namespace AppControl
                                 else if ((num3 == tickFrequency) && ((num3 % this.TickLargeStep) == 0.0))
                                 {
                                     g.DrawLine(pen2, tf, new PointF(tf.X, tf2.Y + (drawRect.Height / 150f)));
-                                    Image image2 = Image.FromFile(@".\F1Item\RightBg.bmp");
+                                    Image image2 = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(@".\F1Item\RightBg.bmp")));
                                     if (image2 != null)
                                     {
                                         g.DrawImage(image2, tf.X, (tf.Y - (drawRect.Height / 0x12)) - 3f);

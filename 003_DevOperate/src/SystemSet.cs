@@ -82,11 +82,3 @@ namespace DevOperate
 		远端 = MicMode2
 	}
 }
-
-namespace DevOperate.MessBox
-{
-}
-
-namespace DevOperate.Standard
-{
-}

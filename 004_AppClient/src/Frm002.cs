@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using AppControl;
 using DevOperate;
 using AppClient.Properties;
+using AppHelper;
 
 namespace AppClient
 {

@@ -657,6 +657,7 @@ namespace AppClient
                     string name = (p[p.Length - 1].Split('.'))[0];
                     this.Text = AppCommon.GetText("C0010") + " - " + name;
 
+                    if (OpenDeviceForm(CSysMess.CurDevRow, ContextMenu)) return true;
                     Tsp.Enabled = menu.Enabled = false;
                     DeviceWorkspaceForm form003 = ActiveMdiChild as DeviceWorkspaceForm;
                     if (form003 != null)

@@ -62,6 +62,7 @@ namespace AppClient
                 }
 
 
+                if (OpenDeviceForm(drs[0], ContextMenu)) { this.tv.Enabled = true; return; }
                 bool isExist = false;
                 foreach (Form item in this.MdiChildren)
                 {

@@ -117,6 +117,7 @@ namespace AppClient
 
             AppCommon.InilitiEqForm(newDevRow);
 
+            if (OpenDeviceForm(newDevRow, ContextMenu)) { StartTimer(); SetState(newKey); return; }
             Tsp.Enabled = menu.Enabled = false;
             DeviceWorkspaceForm _Frm001 = null;
             _Frm001 = new DeviceWorkspaceForm();
@@ -387,6 +388,7 @@ namespace AppClient
                                     f.Close();
                                     SetEnable(true);
 
+                                    if (OpenDeviceForm(rw, ContextMenu)) break;
                                     bool isFind = false;
                                     //判断Mdi中是否已经存在该子窗体
                                     foreach (DeviceWorkspaceForm frm in MdiChildren)

@@ -580,7 +580,7 @@ namespace AppClient
             {
                 CSysMess.Offline = false; //能够建立连接
                 pnl_tv.Enabled = menu.Enabled = false;
-                BiultNet biuldForm = new BiultNet(this);
+                BiultNet biuldForm = NewBiultNet();
                 biuldForm.Finished += () =>
                 {
                     pnl_tv.Enabled = Tsp.Enabled = menu.Enabled = true;

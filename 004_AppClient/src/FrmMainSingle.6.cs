@@ -1,3 +1,4 @@
+using System.Data;
 using System.Windows.Forms;
 using System.Configuration;
 
@@ -20,6 +21,22 @@ namespace AppClient
         /// missing key falls back to Ctrl+F11.
         /// </summary>
         public static string ShortKey = (ConfigurationManager.AppSettings["MicDefaultNGKey"] ?? "Ctrl+F11").ToString();
+
+        /// <summary>
+        /// 搜索网络设备；网络版用自己的构造
+        /// </summary>
+        protected virtual BiultNet NewBiultNet()
+        {
+            return new BiultNet(this);
+        }
+
+        /// <summary>
+        /// 打开设备的编辑窗体；返回true时不再打开单机版的工作区（DeviceWorkspaceForm）
+        /// </summary>
+        protected virtual bool OpenDeviceForm(DataRow row, MyContextMenuStrip cmenu)
+        {
+            return false;
+        }
 
 
         public enum ConnectionType

@@ -360,7 +360,7 @@ namespace AppClient
                         // instead of waiting for the next online-state event.
                         SetState(key);
                         if (ActiveMdiChild == null) return;
-                        // Any active MDI child is assumed to be Frm001; another child type would
+                        // Any active MDI child is assumed to be DeviceWorkspaceForm; another child type would
                         // give null here.
                         var x = ActiveMdiChild as AppClient.DeviceWorkspaceForm;
                         x.RefreshText();

@@ -1382,7 +1382,7 @@ namespace AppClient
 
         public void SetLanguage()
         {
-            AppCommon.SetText((Control)this);
+            AppCommon.SetText(this);
             string linkstr = AppCommon.GetText("C0062");
             foreach (Control ctrl in pnl_In.Controls)
             {

@@ -544,5 +544,25 @@ namespace AppClient.Properties {
                 return ResourceManager.GetString("Style", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap 系统管理_背景_正常 {
+            get {
+                object obj = ResourceManager.GetObject("系统管理_背景_正常", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap 控制软件_设备状态 {
+            get {
+                object obj = ResourceManager.GetObject("控制软件_设备状态", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
