@@ -126,12 +126,12 @@ namespace AppClient
                         }
                         //根据上面并联的情况 判断自动总开关状态
                         bool total = false;
-                        // Reads the Tag of all eight controls, whether visible or not. The switch
-                        // is on if any input has Auto set to 1. With none set it turns off, which
-                        // mutes the outputs.
+                        // Reads every bound control (one with a Tag), whether visible or not. The
+                        // switch is on if any input has Auto set to 1. With none set it turns off,
+                        // which mutes the outputs.
                         foreach (AutoMixInControl tx in AutoInList)
                         {
-                            if (mess.AutoMixInList[tx.Tag.ToString()].Mixer.Auto == 1)
+                            if (tx.Tag != null && mess.AutoMixInList[tx.Tag.ToString()].Mixer.Auto == 1)
                             {
                                 total = true;
                             }
@@ -238,7 +238,8 @@ namespace AppClient
             // With no selection the bar is disabled.
             AutoMixInControl.SelectedAutoMixInChanged += delegate(object s, EventArgs e)
             {
-                if (AutoMixInControl.SelectedAutoMixIn != null)
+                // A control that RefreshForm did not bind has no AutoMixInSet; it leaves the bar off.
+                if (AutoMixInControl.SelectedAutoMixIn != null && AutoMixInControl.SelectedAutoMixIn.AutoMixInSet != null)
                 {
                     DataRow dr = CSysMess.CurDevRow;
                     DataTable dt = dr["defdt"] as DataTable;
@@ -354,8 +355,8 @@ namespace AppClient
         }
 
         /// <summary>
-        /// Redraws each output button and sends its mixer frame unconditionally. Every button must
-        /// already have a Tag, or ToString throws.
+        /// Redraws each bound output button (one with a Tag) and sends its mixer frame
+        /// unconditionally.
         /// </summary>
         private void RefreshOutButton()
         {
@@ -364,6 +365,7 @@ namespace AppClient
             for (int i = 0; i < AutoOutList.Length; i++)
             {
                 MyBaseButton t = AutoOutList[i];
+                if (t.Tag == null) continue;
                 string key = t.Tag.ToString();
                 if (mess.MixerList.ContainsKey(key))
                 {
@@ -389,9 +391,10 @@ namespace AppClient
             DataRow[] row_ogain = dt.Select("module='AutoMix_Out_Set' and parmname='Out_Gain'");
             DataRow[] row_response = dt.Select("module='AutoMix_Out_Set' and parmname='Response_Time'");
             DataRow[] row_slope = dt.Select("module='AutoMix_Out_Set' and parmname='Slope'");
-            // All eight controls must have an AutoMixInSet.
+            // Controls that RefreshForm did not bind have no AutoMixInSet and are skipped.
             foreach (AutoMixInControl tx in AutoInList)
             {
+                if (tx.AutoMixInSet == null) continue;
                 tx.AutoMixInSet.Mixer.Priority = ushort.Parse(row_prio[0]["defvalue"].ToString());
                 tx.AutoMixInSet.Mixer.Mute = byte.Parse(row_mod[0]["defvalue"].ToString());
                 tx.AutoMixInSet.Mixer.Auto = byte.Parse(row_auto[0]["defvalue"].ToString());

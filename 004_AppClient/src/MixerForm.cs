@@ -802,6 +802,12 @@ namespace AppClient
         {
             RouteControl ctrl = sender as RouteControl;
             DevMess myDevMess = _devRow["mess"] as DevMess;
+            // The clicked row becomes current before its gain is loaded, so the slider's change
+            // goes to the clicked route.
+            if (currRoute != null)
+                currRoute.Actived = false;
+            currRoute = ctrl;
+            ctrl.Actived = true;
             // Clicking an auto-mix route still makes it current but does not load its gain into
             // the slider.
             if (!RouteControl.CheckAutoMix(ctrl.CurrKey) )
@@ -817,10 +823,6 @@ namespace AppClient
                 tb_MixGain.Value = myDevMess.MixerList[ctrl.CurrKey].Mixer.Gain;
                 tb_MixGain.Focus();
             }
-            if (currRoute != null)
-                currRoute.Actived = false;
-            currRoute = ctrl;
-            ctrl.Actived = true;
             RefreshRoute();
         }
         #endregion
