@@ -200,9 +200,9 @@ namespace Tests
 			Assert.True(ReadBack(n, () => n.RmsDrc.Thrd = 0, () => n.RmsDrc.Thrd == -50f));
 			ProDelay d = _dm.DelayList["In0"];
 			Assert.True(ReadBack(d, () => d.Delay.Time = 0, () => d.Delay.Time == 12.5f));
+			// feedback steps from LEVEL 1 to LEVEL 2
 			var fl = _dm.FeedBackLevelList["In0"];
-			uint level = fl.FeedBackLevel.Level;
-			Assert.True(ReadBack(fl, () => fl.FeedBackLevel.Level = 9, () => fl.FeedBackLevel.Level == level));
+			Assert.True(ReadBack(fl, () => fl.FeedBackLevel.Level = 0, () => fl.FeedBackLevel.Level == 2));
 
 			_form.RefreshForm();
 			Assert.Equal(-6.5f, ic.Gain);
@@ -352,6 +352,11 @@ namespace Tests
 			Call(_form, "btn_Power_MouseDown", power, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
 			Assert.True(ReadBack(p, () => p.PhantomPower.Power = 0, () => p.PhantomPower.Power == 1));
 			Assert.Equal(1u, In("In1").Power);
+
+			// in mic mode a strip's mic gain choice reaches the device
+			Pick(Get<MyComboBox>(In("In3"), "cboMicGain"), 0);
+			ProPhantomPower p3 = _dm.PowerList["In3"];
+			Assert.True(ReadBack(p3, () => p3.PhantomPower.SensitivityLevel = 1, () => p3.PhantomPower.SensitivityLevel == 0));
 
 			// line switches the power off
 			Call(_form, "inputControl11_LineClick", lm, EventArgs.Empty);
