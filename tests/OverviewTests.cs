@@ -366,6 +366,17 @@ namespace Tests
 		}
 
 		[Fact]
+		public void RefreshShowsTheLastInputModeOfTheNameList()
+		{
+			// Dante, the fifth name of IN_MODE (code 5), is shown as its picture and kept
+			var pair = _dm.InputModeList.First();
+			pair.Value.InputMode.Mode = 5;
+			_form.RefreshForm();
+			Assert.Equal(5u, pair.Value.InputMode.Mode);
+			Assert.NotNull(In(pair.Key.Split('-')[0]).InputModeImage);
+		}
+
+		[Fact]
 		public void ValuesTypedOutsideTheirRangeAreClamped()
 		{
 			InControl ic = In("In2");

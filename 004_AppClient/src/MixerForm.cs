@@ -337,7 +337,7 @@ namespace AppClient
                         
                         // A mode beyond the name list is reset to 0 in the model as well, so it is
                         // stored as 0 from here on.
-                        if (mode >= Modes.Length) mode = myDevMess.InputModeList[item.Key].InputMode.Mode = 0;
+                        if (mode > Modes.Length) mode = myDevMess.InputModeList[item.Key].InputMode.Mode = 0;
                         ctrl.InputModeText = mode != 5 ? tabmod[mode].ToString() : "";
                         ctrl.InputModeImage = mode == 5 ? Resources.Dante1 : null;
                         ctrl.InputModeVisible = mode != 0;
