@@ -316,6 +316,12 @@ namespace Tests
 			byte was = am.Mixer.Mute;
 			Call(out1, "OnClick", EventArgs.Empty);
 			Assert.True(ReadBack(am, () => am.Mixer.Mute = was, () => am.Mixer.Mute == 1 - was));
+
+			// switching auto-mix off mutes its outputs; Reset brings the inputs' defaults back
+			Call(amc, "btnExcu_Click", null, EventArgs.Empty);
+			Assert.True(ReadBack(am, () => am.Mixer.Mute = 0, () => am.Mixer.Mute == 1));
+			Call(amc, "btnReset_Click", null, EventArgs.Empty);
+			Assert.True(ReadBack(a, () => { a.Mixer.Priority = 6; a.Mixer.Pre_Gain = 4f; }, () => a.Mixer.Priority == 0 && a.Mixer.Pre_Gain == 0f));
 		}
 
 		[Fact]
@@ -338,6 +344,9 @@ namespace Tests
 			Assert.True(ReadBack(r, () => { r.RemOut.remout2DelayValue = 0; r.RemOut.remout3DelayValue = 0; },
 				() => r.RemOut.remout2DelayValue == 12.5f && r.RemOut.remout3DelayValue == 3.5f));
 			Assert.Equal(25, Get<MyNewTrackBar>(_form, "tBarREMOUT2").Value);
+			_form.InitiForm();
+			Assert.Equal(Get<MyComboBox>(_form, "cboCH7_8").Items[2].ToString(), Get<MyComboBox>(_form, "cboCH7_8").Text);
+			Assert.Equal(3.5f, Get<MyUpDownText>(_form, "txtREMOUT3").Value);
 		}
 
 		[Fact]
