@@ -238,8 +238,7 @@ namespace AppClient
             // With no selection the bar is disabled.
             AutoMixInControl.SelectedAutoMixInChanged += delegate(object s, EventArgs e)
             {
-                // A control that RefreshForm did not bind has no AutoMixInSet; it leaves the bar off.
-                if (AutoMixInControl.SelectedAutoMixIn != null && AutoMixInControl.SelectedAutoMixIn.AutoMixInSet != null)
+                if (AutoMixInControl.SelectedAutoMixIn != null)
                 {
                     DataRow dr = CSysMess.CurDevRow;
                     DataTable dt = dr["defdt"] as DataTable;
@@ -326,6 +325,9 @@ namespace AppClient
                     ut.Auto = ctrl.Value.Mixer.Auto == 1;
                     k++;
                 }
+                // Only the device's inputs are shown; the controls past them stay unbound.
+                for (int j = 0; j < AutoInList.Length; j++)
+                    AutoInList[j].Visible = j < k;
 
                 autoGain.Unit = "dB";
                 autoGain.MaxValue = int.Parse(row_ogain[0]["maxvalue"].ToString());
@@ -347,6 +349,8 @@ namespace AppClient
                     AutoOutList[i].Image = ctrl.Value.Mixer.Mute == 1 ? Properties.Resources.mute_white2 : Properties.Resources.mute_white;
                     i++;
                 }
+                for (int j = 0; j < AutoOutList.Length; j++)
+                    AutoOutList[j].Visible = j < i;
                 // Set only after every value above is assigned, so binding itself sends no frames.
                 IsInit = true;           
                 SetLanguage();

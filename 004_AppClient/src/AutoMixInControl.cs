@@ -141,8 +141,8 @@ namespace AppClient
         void SelectAutoMix()
         {
             // Returning early keeps repeated focus or clicks from raising SelectedAutoMixInChanged
-            // again.
-            if (SelectedAutoMixIn == this) return;
+            // again. A control that AutoMixControl did not bind to an input is never selected.
+            if (SelectedAutoMixIn == this || AutoMixInSet == null) return;
             // The previous panel is deselected first so only one panel shows the selected colors.
             if (SelectedAutoMixIn!=null) SelectedAutoMixIn.Selected=false;
          
