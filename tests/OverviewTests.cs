@@ -21,7 +21,6 @@ namespace Tests
 	[Collection("DevOperate")]
 	public class OverviewTests : IDisposable
 	{
-		private static bool _init;
 		private Process _standIn;
 		private DataRow _row;
 		private string _key;
@@ -30,11 +29,9 @@ namespace Tests
 
 		public OverviewTests()
 		{
-			if (!_init)
-			{
+			// the start path once per run, whichever test class comes first
+			if (CSysMess.DevListDt == null)
 				Program.Init();
-				_init = true;
-			}
 			DataSend.DevFrameList.Clear();
 			DevHelper.InlitTable();
 			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceStandIn.exe");
