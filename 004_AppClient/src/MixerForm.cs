@@ -337,7 +337,7 @@ namespace AppClient
                         
                         // A mode beyond the name list is reset to 0 in the model as well, so it is
                         // stored as 0 from here on.
-                        if (mode >= Modes.Length) mode = myDevMess.InputModeList[item.Key].InputMode.Mode = 0;
+                        if (mode > Modes.Length) mode = myDevMess.InputModeList[item.Key].InputMode.Mode = 0;
                         ctrl.InputModeText = mode != 5 ? tabmod[mode].ToString() : "";
                         ctrl.InputModeImage = mode == 5 ? Resources.Dante1 : null;
                         ctrl.InputModeVisible = mode != 0;
@@ -802,6 +802,12 @@ namespace AppClient
         {
             RouteControl ctrl = sender as RouteControl;
             DevMess myDevMess = _devRow["mess"] as DevMess;
+            // The clicked row becomes current before its gain is loaded, so the slider's change
+            // goes to the clicked route.
+            if (currRoute != null)
+                currRoute.Actived = false;
+            currRoute = ctrl;
+            ctrl.Actived = true;
             // Clicking an auto-mix route still makes it current but does not load its gain into
             // the slider.
             if (!RouteControl.CheckAutoMix(ctrl.CurrKey) )
@@ -817,10 +823,6 @@ namespace AppClient
                 tb_MixGain.Value = myDevMess.MixerList[ctrl.CurrKey].Mixer.Gain;
                 tb_MixGain.Focus();
             }
-            if (currRoute != null)
-                currRoute.Actived = false;
-            currRoute = ctrl;
-            ctrl.Actived = true;
             RefreshRoute();
         }
         #endregion
