@@ -156,7 +156,7 @@ namespace AppControl
 
         /// <summary>
         /// Clamps to MinValue first, then MaxValue. If MinValue is above MaxValue, a low value ends
-        /// at MinValue. The setter never raises ValueChanged and never appends the unit.
+        /// at MinValue. A changed value raises ValueChanged; the setter never appends the unit.
         /// </summary>
         [DefaultValue(0.0f), Description("控件的实际值"), Category("附加属性")]
         public float Value
@@ -202,6 +202,7 @@ namespace AppControl
                     this.BaseText.SelectionStart = this.BaseText.TextLength;
                     this.BaseText.SelectionLength = 0;
                     this.Refresh();
+                    this.OnValueChanged(new EventArgs());
                 }
             }
         }
