@@ -2,7 +2,8 @@
 -- data.sql. texttype: 1 a form or control text (frm = the form Name, cname = the control name or, for the
 -- caption, the form Name), 2 a shared control text read by code (frm = 'Control', cname = Cxxxx),
 -- 3 a prompt or prompt title (frm = 'FrmMessBox', cname = Mxxxx / Txxxx).
--- L003 (English) is complete; L001 and L002 fall back to the English texts (copied at the end).
+-- L003 (English) is complete; L001 and L002 have the main window's texts in Chinese and fall back to the
+-- English texts for the rest (copied at the end).
 
 INSERT INTO LangType(langid, tpname) VALUES('L001', '简体中文');
 INSERT INTO LangType(langid, tpname) VALUES('L002', '繁體中文');
@@ -580,6 +581,86 @@ INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES
 INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L003', 'UpdateFrm', 'Failed', 'Update failed: ', '', '', 1);
 INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L003', 'UpdateFrm', 'Succeed', 'Update complete.', '', '', 1);
 
--- Fallback: the other languages use the English texts.
-INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) SELECT 'L001', frm, cname, ctext, tptext, lbltext, texttype FROM SysLang WHERE langid = 'L003';
-INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) SELECT 'L002', frm, cname, ctext, tptext, lbltext, texttype FROM SysLang WHERE langid = 'L003';
+-- Chinese texts of the main window (L001 simplified, L002 traditional)
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'Control', 'C0001', '就绪', '', '', 2);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'Control', 'C0002', '端口: ', '', '', 2);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'Control', 'C0003', '波特率: ', '', '', 2);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'Control', 'C0005', '在线', '', '', 2);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'Control', 'C0006', '离线', '', '', 2);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'Control', 'C0007', '数字音频处理器', '', '', 2);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'tm_File', '文件', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_New', '新建', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_Open', '打开', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_Save', '保存', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_SaveAs', '另存为...', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_Options', '选项', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_Quit', '退出', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'tm_View', '视图', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_Toobar', '工具栏', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_StatusBar', '状态栏', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_DeviceTree', '设备树', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'tm_Device', '设备', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_DevModify', '修改', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_NameManage', '名称管理', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_FactoryName', '厂家名称', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'tm_Memory', '存储', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'tm_Connect', '连接', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_PortSelect', '端口选择', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_Connect', '连接', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_DisConnect', '断开', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_ComParaSet', '串口参数设置', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'tm_Tool', '工具', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_Network', '网络版', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_Language', '语言', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_SystemColor', '系统颜色', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_Advanced', '高级', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'tm_Help', '帮助', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_About', '关于', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'ts_FirUpdate', '固件升级', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'btn_Connect', '连接', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'btn_Options', '选项', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'btn_SystemColor', '系统颜色', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L001', 'FrmMainSingle', 'btn_About', '关于', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'Control', 'C0001', '就緒', '', '', 2);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'Control', 'C0002', '端口: ', '', '', 2);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'Control', 'C0003', '波特率: ', '', '', 2);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'Control', 'C0005', '在線', '', '', 2);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'Control', 'C0006', '離線', '', '', 2);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'Control', 'C0007', '數字音頻處理器', '', '', 2);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'tm_File', '檔案', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_New', '新建', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_Open', '打開', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_Save', '保存', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_SaveAs', '另存為...', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_Options', '選項', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_Quit', '退出', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'tm_View', '檢視', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_Toobar', '工具列', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_StatusBar', '狀態列', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_DeviceTree', '設備樹', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'tm_Device', '設備', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_DevModify', '修改', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_NameManage', '名稱管理', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_FactoryName', '廠家名稱', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'tm_Memory', '存儲', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'tm_Connect', '連接', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_PortSelect', '端口選擇', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_Connect', '連接', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_DisConnect', '斷開', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_ComParaSet', '串口參數設置', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'tm_Tool', '工具', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_Network', '網絡版', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_Language', '語言', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_SystemColor', '系統顏色', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_Advanced', '高級', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'tm_Help', '幫助', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_About', '關於', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'ts_FirUpdate', '韌體升級', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'btn_Connect', '連接', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'btn_Options', '選項', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'btn_SystemColor', '系統顏色', '', '', 1);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) VALUES('L002', 'FrmMainSingle', 'btn_About', '關於', '', '', 1);
+
+-- Fallback: the other languages use the English texts where they have none of their own.
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) SELECT 'L001', frm, cname, ctext, tptext, lbltext, texttype FROM SysLang s WHERE langid = 'L003' AND NOT EXISTS (SELECT 1 FROM SysLang t WHERE t.langid = 'L001' AND t.frm = s.frm AND t.cname = s.cname);
+INSERT INTO SysLang(langid, frm, cname, ctext, tptext, lbltext, texttype) SELECT 'L002', frm, cname, ctext, tptext, lbltext, texttype FROM SysLang s WHERE langid = 'L003' AND NOT EXISTS (SELECT 1 FROM SysLang t WHERE t.langid = 'L002' AND t.frm = s.frm AND t.cname = s.cname);
