@@ -27,6 +27,8 @@ namespace DeviceStandIn
         private readonly string[] _names = new string[32];
         private uint _current;
         private uint _boot;
+        /// <summary>firmware image received by 0x00F0 blocks (UpdateFrm / UsbUpdateFrm)</summary>
+        private readonly MemoryStream _firmware = new MemoryStream();
         private readonly object _lock = new object();
         private readonly DateTime _start = DateTime.Now;
 
@@ -218,6 +220,25 @@ namespace DeviceStandIn
                     }
                 case (ushort)CFunIndex.SelectSignal:
                     break;
+                case 0x00F0:
+                    {
+                        // firmware block: uint offset, then the file bytes
+                        uint offset = BitConverter.ToUInt32(payload, 0);
+                        if (offset == 0) _firmware.SetLength(0);
+                        _firmware.Position = offset;
+                        _firmware.Write(payload, 4, payload.Length - 4);
+                        break;
+                    }
+                case 0x00F1:
+                    {
+                        // firmware end: uint length, uint byte sum of the whole file
+                        uint sum = 0;
+                        foreach (byte b in _firmware.ToArray()) sum += b;
+                        if (BitConverter.ToUInt32(payload, 0) != _firmware.Length || BitConverter.ToUInt32(payload, 4) != sum)
+                            err = 1;
+                        Log("firmware {0} bytes, sum {1:X8}: {2}", _firmware.Length, sum, err == 0 ? "accepted" : "refused");
+                        break;
+                    }
                 default:
                     err = 2;
                     break;
