@@ -343,7 +343,12 @@ namespace Tests
 					frm.ConnectClose += () => closed = true;
 					frm.Show();
 					Get<Control>(frm, "txt_File").Text = file;
-					Get<MyBaseButton>(frm, "btn_Update").PerformClick();
+					// the worker reports to a context of its own: Mono marshals to the thread that made the
+					// first control, which in a test run may be another test's thread
+					SynchronizationContext ui = SynchronizationContext.Current;
+					SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+					try { Get<MyBaseButton>(frm, "btn_Update").PerformClick(); }
+					finally { SynchronizationContext.SetSynchronizationContext(ui); }
 					Control state = Get<Control>(frm, "lbl_State");
 					WaitFor(() => Get<MyBaseButton>(frm, "btn_Update").Enabled);
 					Assert.True(closed);
