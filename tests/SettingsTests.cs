@@ -279,6 +279,13 @@ namespace Tests
 			using (FrmFactoryName frm = new FrmFactoryName(_key))
 			{
 				frm.Show();
+				// the factory field shows on the FactoryNameKey hot key (Ctrl+F12) only
+				Assert.False(Get<MyTextBox>(frm, "txt_factName").Visible);
+				MethodInfo keyUp = typeof(FrmFactoryName).GetMethod("txt_name_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
+				keyUp.Invoke(frm, new object[] { frm, new KeyEventArgs(Keys.F12) });
+				Assert.False(Get<MyTextBox>(frm, "txt_factName").Visible);
+				keyUp.Invoke(frm, new object[] { frm, new KeyEventArgs(Keys.F12 | Keys.Control) });
+				Assert.True(Get<MyTextBox>(frm, "txt_factName").Visible);
 				Get<MyTextBox>(frm, "txt_name").Text = "Stage";
 				Get<MyTextBox>(frm, "txt_factName").Text = "Acme";
 				Assert.Equal(new uint[] { 0, 0 }, Acks(2, () => Get<MyBaseButton>(frm, "btn_Ok").PerformClick()));
