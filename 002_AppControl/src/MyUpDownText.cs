@@ -908,7 +908,8 @@ namespace AppControl
             float num = 0f;
             try
             {
-                int num2 = this.BaseText.Text.IndexOf(this.Unit);
+                // An empty unit is not searched for (IndexOf("") is 0 and would parse an empty number).
+                int num2 = this.Unit == "" ? -1 : this.BaseText.Text.IndexOf(this.Unit);
                 if (!this.BaseText.Text.Equals(this.MinValueText))
                 {
                     if (num2 == -1)
