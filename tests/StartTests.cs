@@ -1,0 +1,72 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using AppClient;
+using DevOperate;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The start path as Main runs it (Program.Init, Program.FirstForm): the first start opens FrmLogin,
+	/// the saved edition opens its main window with the default model's workspace.
+	/// </summary>
+	[Collection("DevOperate")]
+	public class StartTests
+	{
+		private static Form Start(int? edition)
+		{
+			string set = Application.StartupPath + "\\SystemSet.dat";
+			File.Delete(set.Replace('\\', Path.DirectorySeparatorChar));
+			if (edition != null)
+			{
+				Program.Init();
+				CSysMess.SystemSet.Edition = edition.Value;
+				Assert.True(CCommon.SaveSystemSet());
+			}
+			Program.Init();
+			return Program.FirstForm();
+		}
+
+		[Fact]
+		public void FirstStartReadsTheTablesAndEachEditionOpensItsWindow()
+		{
+			try
+			{
+				using (Form login = Start(null))
+				{
+					Assert.IsType<FrmLogin>(login);
+					Assert.Equal(0, CSysMess.SystemSet.Edition);
+					Assert.NotEmpty(CSysMess.TextDt.Rows);
+					foreach (DataRow dr in CSysMess.DevListDt.Rows)
+					{
+						uint id = Convert.ToUInt32(dr["proid"]);
+						Assert.NotEmpty(CSysMess.ModuleDt[id].Rows);
+						Assert.NotEmpty(CSysMess.DefValueDt[id].Rows);
+					}
+				}
+				foreach (int edition in new[] { 1, 2 })
+				{
+					// Disposed, not closed: closing the main window ends the process (Environment.Exit).
+					using (Form main = Start(edition))
+					{
+						Assert.IsType(edition == 1 ? typeof(FrmMainSingle) : typeof(FrmMain), main);
+						Assert.Equal(edition == 2, CSysMess.IsNetEdition);
+						main.Show();
+						for (int i = 0; i < 20; i++) Application.DoEvents();
+						if (edition == 1)
+						{
+							DeviceWorkspaceForm ws = Assert.IsType<DeviceWorkspaceForm>(main.ActiveMdiChild);
+							Assert.Equal((uint)16909058, Convert.ToUInt32(ws.DevRow["proid"]));
+						}
+					}
+				}
+			}
+			finally
+			{
+				File.Delete(Path.Combine(Application.StartupPath, "SystemSet.dat"));
+			}
+		}
+	}
+}
