@@ -436,7 +436,7 @@ namespace AppClient
                 rc.Height = i1 == 0 ? height1 : height2;
                 rc.ShowTopLine = i1 == 0 ? false : true;
                 rc.ShowBottomLine = i1 == (myDevMess.OutputNum - 1) ? false : true;
-                rc.ShowInText = i1 == 0 ? false : true;
+                rc.ShowInText = i1 == 0 ? true : false;
                 // Only the first row carries the input names as column heads; the others keep the
                 // list they had.
                 rc.ShowInChannelText = i1 == 0 ? inlist : rc.ShowInChannelText;
