@@ -247,6 +247,8 @@ namespace AppClient
                     {
                         pnl.Controls.Clear();
                         InForm.TopLevel = false;
+                        // A page sits at the panel's corner (Mono applies CenterScreen to a child form too).
+                        InForm.StartPosition = FormStartPosition.Manual;
                         pnl.Controls.Add(InForm);
                         InForm.SetLanguage();
                         InForm.Show();
@@ -259,6 +261,8 @@ namespace AppClient
                     {
                         pnl.Controls.Clear();
                         OutForm.TopLevel = false;
+                        // A page sits at the panel's corner (Mono applies CenterScreen to a child form too).
+                        OutForm.StartPosition = FormStartPosition.Manual;
                         pnl.Controls.Add(OutForm);
                         OutForm.SetLanguage();
                         OutForm.Show();
