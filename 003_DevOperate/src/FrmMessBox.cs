@@ -36,6 +36,14 @@ namespace DevOperate
 			pnl_Buttons.SetBounds(0, 106, 360, 40);
 			pnl_Buttons.Padding = new Padding(0, 0, 8, 0);
 			AddButtons(buttons);
+			// A longer text (an error's details) makes the window taller, so all of it shows.
+			int need = TextRenderer.MeasureText(lbl_Text.Text, lbl_Text.Font, new Size(lbl_Text.Width, 0), TextFormatFlags.WordBreak).Height;
+			if (need > lbl_Text.Height)
+			{
+				this.ClientSize = new Size(360, 70 + need);
+				lbl_Text.Height = need;
+				pnl_Buttons.Top = 26 + need;
+			}
 
 			this.Controls.Add(pic_Icon);
 			this.Controls.Add(lbl_Text);

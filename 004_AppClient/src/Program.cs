@@ -28,7 +28,7 @@ namespace AppClient
             }
             catch (Exception err)
             {
-                MessageBox.Show(err.ToString());
+                new DevOperate.FrmMessBox(err.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Hand).ShowDialog();
             }
         }
 
