@@ -1,0 +1,175 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AppClient;
+using AppControl;
+using DevOperate;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The editors (input and output pages, EQ presets, input mode) as the program joins them: Program.Init,
+	/// a TCP link to the device stand-in, the device row made from its discovery answer; each change is then
+	/// read back from the stand-in.
+	/// </summary>
+	[Collection("DevOperate")]
+	public class EditorTests : IDisposable
+	{
+		private Process _standIn;
+		private DataRow _row;
+		private string _key;
+
+		public EditorTests()
+		{
+			Program.Init();
+			DataSend.DevFrameList.Clear();
+			DevHelper.InlitTable();
+			_key = CCommon.BuiltNewKey();
+			_row = CSysMess.ProjectDt.NewRow();
+			_row["guid"] = _key;
+			_row["ip"] = "127.0.0.1";
+			CSysMess.ProjectDt.Rows.Add(_row);
+			CSysMess.CurDevRow = _row;
+
+			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+			while (!Directory.Exists(Path.Combine(dir.FullName, "stubs"))) dir = dir.Parent;
+			string exe = Path.Combine(dir.FullName, "stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
+			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp 0", exe,
+				Path.Combine(Application.StartupPath, "data", "data.mdb")));
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			_standIn = Process.Start(psi);
+			int port = 0;
+			string line;
+			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in"))
+				if (line.StartsWith("listening: tcp ")) port = int.Parse(line.Substring(15));
+			Assert.True(TcpSend.ConnectTCP("127.0.0.1", port));
+			TcpSend.SendThreadStart();
+
+			ProDevInf found = null;
+			ManualResetEvent got = new ManualResetEvent(false);
+			DataReceive.NewEvents handler = (key, bm, inf) => { if (key == _key) { found = inf; got.Set(); } };
+			DataReceive.InitiEvents += handler;
+			FrameBuild.Broadcast(_key, true);
+			Assert.True(got.WaitOne(5000), "no discovery answer");
+			DataReceive.InitiEvents -= handler;
+			_row["proid"] = found.ProId;
+			_row["addr1"] = found.DevAddr1;
+			_row["addr"] = found.DevAddr;
+			_row["dt"] = CSysMess.ModuleDt[found.ProId];
+			_row["defdt"] = CSysMess.DefValueDt[found.ProId];
+			DevMess dm = DevHelper.InlitDevMess(CSysMess.ModuleDt[found.ProId], CSysMess.DefValueDt[found.ProId], _row);
+			dm.DevInf = found;
+			dm.Online = true;
+			_row["mess"] = dm;
+			// the EQ memories and band counts that the main window's InitiNewDev adds to a found device
+			_row["eqshownum"] = dm.InputNames.Keys.Select(n => dm.PeqList[n].Length).ToList();
+			foreach (string n in dm.InputNames.Keys.Concat(dm.OutputNames.Keys))
+			{
+				dm.EqPreset.Add(n, new ProPeq[CSysMess.EqPresetCount, n.StartsWith("In") ? dm.InPeqCount : dm.OutPeqCount]);
+				dm.EqPresetNames.Add(n, new string[CSysMess.EqPresetCount]);
+			}
+			foreach (string n in dm.OutputNames.Keys)
+			{
+				dm.HpfPreset.Add(n, new ProHlpf[CSysMess.EqPresetCount]);
+				dm.LpfPreset.Add(n, new ProHlpf[CSysMess.EqPresetCount]);
+			}
+			AppCommon.InilitiEqForm(_row);
+		}
+
+		public void Dispose()
+		{
+			TcpSend.SendThreadClose();
+			TcpSend.CloseTCP("127.0.0.1");
+			DataSend.DevFrameList.Clear();
+			if (!_standIn.HasExited)
+			{
+				_standIn.Kill();
+				_standIn.WaitForExit(5000);
+			}
+		}
+
+		private DevMess Mess { get { return _row["mess"] as DevMess; } }
+
+		/// <summary>Lets the queued writes reach the device, clears the client's copy, then reads the device's value into it.</summary>
+		private void ReadBack(ProBase pro, Action clear)
+		{
+			for (int i = 0; i < 100 && DataSend.DevFrameList[_key].Count > 0; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Thread.Sleep(300);
+			clear();
+			ManualResetEvent got = new ManualResetEvent(false);
+			DataReceive.AckEvents handler = (key, err) => { if (key == _key) got.Set(); };
+			DataReceive.RecAckEvents += handler;
+			try
+			{
+				FrameBuild.BuildFrame(_row, pro, CFunIndex.F0106H);
+				Assert.True(got.WaitOne(5000), "no ACK");
+			}
+			finally
+			{
+				DataReceive.RecAckEvents -= handler;
+			}
+		}
+
+		private static void Raise(object target, string handler, object sender)
+		{
+			target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(target, new object[] { sender, EventArgs.Empty });
+		}
+
+		private static T Field<T>(object target, string name)
+		{
+			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+		}
+
+		private Frm002 InputPage()
+		{
+			Frm002 frm = new Frm002();
+			frm.DevRow = _row;
+			frm.Channel = "In0";
+			frm.DeviceRows = new DataRow[] { _row };
+			frm.InitiForm();
+			return frm;
+		}
+
+		[Fact]
+		public void CopiedInputFiltersArePastedIntoAnotherChannelAndReachTheDevice()
+		{
+			DevMess dm = Mess;
+			dm.PeqList["In0"][1].Peq.Fc = 2500;
+			dm.PeqList["In0"][1].Peq.Gain = -6f;
+			AppCommon.CopyFilter("CopyInFilters_", _row, "In0");
+			dm.PeqList["In0"][1].Peq.Fc = 100;
+			AppCommon.PrasteFilter("CopyInFilters_", _row, "In1");
+			ProPeq peq = dm.PeqList["In1"][1];
+			Assert.Equal(2500u, peq.Peq.Fc);
+			ReadBack(peq, () => { peq.Peq.Fc = 0; peq.Peq.Gain = 0; });
+			Assert.Equal(2500u, peq.Peq.Fc);
+			Assert.Equal(-6f, peq.Peq.Gain);
+		}
+
+		[Fact]
+		public void InputPagePhaseButtonReachesTheDevice()
+		{
+			using (Frm002 frm = InputPage())
+			{
+				MyNiceTextBar bar = Field<MyNiceTextBar>(frm, "tb_Gain");
+				Raise(frm, "tb_Gain_InvertButtonClick", bar);
+				ProGain gain = Mess.GainList["In0"];
+				Assert.Equal((byte)1, gain.Gain.Phase);
+				ReadBack(gain, () => gain.Gain.Phase = 0);
+				Assert.Equal((byte)1, gain.Gain.Phase);
+			}
+		}
+	}
+}
