@@ -171,5 +171,105 @@ namespace Tests
 				Assert.Equal((byte)1, gain.Gain.Phase);
 			}
 		}
-	}
+	
+		[Fact]
+		public void OutputPageMuteReachesTheLinkedChannelToo()
+		{
+			// the group that ChannelGroupForm and LinkParamForm write: channels-colour-module=parameters
+			_row["outgains"] = "OUT0,OUT1-1-GAIN=Value,Mute,Phase";
+			byte before = Mess.GainList["Out1"].Gain.Mute;
+			using (Frm003 frm = new Frm003())
+			{
+				frm.DevRow = _row;
+				frm.Channel = "Out0";
+				frm.DeviceRows = new DataRow[] { _row };
+				frm.InitiForm();
+				MyNiceTextBar bar = Field<MyNiceTextBar>(frm, "tb_Gain");
+				Raise(frm, "tb_Gain_MuteButtonClick", bar);
+			}
+			ProGain linked = Mess.GainList["Out1"];
+			Assert.Equal(Mess.GainList["Out0"].Gain.Mute, linked.Gain.Mute);
+			Assert.NotEqual(before, linked.Gain.Mute);
+			byte muted = linked.Gain.Mute;
+			ReadBack(linked, () => linked.Gain.Mute = (byte)(1 - muted));
+			Assert.Equal(muted, linked.Gain.Mute);
+		}
+
+		[Fact]
+		public void InputModeChoiceReachesTheDevice()
+		{
+			using (FrmInputMode frm = new FrmInputMode())
+			{
+				frm.DevRow = _row;
+				frm.Show();
+				InputSource ips = Field<Panel>(frm, "pnl").Controls.OfType<InputSource>().First();
+				var choices = Field<System.Collections.Generic.Dictionary<string, uint>>(ips, "_sourceList");
+				var other = choices.First(c => c.Value != ips.SelectValue);
+				ToolStripMenuItem item = new ToolStripMenuItem(other.Key);
+				item.Name = other.Value.ToString();
+				Raise(ips, "item_Click", item);
+				ProInputMode mode = Mess.InputModeList[ips.Name];
+				Assert.Equal(other.Value, mode.InputMode.Mode);
+				ReadBack(mode, () => mode.InputMode.Mode = 99);
+				Assert.Equal(other.Value, mode.InputMode.Mode);
+			}
+		}
+
+		[Fact]
+		public void EqPresetIsStoredAsAFileAndRecalledToTheDevice()
+		{
+			_row["unit"] = CSysMess.DevListDt.Select("proid=" + Mess.DevInf.ProId)[0]["devname"];
+			ProPeq peq = Mess.PeqList["Out0"][0];
+			peq.Peq.Fc = 3150;
+			using (FrmEqPreseta store = new FrmEqPreseta())
+			{
+				store.DevRow = _row;
+				store.Channel = "Out0";
+				store.PresetIndex = 2;
+				store.PresetName = "Test" + _key.Substring(0, 6);
+				store.Show();
+				Raise(store, "btn_Ok_Click", null);
+				Assert.True(File.Exists(store.SavePath));
+				Assert.Contains("EQPresets", store.SavePath);
+			}
+			string path = null;
+			peq.Peq.Fc = 100;
+			using (FrmEqPreset frm = new FrmEqPreset())
+			{
+				frm.DevRow = _row;
+				frm.Channel = "Out0";
+				frm.LinkName = "Out0";
+				frm.Show();
+				ListView lv = Field<ListView>(frm, "lv");
+				ListViewItem item = lv.Items[2];
+				Assert.Contains("Test" + _key.Substring(0, 6), item.Text);
+				item.Selected = true;
+				CloseMessageBoxes();
+				Raise(frm, "btn_Recall_Click", null);
+				peq = Mess.PeqList["Out0"][0];
+				Assert.Equal(3150u, peq.Peq.Fc);
+				ProPeq read = peq;
+				ReadBack(read, () => read.Peq.Fc = 0);
+				Assert.Equal(3150u, read.Peq.Fc);
+				path = item.Tag as string;
+				Raise(frm, "btn_Delete_Click", null);
+			}
+			Assert.False(File.Exists(path));
+			{
+			}
+		}
+
+		/// <summary>Answers every FrmMessBox that opens (Yes/OK) so that no modal box blocks the test.</summary>
+		private static void CloseMessageBoxes()
+		{
+			System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+			t.Interval = 200;
+			t.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+					if (f.Modal && !(f is FrmEqPreset)) { f.DialogResult = DialogResult.Yes; f.Close(); }
+			};
+			t.Start();
+		}
+}
 }
