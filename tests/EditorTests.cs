@@ -271,5 +271,28 @@ namespace Tests
 			};
 			t.Start();
 		}
+
+		[Fact]
+		public void GainTypedAboveItsRangeIsClampedToTheMaximumAndSent()
+		{
+			using (Frm002 frm = InputPage())
+			{
+				frm.Show();
+				MyNiceTextBar bar = Field<MyNiceTextBar>(frm, "tb_Gain");
+				MyUpDownText box = bar.UpDownText;
+				Field<TextBox>(box, "BaseText").Text = "999";
+				// Enter commits the typed text; leaving the box then validates it
+				bar.GetType().GetMethod("upDowTxt_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(bar, new object[] { box, new KeyPressEventArgs('\r') });
+				Raise(box, "BaseText_Validated", null);
+				Assert.Equal(bar.MaxValue, bar.Value);
+				Assert.Equal(bar.MaxValue, box.Value);
+				for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(50); }
+				ProGain gain = Mess.GainList["In0"];
+				Assert.Equal(bar.MaxValue, gain.Gain.Value);
+				ReadBack(gain, () => gain.Gain.Value = 0);
+				Assert.Equal(bar.MaxValue, gain.Gain.Value);
+			}
+		}
 }
 }

@@ -250,12 +250,13 @@ namespace AppControl
             {
                 return this._maxValue;
             }
-            // Only the slider's limit is updated here. The existing value is not re-clamped and
-            // the tick strip is not repainted, unlike MinValue.
+            // The slider's and the text box's limits are updated here. The existing value is not
+            // re-clamped and the tick strip is not repainted, unlike MinValue.
             set
             {
                 this._maxValue = (this._maxValue != value) ? value : this._maxValue;
                 this.tBar.Maximum = this._maxValue;
+                this.upDowTxt.MaxValue = this._maxValue;
             }
         }
 
@@ -270,6 +271,7 @@ namespace AppControl
             {
                 this._minValue = (this._minValue != value) ? value : this._minValue;
                 this.tBar.Minimum = this._minValue;
+                this.upDowTxt.MinValue = this._minValue;
                 this.pLeft.Invalidate();
             }
         }
