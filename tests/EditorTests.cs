@@ -294,5 +294,35 @@ namespace Tests
 				Assert.Equal(bar.MaxValue, gain.Gain.Value);
 			}
 		}
+
+		[Fact]
+		public void MicNoiseGateDefaultIsSentWhenAnInputSwitchesToMic()
+		{
+			float thrd;
+			using (FrmMicNoiseGate dlg = new FrmMicNoiseGate())
+			{
+				dlg.Show();
+				Field<MyCheckBox>(dlg, "chkMicMode1On").Checked = true;
+				MyUpDownText box = Field<MyUpDownText>(dlg, "txt_ThrdMicMode1");
+				thrd = (float)Math.Round((box.MinValue + box.MaxValue) / 2);
+				box.Value = thrd;
+				Raise(dlg, "btn_Ok_Click", null);
+			}
+			using (Frm002 frm = InputPage())
+			{
+				frm.Show();
+				AppHelper.InputPower power = Field<AppHelper.InputPower>(frm, "InputPower");
+				Assert.True(power.MicGainEnabled);
+				Raise(power, "LINE_Click", null);
+				Raise(power, "MIC_Click", null);
+			}
+			ProRmsDrc ng = Mess.NoiseGateList["In0"];
+			Assert.Equal(thrd, ng.RmsDrc.Thrd);
+			ReadBack(ng, () => ng.RmsDrc.Thrd = 0);
+			Assert.Equal(thrd, ng.RmsDrc.Thrd);
+			ProPhantomPower pp = Mess.PowerList["In0"];
+			ReadBack(pp, () => pp.PhantomPower.Line = 1);
+			Assert.Equal(0, (int)pp.PhantomPower.Line);
+		}
 }
 }
