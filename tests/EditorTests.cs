@@ -324,5 +324,23 @@ namespace Tests
 			ReadBack(pp, () => pp.PhantomPower.Line = 1);
 			Assert.Equal(0, (int)pp.PhantomPower.Line);
 		}
+
+		[Fact]
+		public void CameraSwitchAndChannelReachTheDevice()
+		{
+			ProCameraFunctionSet set = Mess.CameraFunctionSet;
+			byte onOff = set.CameraFuncSet.OnOff;
+			byte bit = set.CameraFuncSet.GetBit(1);
+			using (FrmCamera dlg = new FrmCamera())
+			{
+				dlg.Show();
+				MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+				click.Invoke(Field<Control>(dlg, "btnOnOff"), new object[] { EventArgs.Empty });
+				click.Invoke(Field<Control>(dlg, "btnIn1"), new object[] { EventArgs.Empty });
+			}
+			ReadBack(set, () => { set.CameraFuncSet.OnOff = onOff; set.CameraFuncSet.Valid_Channel = set.CameraFuncSet.SetBit(1, bit); });
+			Assert.Equal(1 - onOff, (int)set.CameraFuncSet.OnOff);
+			Assert.Equal(1 - bit, (int)set.CameraFuncSet.GetBit(1));
+		}
 }
 }
