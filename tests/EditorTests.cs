@@ -267,7 +267,7 @@ namespace Tests
 			t.Tick += (s, e) =>
 			{
 				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-					if (f.Modal && !(f is FrmEqPreset)) { f.DialogResult = DialogResult.Yes; f.Close(); }
+					if (f.Modal && !(f is FrmEqPreset)) f.DialogResult = DialogResult.Yes;
 			};
 			t.Start();
 		}
@@ -342,5 +342,5 @@ namespace Tests
 			Assert.Equal(1 - onOff, (int)set.CameraFuncSet.OnOff);
 			Assert.Equal(1 - bit, (int)set.CameraFuncSet.GetBit(1));
 		}
-}
+	}
 }
