@@ -342,5 +342,22 @@ namespace Tests
 			Assert.Equal(1 - onOff, (int)set.CameraFuncSet.OnOff);
 			Assert.Equal(1 - bit, (int)set.CameraFuncSet.GetBit(1));
 		}
+
+		[Fact]
+		public void ChannelButtonShowsWhatTheDeviceHoldsAfterARead()
+		{
+			ProGain gain = Mess.GainList["In1"];
+			gain.Gain.Value = -9f;
+			FrameBuild.BuildFrame(_row, gain, CFunIndex.F0005);
+			ReadBack(gain, () => gain.Gain.Value = 0);
+			using (Frm002 frm = InputPage())
+			{
+				frm.Show();
+				MyPanel chn = Field<MyPanel>(frm, "pnl_chn");
+				Raise(frm, "In_Click", chn.Controls["In1"]);
+				Assert.Equal("In1", frm.Channel);
+				Assert.Equal(-9f, Field<MyNiceTextBar>(frm, "tb_Gain").Value);
+			}
+		}
 	}
 }
