@@ -1,0 +1,363 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AppClient;
+using AppControl;
+using DevOperate;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The editors (input and output pages, EQ presets, input mode) as the program joins them: Program.Init,
+	/// a TCP link to the device stand-in, the device row made from its discovery answer; each change is then
+	/// read back from the stand-in.
+	/// </summary>
+	[Collection("DevOperate")]
+	public class EditorTests : IDisposable
+	{
+		private Process _standIn;
+		private DataRow _row;
+		private string _key;
+
+		public EditorTests()
+		{
+			Program.Init();
+			DataSend.DevFrameList.Clear();
+			DevHelper.InlitTable();
+			_key = CCommon.BuiltNewKey();
+			_row = CSysMess.ProjectDt.NewRow();
+			_row["guid"] = _key;
+			_row["ip"] = "127.0.0.1";
+			CSysMess.ProjectDt.Rows.Add(_row);
+			CSysMess.CurDevRow = _row;
+
+			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+			while (!Directory.Exists(Path.Combine(dir.FullName, "stubs"))) dir = dir.Parent;
+			string exe = Path.Combine(dir.FullName, "stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
+			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp 0", exe,
+				Path.Combine(Application.StartupPath, "data", "data.mdb")));
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			_standIn = Process.Start(psi);
+			int port = 0;
+			string line;
+			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in"))
+				if (line.StartsWith("listening: tcp ")) port = int.Parse(line.Substring(15));
+			Assert.True(TcpSend.ConnectTCP("127.0.0.1", port));
+			TcpSend.SendThreadStart();
+
+			ProDevInf found = null;
+			ManualResetEvent got = new ManualResetEvent(false);
+			DataReceive.NewEvents handler = (key, bm, inf) => { if (key == _key) { found = inf; got.Set(); } };
+			DataReceive.InitiEvents += handler;
+			FrameBuild.Broadcast(_key, true);
+			Assert.True(got.WaitOne(5000), "no discovery answer");
+			DataReceive.InitiEvents -= handler;
+			_row["proid"] = found.ProId;
+			_row["addr1"] = found.DevAddr1;
+			_row["addr"] = found.DevAddr;
+			_row["dt"] = CSysMess.ModuleDt[found.ProId];
+			_row["defdt"] = CSysMess.DefValueDt[found.ProId];
+			DevMess dm = DevHelper.InlitDevMess(CSysMess.ModuleDt[found.ProId], CSysMess.DefValueDt[found.ProId], _row);
+			dm.DevInf = found;
+			dm.Online = true;
+			_row["mess"] = dm;
+			// the EQ memories and band counts that the main window's InitiNewDev adds to a found device
+			_row["eqshownum"] = dm.InputNames.Keys.Select(n => dm.PeqList[n].Length).ToList();
+			foreach (string n in dm.InputNames.Keys.Concat(dm.OutputNames.Keys))
+			{
+				dm.EqPreset.Add(n, new ProPeq[CSysMess.EqPresetCount, n.StartsWith("In") ? dm.InPeqCount : dm.OutPeqCount]);
+				dm.EqPresetNames.Add(n, new string[CSysMess.EqPresetCount]);
+			}
+			foreach (string n in dm.OutputNames.Keys)
+			{
+				dm.HpfPreset.Add(n, new ProHlpf[CSysMess.EqPresetCount]);
+				dm.LpfPreset.Add(n, new ProHlpf[CSysMess.EqPresetCount]);
+			}
+			AppCommon.InilitiEqForm(_row);
+		}
+
+		public void Dispose()
+		{
+			TcpSend.SendThreadClose();
+			TcpSend.CloseTCP("127.0.0.1");
+			DataSend.DevFrameList.Clear();
+			if (!_standIn.HasExited)
+			{
+				_standIn.Kill();
+				_standIn.WaitForExit(5000);
+			}
+		}
+
+		private DevMess Mess { get { return _row["mess"] as DevMess; } }
+
+		/// <summary>Lets the queued writes reach the device, clears the client's copy, then reads the device's value into it.</summary>
+		private void ReadBack(ProBase pro, Action clear)
+		{
+			for (int i = 0; i < 100 && DataSend.DevFrameList[_key].Count > 0; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Thread.Sleep(300);
+			clear();
+			ManualResetEvent got = new ManualResetEvent(false);
+			DataReceive.AckEvents handler = (key, err) => { if (key == _key) got.Set(); };
+			DataReceive.RecAckEvents += handler;
+			try
+			{
+				FrameBuild.BuildFrame(_row, pro, CFunIndex.F0106H);
+				Assert.True(got.WaitOne(5000), "no ACK");
+			}
+			finally
+			{
+				DataReceive.RecAckEvents -= handler;
+			}
+		}
+
+		private static void Raise(object target, string handler, object sender)
+		{
+			target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(target, new object[] { sender, EventArgs.Empty });
+		}
+
+		private static T Field<T>(object target, string name)
+		{
+			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+		}
+
+		private Frm002 InputPage()
+		{
+			Frm002 frm = new Frm002();
+			frm.DevRow = _row;
+			frm.Channel = "In0";
+			frm.DeviceRows = new DataRow[] { _row };
+			frm.InitiForm();
+			return frm;
+		}
+
+		[Fact]
+		public void CopiedInputFiltersArePastedIntoAnotherChannelAndReachTheDevice()
+		{
+			DevMess dm = Mess;
+			dm.PeqList["In0"][1].Peq.Fc = 2500;
+			dm.PeqList["In0"][1].Peq.Gain = -6f;
+			AppCommon.CopyFilter("CopyInFilters_", _row, "In0");
+			dm.PeqList["In0"][1].Peq.Fc = 100;
+			AppCommon.PrasteFilter("CopyInFilters_", _row, "In1");
+			ProPeq peq = dm.PeqList["In1"][1];
+			Assert.Equal(2500u, peq.Peq.Fc);
+			ReadBack(peq, () => { peq.Peq.Fc = 0; peq.Peq.Gain = 0; });
+			Assert.Equal(2500u, peq.Peq.Fc);
+			Assert.Equal(-6f, peq.Peq.Gain);
+		}
+
+		[Fact]
+		public void InputPagePhaseButtonReachesTheDevice()
+		{
+			using (Frm002 frm = InputPage())
+			{
+				MyNiceTextBar bar = Field<MyNiceTextBar>(frm, "tb_Gain");
+				Raise(frm, "tb_Gain_InvertButtonClick", bar);
+				ProGain gain = Mess.GainList["In0"];
+				Assert.Equal((byte)1, gain.Gain.Phase);
+				ReadBack(gain, () => gain.Gain.Phase = 0);
+				Assert.Equal((byte)1, gain.Gain.Phase);
+			}
+		}
+	
+		[Fact]
+		public void OutputPageMuteReachesTheLinkedChannelToo()
+		{
+			// the group that ChannelGroupForm and LinkParamForm write: channels-colour-module=parameters
+			_row["outgains"] = "OUT0,OUT1-1-GAIN=Value,Mute,Phase";
+			byte before = Mess.GainList["Out1"].Gain.Mute;
+			using (Frm003 frm = new Frm003())
+			{
+				frm.DevRow = _row;
+				frm.Channel = "Out0";
+				frm.DeviceRows = new DataRow[] { _row };
+				frm.InitiForm();
+				MyNiceTextBar bar = Field<MyNiceTextBar>(frm, "tb_Gain");
+				Raise(frm, "tb_Gain_MuteButtonClick", bar);
+			}
+			ProGain linked = Mess.GainList["Out1"];
+			Assert.Equal(Mess.GainList["Out0"].Gain.Mute, linked.Gain.Mute);
+			Assert.NotEqual(before, linked.Gain.Mute);
+			byte muted = linked.Gain.Mute;
+			ReadBack(linked, () => linked.Gain.Mute = (byte)(1 - muted));
+			Assert.Equal(muted, linked.Gain.Mute);
+		}
+
+		[Fact]
+		public void InputModeChoiceReachesTheDevice()
+		{
+			using (FrmInputMode frm = new FrmInputMode())
+			{
+				frm.DevRow = _row;
+				frm.Show();
+				InputSource ips = Field<Panel>(frm, "pnl").Controls.OfType<InputSource>().First();
+				var choices = Field<System.Collections.Generic.Dictionary<string, uint>>(ips, "_sourceList");
+				var other = choices.First(c => c.Value != ips.SelectValue);
+				ToolStripMenuItem item = new ToolStripMenuItem(other.Key);
+				item.Name = other.Value.ToString();
+				Raise(ips, "item_Click", item);
+				ProInputMode mode = Mess.InputModeList[ips.Name];
+				Assert.Equal(other.Value, mode.InputMode.Mode);
+				ReadBack(mode, () => mode.InputMode.Mode = 99);
+				Assert.Equal(other.Value, mode.InputMode.Mode);
+			}
+		}
+
+		[Fact]
+		public void EqPresetIsStoredAsAFileAndRecalledToTheDevice()
+		{
+			_row["unit"] = CSysMess.DevListDt.Select("proid=" + Mess.DevInf.ProId)[0]["devname"];
+			ProPeq peq = Mess.PeqList["Out0"][0];
+			peq.Peq.Fc = 3150;
+			using (FrmEqPreseta store = new FrmEqPreseta())
+			{
+				store.DevRow = _row;
+				store.Channel = "Out0";
+				store.PresetIndex = 2;
+				store.PresetName = "Test" + _key.Substring(0, 6);
+				store.Show();
+				Raise(store, "btn_Ok_Click", null);
+				Assert.True(File.Exists(store.SavePath));
+				Assert.Contains("EQPresets", store.SavePath);
+			}
+			string path = null;
+			peq.Peq.Fc = 100;
+			using (FrmEqPreset frm = new FrmEqPreset())
+			{
+				frm.DevRow = _row;
+				frm.Channel = "Out0";
+				frm.LinkName = "Out0";
+				frm.Show();
+				ListView lv = Field<ListView>(frm, "lv");
+				ListViewItem item = lv.Items[2];
+				Assert.Contains("Test" + _key.Substring(0, 6), item.Text);
+				item.Selected = true;
+				CloseMessageBoxes();
+				Raise(frm, "btn_Recall_Click", null);
+				peq = Mess.PeqList["Out0"][0];
+				Assert.Equal(3150u, peq.Peq.Fc);
+				ProPeq read = peq;
+				ReadBack(read, () => read.Peq.Fc = 0);
+				Assert.Equal(3150u, read.Peq.Fc);
+				path = item.Tag as string;
+				Raise(frm, "btn_Delete_Click", null);
+			}
+			Assert.False(File.Exists(path));
+			{
+			}
+		}
+
+		/// <summary>Answers every FrmMessBox that opens (Yes/OK) so that no modal box blocks the test.</summary>
+		private static void CloseMessageBoxes()
+		{
+			System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+			t.Interval = 200;
+			t.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+					if (f.Modal && !(f is FrmEqPreset)) f.DialogResult = DialogResult.Yes;
+			};
+			t.Start();
+		}
+
+		[Fact]
+		public void GainTypedAboveItsRangeIsClampedToTheMaximumAndSent()
+		{
+			using (Frm002 frm = InputPage())
+			{
+				frm.Show();
+				MyNiceTextBar bar = Field<MyNiceTextBar>(frm, "tb_Gain");
+				MyUpDownText box = bar.UpDownText;
+				Field<TextBox>(box, "BaseText").Text = "999";
+				// Enter commits the typed text; leaving the box then validates it
+				bar.GetType().GetMethod("upDowTxt_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
+					.Invoke(bar, new object[] { box, new KeyPressEventArgs('\r') });
+				Raise(box, "BaseText_Validated", null);
+				Assert.Equal(bar.MaxValue, bar.Value);
+				Assert.Equal(bar.MaxValue, box.Value);
+				for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(50); }
+				ProGain gain = Mess.GainList["In0"];
+				Assert.Equal(bar.MaxValue, gain.Gain.Value);
+				ReadBack(gain, () => gain.Gain.Value = 0);
+				Assert.Equal(bar.MaxValue, gain.Gain.Value);
+			}
+		}
+
+		[Fact]
+		public void MicNoiseGateDefaultIsSentWhenAnInputSwitchesToMic()
+		{
+			float thrd;
+			using (FrmMicNoiseGate dlg = new FrmMicNoiseGate())
+			{
+				dlg.Show();
+				Field<MyCheckBox>(dlg, "chkMicMode1On").Checked = true;
+				MyUpDownText box = Field<MyUpDownText>(dlg, "txt_ThrdMicMode1");
+				thrd = (float)Math.Round((box.MinValue + box.MaxValue) / 2);
+				box.Value = thrd;
+				Raise(dlg, "btn_Ok_Click", null);
+			}
+			using (Frm002 frm = InputPage())
+			{
+				frm.Show();
+				AppHelper.InputPower power = Field<AppHelper.InputPower>(frm, "InputPower");
+				Assert.True(power.MicGainEnabled);
+				Raise(power, "LINE_Click", null);
+				Raise(power, "MIC_Click", null);
+			}
+			ProRmsDrc ng = Mess.NoiseGateList["In0"];
+			Assert.Equal(thrd, ng.RmsDrc.Thrd);
+			ReadBack(ng, () => ng.RmsDrc.Thrd = 0);
+			Assert.Equal(thrd, ng.RmsDrc.Thrd);
+			ProPhantomPower pp = Mess.PowerList["In0"];
+			ReadBack(pp, () => pp.PhantomPower.Line = 1);
+			Assert.Equal(0, (int)pp.PhantomPower.Line);
+		}
+
+		[Fact]
+		public void CameraSwitchAndChannelReachTheDevice()
+		{
+			ProCameraFunctionSet set = Mess.CameraFunctionSet;
+			byte onOff = set.CameraFuncSet.OnOff;
+			byte bit = set.CameraFuncSet.GetBit(1);
+			using (FrmCamera dlg = new FrmCamera())
+			{
+				dlg.Show();
+				MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+				click.Invoke(Field<Control>(dlg, "btnOnOff"), new object[] { EventArgs.Empty });
+				click.Invoke(Field<Control>(dlg, "btnIn1"), new object[] { EventArgs.Empty });
+			}
+			ReadBack(set, () => { set.CameraFuncSet.OnOff = onOff; set.CameraFuncSet.Valid_Channel = set.CameraFuncSet.SetBit(1, bit); });
+			Assert.Equal(1 - onOff, (int)set.CameraFuncSet.OnOff);
+			Assert.Equal(1 - bit, (int)set.CameraFuncSet.GetBit(1));
+		}
+
+		[Fact]
+		public void ChannelButtonShowsWhatTheDeviceHoldsAfterARead()
+		{
+			ProGain gain = Mess.GainList["In1"];
+			gain.Gain.Value = -9f;
+			FrameBuild.BuildFrame(_row, gain, CFunIndex.F0005);
+			ReadBack(gain, () => gain.Gain.Value = 0);
+			using (Frm002 frm = InputPage())
+			{
+				frm.Show();
+				MyPanel chn = Field<MyPanel>(frm, "pnl_chn");
+				Raise(frm, "In_Click", chn.Controls["In1"]);
+				Assert.Equal("In1", frm.Channel);
+				Assert.Equal(-9f, Field<MyNiceTextBar>(frm, "tb_Gain").Value);
+			}
+		}
+	}
+}
