@@ -1,0 +1,222 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AppClient;
+using DevOperate;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Connecting as the user does it: the personal edition's main window (Program.Init, FirstForm) and its
+	/// own handlers (ts_Connect, ts_DisConnect, ts_PortSelect, the timers) against the device stand-in on
+	/// its serial pty and its TCP port (free ports, a pty link of its own).
+	/// </summary>
+	[Collection("DevOperate")]
+	public class ConnectTests : IDisposable
+	{
+		private static int _linkNo = new Random().Next(950, 999);
+		private FrmMainSingle _main;
+		private Process _standIn;
+		private string _link;
+		private int _tcpPort;
+
+		private static object Call(object o, string name, params object[] args)
+		{
+			return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
+		}
+
+		private static T Field<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		/// <summary>Pumps the window's messages until done holds (or the time is up).</summary>
+		private static bool PumpUntil(Func<bool> done, int ms)
+		{
+			for (int i = 0; i < ms / 20; i++)
+			{
+				Application.DoEvents();
+				if (done()) return true;
+				Thread.Sleep(20);
+			}
+			return done();
+		}
+
+		/// <summary>An App.config value as the running program reads it (Mono keeps the parsed file in configSystem).</summary>
+		private static void Setting(string key, string value)
+		{
+			object sys = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			Configuration cfg = (Configuration)sys.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sys);
+			cfg.AppSettings.Settings.Remove(key);
+			cfg.AppSettings.Settings.Add(key, value);
+		}
+
+		public ConnectTests()
+		{
+			_link = "/dev/ttyUSB" + (_linkNo++);
+			StartStandIn();
+		}
+
+		private void StartStandIn()
+		{
+			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceStandIn.exe");
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			while (!File.Exists(exe) && dir != null)
+			{
+				exe = Path.Combine(dir, "stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
+				dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+			}
+			string db = Path.Combine(Application.StartupPath, "data", "data.mdb");
+			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp {2} --serial {3}", exe, db, _tcpPort, _link));
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			_standIn = Process.Start(psi);
+			string line;
+			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in"))
+			{
+				if (line.StartsWith("listening: tcp "))
+					_tcpPort = int.Parse(line.Substring(15));
+			}
+			for (int i = 0; i < 50 && !File.Exists(_link); i++)
+				Thread.Sleep(100);
+			Assert.True(File.Exists(_link), "socat made no " + _link);
+		}
+
+		private void StopStandIn()
+		{
+			if (_standIn != null && !_standIn.HasExited)
+			{
+				_standIn.Kill();
+				_standIn.WaitForExit(5000);
+			}
+			for (int i = 0; i < 30 && File.Exists(_link); i++)
+				Thread.Sleep(100);
+		}
+
+		public void Dispose()
+		{
+			if (_main != null)
+			{
+				_main.Hide();
+				foreach (string t in new[] { "tm", "tm_Broadcast", "tm_OnlineTest" })
+					Field<System.Timers.Timer>(_main, t).Enabled = false;
+				// the window's handlers leave the transports' static events, so no later frame invokes on it
+				foreach (Type type in new[] { typeof(DataReceive), typeof(DataSend), typeof(TcpSend), typeof(UdpSend), typeof(UsbDataSend) })
+					foreach (FieldInfo f in type.GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+					{
+						Delegate d = (Delegate)f.GetValue(null);
+						if (d != null)
+							foreach (Delegate h in d.GetInvocationList().Where(h => h.Target == _main))
+								d = Delegate.Remove(d, h);
+						f.SetValue(null, d);
+					}
+			}
+			// the send threads may be waiting on the window: it keeps pumping until they end
+			Thread closer = new Thread(() => { DataSend.SendThreadClose(); TcpSend.SendThreadClose(); });
+			closer.Start();
+			PumpUntil(() => !closer.IsAlive, 5000);
+			PortHelper.CloseComPort();
+			TcpSend.CloseTCP("127.0.0.1");
+			DataSend.DevFrameList.Clear();
+			StopStandIn();
+		}
+
+		/// <summary>The personal edition's main window as Program starts it, set to the serial link.</summary>
+		private FrmMainSingle StartMain(int portType, string port)
+		{
+			Program.Init();
+			CSysMess.SystemSet.Edition = 1;
+			CSysMess.SystemSet.SavePath = "";
+			CSysMess.SystemSet.AutoSave = false;
+			CSysMess.SystemSet.OpenLastFile = false;
+			CSysMess.SystemSet.PortType = portType;
+			CSysMess.SystemSet.Port = CSysMess.Port = port;
+			CSysMess.SystemSet.BaudRate = CSysMess.BaudRate = 115200;
+			_main = (FrmMainSingle)Program.FirstForm();
+			_main.Show();
+			PumpUntil(() => false, 1500);
+			return _main;
+		}
+
+		private static DevMess Dev()
+		{
+			return CSysMess.CurDevRow["mess"] as DevMess;
+		}
+
+		/// <summary>Writes the first input's gain into the stand-in over a first TCP connection.</summary>
+		private void PresetGain(float value)
+		{
+			Program.Init();
+			Setting(TcpSend.PortSetting, _tcpPort.ToString());
+			DevHelper.InlitTable();
+			string key = CCommon.BuiltNewKey();
+			System.Data.DataRow row = CSysMess.ProjectDt.NewRow();
+			row["guid"] = key;
+			row["ip"] = "127.0.0.1";
+			CSysMess.ProjectDt.Rows.Add(row);
+			Assert.True(TcpSend.ConnectTCP("127.0.0.1", _tcpPort));
+			TcpSend.SendThreadStart();
+			ManualResetEvent got = new ManualResetEvent(false);
+			DataReceive.NewEvents found = (k, bm, inf) =>
+			{
+				if (k != key) return;
+				row["proid"] = inf.ProId; row["addr1"] = inf.DevAddr1; row["addr"] = inf.DevAddr;
+				row["dt"] = CSysMess.ModuleDt[inf.ProId]; row["defdt"] = CSysMess.DefValueDt[inf.ProId];
+				DevMess dm = DevHelper.InlitDevMess(CSysMess.ModuleDt[inf.ProId], CSysMess.DefValueDt[inf.ProId], row);
+				dm.DevInf = inf;
+				row["mess"] = dm;
+				got.Set();
+			};
+			DataReceive.AckEvents acked = (k, err) => { if (k == key) got.Set(); };
+			DataReceive.InitiEvents += found;
+			try
+			{
+				FrameBuild.Broadcast(key, true);
+				Assert.True(got.WaitOne(5000), "no discovery answer");
+			}
+			finally
+			{
+				DataReceive.InitiEvents -= found;
+			}
+			got.Reset();
+			DataReceive.RecAckEvents += acked;
+			try
+			{
+				ProGain gain = (row["mess"] as DevMess).GainList["In1"];
+				gain.Gain.Value = value;
+				FrameBuild.BuildFrame(row, gain, CFunIndex.F_GAIN, false);
+				Assert.True(got.WaitOne(5000), "no ACK");
+			}
+			finally
+			{
+				DataReceive.RecAckEvents -= acked;
+			}
+			TcpSend.SendThreadClose();
+			TcpSend.CloseTCP("127.0.0.1");
+			DataSend.DevFrameList.Clear();
+		}
+
+		[Fact]
+		public void ConnectOverSerialReadsTheStandInsValuesAndDisconnectStops()
+		{
+			PresetGain(-7.5f);
+			StartMain(0, _link);
+			Assert.NotEqual(-7.5f, Dev().GainList["In1"].Gain.Value);
+
+			Call(_main, "ts_Connect_Click", null, EventArgs.Empty);
+			Assert.True(PumpUntil(() => Dev().Online, 10000), "the device did not come online");
+			Assert.True(PumpUntil(() => Dev().GainList["In1"].Gain.Value == -7.5f, 20000), "the read did not bring the stand-in's gain");
+			Assert.Equal(1, _main.tv.Nodes[CSysMess.CurDevRow["guid"].ToString()].ImageIndex);
+
+			Call(_main, "ts_DisConnect_Click", null, EventArgs.Empty);
+			Assert.True(PumpUntil(() => !Dev().Online, 3000));
+			Assert.False(PortHelper.ComPort.IsOpen);
+		}
+	}
+}
