@@ -57,6 +57,19 @@ namespace Tests
 			cfg.AppSettings.Settings.Add(key, value);
 		}
 
+		/// <summary>While the caller runs, each open dialog is handed to answer (a modal loop still ticks this timer).</summary>
+		private static System.Windows.Forms.Timer Answer(Func<Form, bool> answer)
+		{
+			System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+			t.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+					if (f.Visible && answer(f)) return;
+			};
+			t.Start();
+			return t;
+		}
+
 		public ConnectTests()
 		{
 			_link = "/dev/ttyUSB" + (_linkNo++);
@@ -217,6 +230,56 @@ namespace Tests
 			Call(_main, "ts_DisConnect_Click", null, EventArgs.Empty);
 			Assert.True(PumpUntil(() => !Dev().Online, 3000));
 			Assert.False(PortHelper.ComPort.IsOpen);
+		}
+
+		[Fact]
+		public void PortSelectSavesTcpAndStartsItsSendThread()
+		{
+			StartMain(0, _link);
+			using (System.Windows.Forms.Timer t = Answer(f =>
+			{
+				if (!(f is FrmPortSelect)) return false;
+				AppControl.MyComboBox type = Field<AppControl.MyComboBox>(f, "cob_Type");
+				type.Text = type.Items[3];
+				Field<TextBox>(f, "txt_IP").Text = "127.0.0.1";
+				Call(f, "btn_Ok_Click", null, EventArgs.Empty);
+				return true;
+			}))
+				Call(_main, "ts_PortSelect_Click", null, EventArgs.Empty);
+			Assert.Equal("TCP", Field<object>(_main, "_connType").ToString());
+			Assert.True(TcpSend.SendThd.IsAlive);
+			Assert.False(DataSend.SendThd.IsAlive);
+			SystemSet saved = (SystemSet)AppHelper.ObjHelper.DeserializeObject(File.ReadAllBytes(Path.Combine(Application.StartupPath, "SystemSet.dat")));
+			Assert.Equal(5, saved.PortType);
+			Assert.Equal("127.0.0.1", saved.IPAddress);
+		}
+
+		[Fact]
+		public void ConnectWithNoPortOpensPortSelectAndAPortThatCannotOpenIsReported()
+		{
+			StartMain(0, "");
+			bool asked = false, told = false;
+			using (System.Windows.Forms.Timer t = Answer(f =>
+			{
+				if (f is FrmMessBox) { told = true; f.Close(); return true; }
+				if (!(f is FrmPortSelect)) return false;
+				if (!asked)
+				{
+					asked = true;
+					Field<AppControl.MyComboBox>(f, "cob_Port").Text = "/dev/ttyUSB0-none";
+					f.BeginInvoke(new MethodInvoker(() => Call(f, "btn_Ok_Click", null, EventArgs.Empty)));
+				}
+				else if (told)
+					Call(f, "btn_Cancel_Click", null, EventArgs.Empty);
+				else
+					return false;
+				return true;
+			}))
+				Call(_main, "ts_Connect_Click", null, EventArgs.Empty);
+			Assert.True(asked, "Connect with no port did not open Port Select");
+			Assert.True(told, "the port that cannot be opened was not reported");
+			Assert.False(PortHelper.ComPort.IsOpen);
+			Assert.False(Dev().Online);
 		}
 	}
 }

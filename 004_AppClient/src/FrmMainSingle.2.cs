@@ -170,31 +170,31 @@ namespace AppClient
                         SetStatus();
                         if (CSysMess.SystemSet.PortType != 3 && CSysMess.SystemSet.PortType != 5)
                         {
-                            tv.Nodes.Clear();
-                            if (CSysMess.ProjectDt != null)
-                                CSysMess.ProjectDt.Clear();
-                            CSysMess.CurDevRow = null;
                             DeviceWorkspaceForm frm = ActiveMdiChild as DeviceWorkspaceForm;
                             if (frm != null)
                             {
                                 frm.Close();
                                 frm.Dispose();
                             }
+                            tv.Nodes.Clear();
+                            if (CSysMess.ProjectDt != null)
+                                CSysMess.ProjectDt.Clear();
+                            CSysMess.CurDevRow = null;
 
                             string key = CCommon.BuiltNewKey();
                             InitiDevice(key);
                         }
                         else
                         {
-                            tv.Nodes.Clear();
-                            CSysMess.ProjectDt.Clear();
-                            CSysMess.CurDevRow = null;
                             DeviceWorkspaceForm frm = ActiveMdiChild as DeviceWorkspaceForm;
                             if (frm != null)
                             {
                                 frm.Close();
                                 frm.Dispose();
                             }
+                            tv.Nodes.Clear();
+                            CSysMess.ProjectDt.Clear();
+                            CSysMess.CurDevRow = null;
                         }
                     }
                 }
