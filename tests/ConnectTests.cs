@@ -233,6 +233,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void StoppedStandInGoesOfflineAndTheBroadcastFindsItAgain()
+		{
+			StartMain(0, _link);
+			Call(_main, "ts_Connect_Click", null, EventArgs.Empty);
+			Assert.True(PumpUntil(() => Dev().Online, 10000), "the device did not come online");
+			PumpUntil(() => false, 4000);
+			Assert.True(Dev().Online, "the heartbeat did not keep it online");
+			StopStandIn();
+			Assert.True(PumpUntil(() => !Dev().Online, 10000), "the stopped stand-in stayed online");
+			Assert.Equal(0, _main.tv.Nodes[CSysMess.CurDevRow["guid"].ToString()].ImageIndex);
+			StartStandIn();
+			Assert.True(PumpUntil(() => Dev().Online, 15000), "the returned stand-in was not found again");
+		}
+
+		[Fact]
 		public void PortSelectSavesTcpAndStartsItsSendThread()
 		{
 			StartMain(0, _link);
