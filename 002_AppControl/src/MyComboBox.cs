@@ -878,9 +878,9 @@ namespace AppControl{
         /// <param name="e"></param>
         protected override void OnPaint(PaintEventArgs e)
         {
-            // The background is cleared first because BackColor is transparent and double
-            // buffering is on, so no earlier frame can show through.
-            e.Graphics.Clear(this.BackColor);
+            // The background is cleared first because double buffering is on, so no earlier
+            // frame can show through; a transparent BackColor clears to the parent's colour.
+            e.Graphics.Clear(this.BackColor.A == 0 && this.Parent != null ? this.Parent.BackColor : this.BackColor);
             base.OnPaint(e);
 
             #region //画图 this.BackgroundImage
