@@ -826,6 +826,16 @@ namespace AppClient
             dm.CameraFunctionSet = ps.CameraFunctionSet;
             dm.CameraStatusRead = ps.CameraStatusRead;
             dm.AutoMixOut = ps.AutoMixOut;
+            // 设备级参数（名称、波特率、REMOUT、输入切换）不在工程文件中，取型号默认值
+            DevMess def = DevHelper.InlitDevMess(CSysMess.ModuleDt[ps.Proid], CSysMess.DefValueDt[ps.Proid], dr);
+            dm.DevName = def.DevName;
+            dm.FactoryName = def.FactoryName;
+            dm.Baudrate = def.Baudrate;
+            dm.RemOut = def.RemOut;
+            dm.In_SwitchAux = def.In_SwitchAux;
+            dm.In_SwitchIN1_6 = def.In_SwitchIN1_6;
+            dm.In_SwitchIN7_8 = def.In_SwitchIN7_8;
+            dm.In_SwitchOptix_Coax = def.In_SwitchOptix_Coax;
             #region 归档数据
             for (int i = 0; i < ps.InputModeList.Length; i++)
             {
