@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Diagnostics;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -52,7 +54,7 @@ namespace Tests
 		/// <summary>The personal edition's main window as Program starts it, with its first workspace.</summary>
 		private FrmMainSingle StartMain()
 		{
-			Program.Init();
+			if (_link == null) Program.Init();
 			CSysMess.SystemSet.Edition = 1;
 			CSysMess.SystemSet.SavePath = "";
 			CSysMess.SystemSet.AutoSave = false;
@@ -63,8 +65,54 @@ namespace Tests
 			return _main;
 		}
 
+		private Process _standIn;
+		private string _link;
+		private static int _linkNo = new Random().Next(100, 900);
+
+		private static string RepoFile(params string[] parts)
+		{
+			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+			while (dir != null)
+			{
+				string path = Path.Combine(new[] { dir.FullName }.Concat(parts).ToArray());
+				if (File.Exists(path)) return path;
+				dir = dir.Parent;
+			}
+			throw new FileNotFoundException(Path.Combine(parts));
+		}
+
+		/// <summary>The main window connected over the serial pty to a fresh device stand-in, its read done.</summary>
+		private FrmMainSingle StartConnected()
+		{
+			_link = "/dev/ttyUSB" + (_linkNo++);
+			string exe = RepoFile("stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
+			string db = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "data.mdb");
+			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --serial {2}", exe, db, _link));
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			_standIn = Process.Start(psi);
+			string line;
+			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in")) { }
+			for (int i = 0; i < 50 && !File.Exists(_link); i++) Thread.Sleep(100);
+			Program.Init();
+			CSysMess.SystemSet.PortType = 0;
+			CSysMess.Port = _link;
+			CSysMess.BaudRate = 115200;
+			StartMain();
+			for (int i = 0; i < 300 && !(Dev().Online && Field<MenuStrip>(_main, "menu").Enabled && !Field<bool>(_main, "_isRead")); i++) Pump(100);
+			Assert.True(Dev().Online, "the device did not come online");
+			return _main;
+		}
+
+		private static T Field<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
 		public void Dispose()
 		{
+			if (_standIn != null && !_standIn.HasExited) { _standIn.Kill(); _standIn.WaitForExit(5000); }
+			PortHelper.CloseComPort();
 			_boxes.Dispose();
 			if (_main != null) _main.Hide();
 		}
@@ -91,6 +139,75 @@ namespace Tests
 			Assert.Equal(path, CSysMess.SystemSet.SavePath);
 			Assert.Empty(_shown);
 			File.Delete(path);
+		}
+	
+		private static void Select(FrmAarhive frm, int no)
+		{
+			ListView lv = Field<ListView>(frm, "lv");
+			lv.SelectedItems.Clear();
+			lv.Items[no.ToString()].Selected = true;
+			Call(frm, "lv_SelectedIndexChanged", lv, EventArgs.Empty);
+		}
+
+		private static void Store(FrmAarhive frm, int no, string name)
+		{
+			Select(frm, no);
+			Field<Control>(frm, "txt_name").Text = name;
+			Call(frm, "btn_Ok_Click", null, EventArgs.Empty);
+			Pump(500);
+		}
+
+		/// <summary>Runs a button whose frames go out one per ACK, until the progress bar has gone.</summary>
+		private static void Read(FrmAarhive frm, string button)
+		{
+			Call(frm, button, null, EventArgs.Empty);
+			for (int i = 0; i < 100 && Field<bool>(frm, "_isRead"); i++) Pump(100);
+			Assert.False(Field<bool>(frm, "_isRead"), button + " did not finish");
+		}
+
+		[Fact]
+		public void DeviceMemoryStoresRecallsBootsDeletesAndClearsPresetsInTheDevice()
+		{
+			StartConnected();
+			FrmAarhive frm = new FrmAarhive();
+			frm.DevRow = CSysMess.CurDevRow;
+			frm.Show();
+			Pump(500);
+			Dev().GainList["In1"].Gain.Value = 4;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In1"]);
+			Store(frm, 2, "Alpha");
+			Dev().GainList["In1"].Gain.Value = -8;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In1"]);
+			Store(frm, 3, "Beta");
+			// names read back from the device, not the ones kept here
+			Dev().ArchiveNames[2] = Dev().ArchiveNames[3] = "";
+			Read(frm, "btn_ReadAll_Click");
+			Assert.Equal("Alpha", Dev().ArchiveNames[2]);
+			Assert.Equal("Beta", Dev().ArchiveNames[3]);
+
+			Select(frm, 2);
+			Read(frm, "btn_Recall_Click");
+			Assert.Equal(4f, Dev().GainList["In1"].Gain.Value);
+			Assert.Equal(2u, Dev().CurrentPreset);
+			Select(frm, 3);
+			Call(frm, "btn_Boot_Click", null, EventArgs.Empty);
+			Assert.Equal(3u, Dev().BootPreset);
+
+			Answer = DialogResult.Yes;
+			Select(frm, 3);
+			Call(frm, "btn_Delete_Click", null, EventArgs.Empty);
+			Pump(500);
+			Dev().ArchiveNames[3] = "?";
+			Read(frm, "btn_ReadAll_Click");
+			Assert.Equal("", Dev().ArchiveNames[3]);
+			Assert.Equal("Alpha", Dev().ArchiveNames[2]);
+			Call(frm, "btn_Clear_Click", null, EventArgs.Empty);
+			Pump(500);
+			Dev().ArchiveNames[2] = "?";
+			Read(frm, "btn_ReadAll_Click");
+			Assert.Equal("", Dev().ArchiveNames[2]);
+			Assert.Equal(0, Dev().PresetFlag[2]);
+			frm.Close();
 		}
 	}
 }

@@ -155,6 +155,10 @@ namespace AppClient
 
             // The load goes first, then the recalled values are read back; each ack releases
             // the next frame.
+            // The frames go out as they are built; holding the device's queue until the read is
+            // set up keeps their ACKs from arriving before it.
+            lock (DataSend.DevFrameList[DevRow["guid"].ToString()])
+            {
             ProPresetLoad load = new ProPresetLoad();
             load.LoadNo = (uint)no;
             Queue<DataFrame> frames = new Queue<DataFrame>();
@@ -167,6 +171,7 @@ namespace AppClient
 
             _tempDic = frames;
             StartRead();
+            }
         }
 
         /// <summary>
@@ -339,6 +344,8 @@ namespace AppClient
         private void btn_ReadAll_Click(object sender, EventArgs e)
         {
             DevMess dm = DevRow["mess"] as DevMess;
+            lock (DataSend.DevFrameList[DevRow["guid"].ToString()])
+            {
             _tempDic = new Queue<DataFrame>();
             ProPresetSave dev = new ProPresetSave();
             for (int i = 1; i < dm.PresetFlag.Length; i++)
@@ -348,6 +355,7 @@ namespace AppClient
             }
             OpreatCode = OpReadAll;
             StartRead();
+            }
         }
 
         private void RefreshItem(int no)

@@ -196,7 +196,7 @@ namespace DeviceStandIn
                         FrameBuild.Decode(payload, del);
                         for (int i = 2; i < 32; i++)
                         {
-                            if ((del.Valid & 3) == 0 || (del.Valid & (1u << i)) == 0)
+                            if ((del.Valid & (1u << i)) != 0)
                             {
                                 _presets[i].Clear();
                                 _flags[i] = 0;
