@@ -24,13 +24,22 @@ namespace Tests
 		/// <summary>Texts of the FrmMessBox prompts shown, each answered with Answer.</summary>
 		private readonly System.Collections.Generic.List<string> _shown = new System.Collections.Generic.List<string>();
 		private DialogResult Answer = DialogResult.OK;
+		/// <summary>The file name typed into the next file dialog, which is then accepted.</summary>
+		private string FileName;
 
 		public ProjectTests()
 		{
 			_boxes.Tick += (s, e) =>
 			{
 				foreach (Form f in Application.OpenForms)
-					if (f is FrmMessBox && f.Visible)
+					if (f.GetType().FullName.Contains("CommonDialog") && f.Visible && f.AcceptButton != null)
+					{
+						foreach (Control c in All(f))
+							if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = FileName;
+						((Button)f.AcceptButton).PerformClick();
+						return;
+					}
+					else if (f is FrmMessBox && f.Visible)
 					{
 						foreach (Control c in f.Controls)
 							if (c is Label && c.Text.Length > 0) _shown.Add(c.Text);
@@ -44,6 +53,15 @@ namespace Tests
 		private static object Call(object o, string name, params object[] args)
 		{
 			return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				yield return c;
+				foreach (Control d in All(c)) yield return d;
+			}
 		}
 
 		private static void Pump(int ms)
@@ -208,6 +226,34 @@ namespace Tests
 			Assert.Equal("", Dev().ArchiveNames[2]);
 			Assert.Equal(0, Dev().PresetFlag[2]);
 			frm.Close();
+		}
+	
+		[Fact]
+		public void ExportedParametersComeBackOnImportAndAnotherModelsFileIsRefused()
+		{
+			StartMain();
+			string path = Path.Combine(Path.GetTempPath(), "parm-" + Guid.NewGuid().ToString("N") + ".Parm");
+			Dev().GainList["In2"].Gain.Value = 5;
+			FileName = path;
+			Call(_main, "cm_ExportParm_Click", null, EventArgs.Empty);
+			Pump(500);
+			Assert.True(File.Exists(path));
+			Dev().GainList["In2"].Gain.Value = 0;
+			Call(_main, "cm_ImportParm_Click", null, EventArgs.Empty);
+			Pump(500);
+			Assert.Equal(5f, Dev().GainList["In2"].Gain.Value);
+
+			// the same file as another model's
+			DevFactory other = (DevFactory)AppHelper.ObjHelper.DeserializeObject(File.ReadAllBytes(path));
+			other.ProId = 16908801;
+			File.WriteAllBytes(path, AppHelper.ObjHelper.SerializeObject(other));
+			Dev().GainList["In2"].Gain.Value = 0;
+			_shown.Clear();
+			Call(_main, "cm_ImportParm_Click", null, EventArgs.Empty);
+			Pump(500);
+			Assert.Equal(new[] { AppCommon.GetText("FrmMessBox", "M0023") }, _shown);
+			Assert.Equal(0f, Dev().GainList["In2"].Gain.Value);
+			File.Delete(path);
 		}
 	}
 }
