@@ -130,9 +130,14 @@ namespace Tests
 		public void Dispose()
 		{
 			if (_standIn != null && !_standIn.HasExited) { _standIn.Kill(); _standIn.WaitForExit(5000); }
+			DataSend.SendThreadClose();
 			PortHelper.CloseComPort();
+			DataSend.DevFrameList.Clear();
 			_boxes.Dispose();
-			if (_main != null) _main.Hide();
+			if (_main == null) return;
+			foreach (string tm in new[] { "tm", "tm_OnlineTest", "tm_Broadcast" })
+				Field<System.Timers.Timer>(_main, tm).Enabled = false;
+			_main.Hide();
 		}
 
 		private static DevMess Dev()
@@ -253,6 +258,47 @@ namespace Tests
 			Pump(500);
 			Assert.Equal(new[] { AppCommon.GetText("FrmMessBox", "M0023") }, _shown);
 			Assert.Equal(0f, Dev().GainList["In2"].Gain.Value);
+			File.Delete(path);
+		}
+	
+		[Fact]
+		public void MakeFactoryReadsThePresetsIntoAFileAndLoadFactoryWritesThemBack()
+		{
+			StartConnected();
+			string path = Path.Combine(Path.GetTempPath(), "fac-" + Guid.NewGuid().ToString("N") + ".Fac");
+			FrmAarhive frm = new FrmAarhive();
+			frm.DevRow = CSysMess.CurDevRow;
+			frm.Show();
+			Pump(500);
+			Dev().GainList["In1"].Gain.Value = 3;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In1"]);
+			Store(frm, 2, "Alpha");
+			Dev().GainList["In1"].Gain.Value = -6;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In1"]);
+			Store(frm, 3, "Beta");
+
+			FileName = path;
+			Call(_main, "ts_MakeFactory_Click", null, EventArgs.Empty);
+			for (int i = 0; i < 100 && !File.Exists(path); i++) Pump(100);
+			DevFactory fac = (DevFactory)AppHelper.ObjHelper.DeserializeObject(File.ReadAllBytes(path));
+			Assert.Equal("Alpha", fac.PresetNames[2]);
+			Assert.Equal("Beta", fac.PresetNames[3]);
+			Assert.Equal(3f, fac.Presets[2].InGainList[1].Gain.Value);
+			Assert.Equal(-6f, fac.Presets[3].InGainList[1].Gain.Value);
+
+			Answer = DialogResult.Yes;
+			Call(frm, "btn_Clear_Click", null, EventArgs.Empty);
+			Pump(500);
+			Call(_main, "ts_LoadFactory_Click", null, EventArgs.Empty);
+			for (int i = 0; i < 100 && Field<bool>(_main, "_isRead"); i++) Pump(100);
+			Dev().ArchiveNames[2] = Dev().ArchiveNames[3] = "";
+			Read(frm, "btn_ReadAll_Click");
+			Assert.Equal("Alpha", Dev().ArchiveNames[2]);
+			Assert.Equal("Beta", Dev().ArchiveNames[3]);
+			Select(frm, 3);
+			Read(frm, "btn_Recall_Click");
+			Assert.Equal(-6f, Dev().GainList["In1"].Gain.Value);
+			frm.Close();
 			File.Delete(path);
 		}
 	}
