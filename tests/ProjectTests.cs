@@ -138,6 +138,16 @@ namespace Tests
 			foreach (string tm in new[] { "tm", "tm_OnlineTest", "tm_Broadcast" })
 				Field<System.Timers.Timer>(_main, tm).Enabled = false;
 			_main.Hide();
+			// the hidden window leaves the device events to the next test's window
+			foreach (Type t in new[] { typeof(DataReceive), typeof(DataSend) })
+				foreach (FieldInfo fi in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+				{
+					Delegate d = fi.GetValue(null) as Delegate;
+					if (d == null) continue;
+					foreach (Delegate h in d.GetInvocationList())
+						if (h.Target == _main) d = Delegate.Remove(d, h);
+					fi.SetValue(null, d);
+				}
 		}
 
 		private static DevMess Dev()
@@ -299,6 +309,31 @@ namespace Tests
 			Read(frm, "btn_Recall_Click");
 			Assert.Equal(-6f, Dev().GainList["In1"].Gain.Value);
 			frm.Close();
+			File.Delete(path);
+		}
+	
+		[Fact]
+		public void ExportedDeviceComesBackOnImportAndAnotherModelsFileIsRefused()
+		{
+			StartMain();
+			string path = Path.Combine(Path.GetTempPath(), "dev-" + Guid.NewGuid().ToString("N") + ".Dev");
+			Dev().GainList["Out1"].Gain.Value = -4;
+			FileName = path;
+			Call(_main, "cm_Export_Click", null, EventArgs.Empty);
+			Pump(500);
+			Assert.True(File.Exists(path));
+			Dev().GainList["Out1"].Gain.Value = 0;
+			Call(_main, "cm_Import_Click", null, EventArgs.Empty);
+			Pump(500);
+			Assert.Equal(-4f, Dev().GainList["Out1"].Gain.Value);
+
+			DevPreset other = (DevPreset)AppHelper.ObjHelper.DeserializeObject(File.ReadAllBytes(path));
+			other.Proid = 16908801;
+			File.WriteAllBytes(path, AppHelper.ObjHelper.SerializeObject(other));
+			_shown.Clear();
+			Call(_main, "cm_Import_Click", null, EventArgs.Empty);
+			Pump(500);
+			Assert.Equal(AppCommon.GetText("FrmMessBox", "M0017"), _shown.Last());
 			File.Delete(path);
 		}
 	}
