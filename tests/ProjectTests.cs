@@ -336,5 +336,34 @@ namespace Tests
 			Assert.Equal(AppCommon.GetText("FrmMessBox", "M0017"), _shown.Last());
 			File.Delete(path);
 		}
+	
+		[Fact]
+		public void ChannelCopyCopiesOneInputsGainToTwoOthersInTheDevice()
+		{
+			StartConnected();
+			Dev().GainList["In0"].Gain.Value = 7;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In0"]);
+			FrmChannelCopyA frm = new FrmChannelCopyA();
+			frm.DevRow = CSysMess.CurDevRow;
+			frm.Show();
+			Pump(500);
+			ChannelCopyPage inPage = Field<ChannelCopyPage>(frm, "inPage");
+			foreach (Control c in inPage.pnl_Target.Controls)
+				if (c.Name == "In1" || c.Name == "In2") ((AppControl.MyCheckBox)c).Checked = true;
+			Call(frm, "btn_Ok_Click", null, EventArgs.Empty);
+			for (int i = 0; i < 50 && Field<bool>(frm, "_isBusy"); i++) Pump(100);
+			Assert.False(Field<bool>(frm, "_isBusy"), "the copy did not finish");
+			frm.Close();
+			// read back from the device what it now holds
+			foreach (string chn in new[] { "In1", "In2", "In3" })
+			{
+				Dev().GainList[chn].Gain.Value = 0;
+				FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList[chn], CFunIndex.F0106H);
+			}
+			Pump(1000);
+			Assert.Equal(7f, Dev().GainList["In1"].Gain.Value);
+			Assert.Equal(7f, Dev().GainList["In2"].Gain.Value);
+			Assert.Equal(0f, Dev().GainList["In3"].Gain.Value);
+		}
 	}
 }
