@@ -1,0 +1,369 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Linq;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AppClient;
+using DevOperate;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// Projects (.Pro), parameter files (.Parm), factory files (.Fac), device files (.Dev), presets in the
+	/// device and channel copy, through FrmMainSingle's own handlers below their file dialogs.
+	/// </summary>
+	[Collection("DevOperate")]
+	public class ProjectTests : IDisposable
+	{
+		private FrmMainSingle _main;
+		private readonly System.Windows.Forms.Timer _boxes = new System.Windows.Forms.Timer { Interval = 100 };
+		/// <summary>Texts of the FrmMessBox prompts shown, each answered with Answer.</summary>
+		private readonly System.Collections.Generic.List<string> _shown = new System.Collections.Generic.List<string>();
+		private DialogResult Answer = DialogResult.OK;
+		/// <summary>The file name typed into the next file dialog, which is then accepted.</summary>
+		private string FileName;
+
+		public ProjectTests()
+		{
+			_boxes.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f.GetType().FullName.Contains("CommonDialog") && f.Visible && f.AcceptButton != null)
+					{
+						foreach (Control c in All(f))
+							if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = FileName;
+						((Button)f.AcceptButton).PerformClick();
+						return;
+					}
+					else if (f is FrmMessBox && f.Visible)
+					{
+						foreach (Control c in f.Controls)
+							if (c is Label && c.Text.Length > 0) _shown.Add(c.Text);
+						f.DialogResult = Answer;
+						return;
+					}
+			};
+			_boxes.Start();
+		}
+
+		private static object Call(object o, string name, params object[] args)
+		{
+			return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				yield return c;
+				foreach (Control d in All(c)) yield return d;
+			}
+		}
+
+		private static void Pump(int ms)
+		{
+			for (int i = 0; i < ms / 20; i++) { Application.DoEvents(); Thread.Sleep(20); }
+		}
+
+		/// <summary>The personal edition's main window as Program starts it, with its first workspace.</summary>
+		private FrmMainSingle StartMain()
+		{
+			if (_link == null) Program.Init();
+			CSysMess.SystemSet.Edition = 1;
+			CSysMess.SystemSet.SavePath = "";
+			CSysMess.SystemSet.AutoSave = false;
+			CSysMess.SystemSet.OpenLastFile = false;
+			_main = (FrmMainSingle)Program.FirstForm();
+			_main.Show();
+			Pump(1500);
+			return _main;
+		}
+
+		private Process _standIn;
+		private string _link;
+		private static int _linkNo = new Random().Next(100, 900);
+
+		private static string RepoFile(params string[] parts)
+		{
+			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+			while (dir != null)
+			{
+				string path = Path.Combine(new[] { dir.FullName }.Concat(parts).ToArray());
+				if (File.Exists(path)) return path;
+				dir = dir.Parent;
+			}
+			throw new FileNotFoundException(Path.Combine(parts));
+		}
+
+		/// <summary>The main window connected over the serial pty to a fresh device stand-in, its read done.</summary>
+		private FrmMainSingle StartConnected()
+		{
+			_link = "/dev/ttyUSB" + (_linkNo++);
+			string exe = RepoFile("stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
+			string db = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "data.mdb");
+			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --serial {2}", exe, db, _link));
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			_standIn = Process.Start(psi);
+			string line;
+			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in")) { }
+			for (int i = 0; i < 50 && !File.Exists(_link); i++) Thread.Sleep(100);
+			Program.Init();
+			CSysMess.SystemSet.PortType = 0;
+			CSysMess.Port = _link;
+			CSysMess.BaudRate = 115200;
+			StartMain();
+			for (int i = 0; i < 300 && !(Dev().Online && Field<MenuStrip>(_main, "menu").Enabled && !Field<bool>(_main, "_isRead")); i++) Pump(100);
+			Assert.True(Dev().Online, "the device did not come online");
+			return _main;
+		}
+
+		private static T Field<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		public void Dispose()
+		{
+			if (_standIn != null && !_standIn.HasExited) { _standIn.Kill(); _standIn.WaitForExit(5000); }
+			DataSend.SendThreadClose();
+			PortHelper.CloseComPort();
+			DataSend.DevFrameList.Clear();
+			_boxes.Dispose();
+			if (_main == null) return;
+			foreach (string tm in new[] { "tm", "tm_OnlineTest", "tm_Broadcast" })
+				Field<System.Timers.Timer>(_main, tm).Enabled = false;
+			_main.Hide();
+			// the hidden window leaves the device events to the next test's window
+			foreach (Type t in new[] { typeof(DataReceive), typeof(DataSend) })
+				foreach (FieldInfo fi in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
+				{
+					Delegate d = fi.GetValue(null) as Delegate;
+					if (d == null) continue;
+					foreach (Delegate h in d.GetInvocationList())
+						if (h.Target == _main) d = Delegate.Remove(d, h);
+					fi.SetValue(null, d);
+				}
+		}
+
+		private static DevMess Dev()
+		{
+			return CSysMess.CurDevRow["mess"] as DevMess;
+		}
+
+		[Fact]
+		public void SavedProjectComesBackOnOpen()
+		{
+			StartMain();
+			string path = Path.Combine(Path.GetTempPath(), "proj-" + Guid.NewGuid().ToString("N") + ".Pro");
+			Dev().GainList["In1"].Gain.Value = 6;
+			Dev().GainList["Out2"].Gain.Value = -3;
+			Assert.True(AppCommon.PcSave(path));
+			Call(_main, "Uint_Click", new ToolStripMenuItem("DSP 4x4") { Tag = "16909058" }, EventArgs.Empty);
+			Assert.NotEqual(6f, Dev().GainList["In1"].Gain.Value);
+			Assert.True((bool)Call(_main, "OpenProSave", path));
+			Pump(1000);
+			Assert.Equal(6f, Dev().GainList["In1"].Gain.Value);
+			Assert.Equal(-3f, Dev().GainList["Out2"].Gain.Value);
+			Assert.Equal(path, CSysMess.SystemSet.SavePath);
+			Assert.Empty(_shown);
+			File.Delete(path);
+		}
+	
+		private static void Select(FrmAarhive frm, int no)
+		{
+			ListView lv = Field<ListView>(frm, "lv");
+			lv.SelectedItems.Clear();
+			lv.Items[no.ToString()].Selected = true;
+			Call(frm, "lv_SelectedIndexChanged", lv, EventArgs.Empty);
+		}
+
+		private static void Store(FrmAarhive frm, int no, string name)
+		{
+			Select(frm, no);
+			Field<Control>(frm, "txt_name").Text = name;
+			Call(frm, "btn_Ok_Click", null, EventArgs.Empty);
+			Pump(500);
+		}
+
+		/// <summary>Runs a button whose frames go out one per ACK, until the progress bar has gone.</summary>
+		private static void Read(FrmAarhive frm, string button)
+		{
+			Call(frm, button, null, EventArgs.Empty);
+			for (int i = 0; i < 100 && Field<bool>(frm, "_isRead"); i++) Pump(100);
+			Assert.False(Field<bool>(frm, "_isRead"), button + " did not finish");
+		}
+
+		[Fact]
+		public void DeviceMemoryStoresRecallsBootsDeletesAndClearsPresetsInTheDevice()
+		{
+			StartConnected();
+			FrmAarhive frm = new FrmAarhive();
+			frm.DevRow = CSysMess.CurDevRow;
+			frm.Show();
+			Pump(500);
+			Dev().GainList["In1"].Gain.Value = 4;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In1"]);
+			Store(frm, 2, "Alpha");
+			Dev().GainList["In1"].Gain.Value = -8;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In1"]);
+			Store(frm, 3, "Beta");
+			// names read back from the device, not the ones kept here
+			Dev().ArchiveNames[2] = Dev().ArchiveNames[3] = "";
+			Read(frm, "btn_ReadAll_Click");
+			Assert.Equal("Alpha", Dev().ArchiveNames[2]);
+			Assert.Equal("Beta", Dev().ArchiveNames[3]);
+
+			Select(frm, 2);
+			Read(frm, "btn_Recall_Click");
+			Assert.Equal(4f, Dev().GainList["In1"].Gain.Value);
+			Assert.Equal(2u, Dev().CurrentPreset);
+			Select(frm, 3);
+			Call(frm, "btn_Boot_Click", null, EventArgs.Empty);
+			Assert.Equal(3u, Dev().BootPreset);
+
+			Answer = DialogResult.Yes;
+			Select(frm, 3);
+			Call(frm, "btn_Delete_Click", null, EventArgs.Empty);
+			Pump(500);
+			Dev().ArchiveNames[3] = "?";
+			Read(frm, "btn_ReadAll_Click");
+			Assert.Equal("", Dev().ArchiveNames[3]);
+			Assert.Equal("Alpha", Dev().ArchiveNames[2]);
+			Call(frm, "btn_Clear_Click", null, EventArgs.Empty);
+			Pump(500);
+			Dev().ArchiveNames[2] = "?";
+			Read(frm, "btn_ReadAll_Click");
+			Assert.Equal("", Dev().ArchiveNames[2]);
+			Assert.Equal(0, Dev().PresetFlag[2]);
+			frm.Close();
+		}
+	
+		[Fact]
+		public void ExportedParametersComeBackOnImportAndAnotherModelsFileIsRefused()
+		{
+			StartMain();
+			string path = Path.Combine(Path.GetTempPath(), "parm-" + Guid.NewGuid().ToString("N") + ".Parm");
+			Dev().GainList["In2"].Gain.Value = 5;
+			FileName = path;
+			Call(_main, "cm_ExportParm_Click", null, EventArgs.Empty);
+			Pump(500);
+			Assert.True(File.Exists(path));
+			Dev().GainList["In2"].Gain.Value = 0;
+			Call(_main, "cm_ImportParm_Click", null, EventArgs.Empty);
+			Pump(500);
+			Assert.Equal(5f, Dev().GainList["In2"].Gain.Value);
+
+			// the same file as another model's
+			DevFactory other = (DevFactory)AppHelper.ObjHelper.DeserializeObject(File.ReadAllBytes(path));
+			other.ProId = 16908801;
+			File.WriteAllBytes(path, AppHelper.ObjHelper.SerializeObject(other));
+			Dev().GainList["In2"].Gain.Value = 0;
+			_shown.Clear();
+			Call(_main, "cm_ImportParm_Click", null, EventArgs.Empty);
+			Pump(500);
+			Assert.Equal(new[] { AppCommon.GetText("FrmMessBox", "M0023") }, _shown);
+			Assert.Equal(0f, Dev().GainList["In2"].Gain.Value);
+			File.Delete(path);
+		}
+	
+		[Fact]
+		public void MakeFactoryReadsThePresetsIntoAFileAndLoadFactoryWritesThemBack()
+		{
+			StartConnected();
+			string path = Path.Combine(Path.GetTempPath(), "fac-" + Guid.NewGuid().ToString("N") + ".Fac");
+			FrmAarhive frm = new FrmAarhive();
+			frm.DevRow = CSysMess.CurDevRow;
+			frm.Show();
+			Pump(500);
+			Dev().GainList["In1"].Gain.Value = 3;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In1"]);
+			Store(frm, 2, "Alpha");
+			Dev().GainList["In1"].Gain.Value = -6;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In1"]);
+			Store(frm, 3, "Beta");
+
+			FileName = path;
+			Call(_main, "ts_MakeFactory_Click", null, EventArgs.Empty);
+			for (int i = 0; i < 100 && !File.Exists(path); i++) Pump(100);
+			DevFactory fac = (DevFactory)AppHelper.ObjHelper.DeserializeObject(File.ReadAllBytes(path));
+			Assert.Equal("Alpha", fac.PresetNames[2]);
+			Assert.Equal("Beta", fac.PresetNames[3]);
+			Assert.Equal(3f, fac.Presets[2].InGainList[1].Gain.Value);
+			Assert.Equal(-6f, fac.Presets[3].InGainList[1].Gain.Value);
+
+			Answer = DialogResult.Yes;
+			Call(frm, "btn_Clear_Click", null, EventArgs.Empty);
+			Pump(500);
+			Call(_main, "ts_LoadFactory_Click", null, EventArgs.Empty);
+			for (int i = 0; i < 100 && Field<bool>(_main, "_isRead"); i++) Pump(100);
+			Dev().ArchiveNames[2] = Dev().ArchiveNames[3] = "";
+			Read(frm, "btn_ReadAll_Click");
+			Assert.Equal("Alpha", Dev().ArchiveNames[2]);
+			Assert.Equal("Beta", Dev().ArchiveNames[3]);
+			Select(frm, 3);
+			Read(frm, "btn_Recall_Click");
+			Assert.Equal(-6f, Dev().GainList["In1"].Gain.Value);
+			frm.Close();
+			File.Delete(path);
+		}
+	
+		[Fact]
+		public void ExportedDeviceComesBackOnImportAndAnotherModelsFileIsRefused()
+		{
+			StartMain();
+			string path = Path.Combine(Path.GetTempPath(), "dev-" + Guid.NewGuid().ToString("N") + ".Dev");
+			Dev().GainList["Out1"].Gain.Value = -4;
+			FileName = path;
+			Call(_main, "cm_Export_Click", null, EventArgs.Empty);
+			Pump(500);
+			Assert.True(File.Exists(path));
+			Dev().GainList["Out1"].Gain.Value = 0;
+			Call(_main, "cm_Import_Click", null, EventArgs.Empty);
+			Pump(500);
+			Assert.Equal(-4f, Dev().GainList["Out1"].Gain.Value);
+
+			DevPreset other = (DevPreset)AppHelper.ObjHelper.DeserializeObject(File.ReadAllBytes(path));
+			other.Proid = 16908801;
+			File.WriteAllBytes(path, AppHelper.ObjHelper.SerializeObject(other));
+			_shown.Clear();
+			Call(_main, "cm_Import_Click", null, EventArgs.Empty);
+			Pump(500);
+			Assert.Equal(AppCommon.GetText("FrmMessBox", "M0017"), _shown.Last());
+			File.Delete(path);
+		}
+	
+		[Fact]
+		public void ChannelCopyCopiesOneInputsGainToTwoOthersInTheDevice()
+		{
+			StartConnected();
+			Dev().GainList["In0"].Gain.Value = 7;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In0"]);
+			FrmChannelCopyA frm = new FrmChannelCopyA();
+			frm.DevRow = CSysMess.CurDevRow;
+			frm.Show();
+			Pump(500);
+			ChannelCopyPage inPage = Field<ChannelCopyPage>(frm, "inPage");
+			foreach (Control c in inPage.pnl_Target.Controls)
+				if (c.Name == "In1" || c.Name == "In2") ((AppControl.MyCheckBox)c).Checked = true;
+			Call(frm, "btn_Ok_Click", null, EventArgs.Empty);
+			for (int i = 0; i < 50 && Field<bool>(frm, "_isBusy"); i++) Pump(100);
+			Assert.False(Field<bool>(frm, "_isBusy"), "the copy did not finish");
+			frm.Close();
+			// read back from the device what it now holds
+			foreach (string chn in new[] { "In1", "In2", "In3" })
+			{
+				Dev().GainList[chn].Gain.Value = 0;
+				FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList[chn], CFunIndex.F0106H);
+			}
+			Pump(1000);
+			Assert.Equal(7f, Dev().GainList["In1"].Gain.Value);
+			Assert.Equal(7f, Dev().GainList["In2"].Gain.Value);
+			Assert.Equal(0f, Dev().GainList["In3"].Gain.Value);
+		}
+	}
+}
