@@ -137,6 +137,8 @@ namespace Tests
 			PortHelper.CloseComPort();
 			TcpSend.CloseTCP("127.0.0.1");
 			DataSend.DevFrameList.Clear();
+			// the device rows stay in the static project table: one still online makes the next window ask to disconnect first
+			if (CSysMess.ProjectDt != null) CSysMess.ProjectDt.Clear();
 			StopStandIn();
 		}
 

@@ -233,6 +233,7 @@ namespace Tests
 				Get<ToolStripMenuItem>(main, "ts_DeviceTree").PerformClick();
 				Assert.False(tree.Visible);
 				Assert.False(Get<ToolStripMenuItem>(main, "ts_DeviceTree").Checked);
+				StartTests.Leave(main);
 			}
 		}
 

@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using AppClient;
 using DevOperate;
@@ -27,6 +30,34 @@ namespace Tests
 			}
 			Program.Init();
 			return Program.FirstForm();
+		}
+
+		/// <summary>
+		/// Leaves no trace of a shown main window for the next test: its timers stop, its handlers leave the
+		/// transports' static events (a later frame would invoke on the disposed window, and that throws on a
+		/// send thread) and the send threads it started end, pumping meanwhile as they may wait on the window.
+		/// </summary>
+		internal static void Leave(Form main)
+		{
+			main.Hide();
+			foreach (FieldInfo f in main.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => typeof(System.Timers.Timer).IsAssignableFrom(f.FieldType)))
+				if (f.GetValue(main) != null) ((System.Timers.Timer)f.GetValue(main)).Enabled = false;
+			foreach (Type type in new[] { typeof(DataReceive), typeof(DataSend), typeof(TcpSend), typeof(UdpSend), typeof(UsbDataSend) })
+				foreach (FieldInfo f in type.GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+				{
+					Delegate d = (Delegate)f.GetValue(null);
+					if (d != null)
+						foreach (Delegate h in d.GetInvocationList().Where(h => h.Target == main))
+							d = Delegate.Remove(d, h);
+					f.SetValue(null, d);
+				}
+			Thread closer = new Thread(() => { DataSend.SendThreadClose(); UsbDataSend.SendThreadClose(); UdpSend.SendThreadClose(); TcpSend.SendThreadClose(); });
+			closer.Start();
+			for (int i = 0; i < 250 && closer.IsAlive; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
 		}
 
 		[Fact]
@@ -60,6 +91,7 @@ namespace Tests
 							DeviceWorkspaceForm ws = Assert.IsType<DeviceWorkspaceForm>(main.ActiveMdiChild);
 							Assert.Equal((uint)16909058, Convert.ToUInt32(ws.DevRow["proid"]));
 						}
+						Leave(main);
 					}
 				}
 			}
