@@ -137,8 +137,11 @@ namespace Tests
 			PortHelper.CloseComPort();
 			TcpSend.CloseTCP("127.0.0.1");
 			DataSend.DevFrameList.Clear();
-			// the device rows stay in the static project table: one still online makes the next window ask to disconnect first
-			if (CSysMess.ProjectDt != null) CSysMess.ProjectDt.Clear();
+			// the device rows stay in the static project table (pages still hold them): one still online makes the next window ask to disconnect first
+			foreach (System.Data.DataRow dr in CSysMess.ProjectDt.Rows)
+				if (dr["mess"] is DevMess) ((DevMess)dr["mess"]).Online = false;
+			// its workspaces closed (their pages disposed) and disposed, its pages leave the static events they joined (FrmInputMode.InputModeChanged)
+			if (_main != null) { foreach (Form c in _main.MdiChildren) c.Close(); _main.Dispose(); }
 			StopStandIn();
 		}
 

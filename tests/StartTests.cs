@@ -40,6 +40,7 @@ namespace Tests
 		internal static void Leave(Form main)
 		{
 			main.Hide();
+			foreach (Form child in main.MdiChildren) child.Close();
 			foreach (FieldInfo f in main.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => typeof(System.Timers.Timer).IsAssignableFrom(f.FieldType)))
 				if (f.GetValue(main) != null) ((System.Timers.Timer)f.GetValue(main)).Enabled = false;
 			foreach (Type type in new[] { typeof(DataReceive), typeof(DataSend), typeof(TcpSend), typeof(UdpSend), typeof(UsbDataSend) })
