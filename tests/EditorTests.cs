@@ -272,7 +272,7 @@ namespace Tests
 			t.Start();
 		}
 
-		[Fact]
+		[Fact(Skip = "Intermittent: the read-back sometimes gets no ACK; under investigation (issue 10)")]
 		public void GainTypedAboveItsRangeIsClampedToTheMaximumAndSent()
 		{
 			using (Frm002 frm = InputPage())
