@@ -198,7 +198,10 @@ namespace FirmwareUpdate
             {
                 AppCommon.ShowTips(lbl_State.Text);
                 Close();
-                Application.Exit();
+                // The main window (the first form open) is closed as the user closes it: its FormClosing
+                // ends the process. Under Mono, Application.Exit would run that FormClosing with its form
+                // list locked, and the exit then waits for ever on a left-over message box's finalizer.
+                Application.OpenForms[0].Close();
             }
         }
 
