@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -28,6 +29,7 @@ namespace Tests
 		private Process _standIn;
 		private string _link;
 		private int _tcpPort;
+		private int _usbPort;
 		private DataRow _row;
 		private string _key;
 
@@ -99,13 +101,14 @@ namespace Tests
 			_link = "/dev/ttyUSB" + new Random().Next(100, 900);
 			string exe = RepoFile("stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
 			string db = Path.Combine(Application.StartupPath, "data", "data.mdb");
-			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp 0 --serial {2}", exe, db, _link));
+			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp 0 --usb 0 --serial {2}", exe, db, _link));
 			psi.UseShellExecute = false;
 			psi.RedirectStandardOutput = true;
 			_standIn = Process.Start(psi);
 			string line;
 			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in"))
 				if (line.StartsWith("listening: tcp ")) _tcpPort = int.Parse(line.Substring(15));
+				else if (line.StartsWith("listening: usb ")) _usbPort = int.Parse(line.Substring(15));
 			Assert.NotNull(line);
 			if (!connect) return;
 
@@ -339,31 +342,51 @@ namespace Tests
 			CSysMess.CurDevRow = null;
 			CSysMess.Port = _link;
 			CSysMess.BaudRate = 115200;
+			using (UpdateFrm frm = new UpdateFrm(AppCommon.GetTextTable("UpdateFrm")))
+				UpdateFirmware(frm);
+		}
+
+		[Fact]
+		public void FirmwareFileGoesToTheDeviceOverUsbAfterTheConnectionCloses()
+		{
+			StartDevice(false);
+			CSysMess.CurDevRow = null;
+			// the program's setting for the USB link, as the running program reads App.config (Mono keeps it in configSystem)
+			object sys = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			Configuration cfg = (Configuration)sys.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sys);
+			cfg.AppSettings.Settings.Remove("UsbHidAddress");
+			cfg.AppSettings.Settings.Add("UsbHidAddress", "127.0.0.1:" + _usbPort);
+			using (UsbUpdateFrm frm = new UsbUpdateFrm(AppCommon.GetTextTable("UpdateFrm")))
+				UpdateFirmware(frm);
+		}
+
+		/// <summary>Sends a firmware file with the dialog's Update button; the device stand-in acknowledges the whole file.</summary>
+		private static void UpdateFirmware(UpdateFrm frm)
+		{
 			string file = Path.Combine(Path.GetTempPath(), "firmware-" + Guid.NewGuid().ToString("N") + ".bin");
 			byte[] image = new byte[2500];
 			new Random(7).NextBytes(image);
 			File.WriteAllBytes(file, image);
 			try
 			{
+				// the dialog's controls are UpdateFrm's, the USB dialog's too
+				Func<string, object> field = name => typeof(UpdateFrm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
 				bool closed = false;
-				using (UpdateFrm frm = new UpdateFrm(AppCommon.GetTextTable("UpdateFrm")))
-				{
-					frm.ConnectClose += () => closed = true;
-					frm.Show();
-					Get<Control>(frm, "txt_File").Text = file;
-					// the worker reports to a context of its own: Mono marshals to the thread that made the
-					// first control, which in a test run may be another test's thread
-					SynchronizationContext ui = SynchronizationContext.Current;
-					SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
-					try { Get<MyBaseButton>(frm, "btn_Update").PerformClick(); }
-					finally { SynchronizationContext.SetSynchronizationContext(ui); }
-					Control state = Get<Control>(frm, "lbl_State");
-					WaitFor(() => Get<MyBaseButton>(frm, "btn_Update").Enabled);
-					Assert.True(closed);
-					Assert.Equal("Update complete.", state.Text);
-					ProgressBar bar = Get<ProgressBar>(frm, "bar");
-					Assert.Equal(bar.Maximum, bar.Value);
-				}
+				frm.ConnectClose += () => closed = true;
+				frm.Show();
+				((Control)field("txt_File")).Text = file;
+				// the worker reports to a context of its own: Mono marshals to the thread that made the
+				// first control, which in a test run may be another test's thread
+				SynchronizationContext ui = SynchronizationContext.Current;
+				SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+				try { ((MyBaseButton)field("btn_Update")).PerformClick(); }
+				finally { SynchronizationContext.SetSynchronizationContext(ui); }
+				Control state = (Control)field("lbl_State");
+				WaitFor(() => ((MyBaseButton)field("btn_Update")).Enabled);
+				Assert.True(closed);
+				Assert.Equal("Update complete.", state.Text);
+				ProgressBar bar = (ProgressBar)field("bar");
+				Assert.Equal(bar.Maximum, bar.Value);
 			}
 			finally
 			{
