@@ -389,6 +389,7 @@ namespace AppClient
             ts_Save.Enabled = b;
             ts_SaveAs.Enabled = b;
             ts_DevModify.Enabled = b;
+            ts_NameManage.Enabled = b;
             ts_Connect.Enabled = b;
             ts_InputMode.Enabled = b;
             ts_MakeFactory.Enabled = b;
