@@ -336,6 +336,42 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnEmptyDeviceNameIsRefusedWithItsMessageAndNothingIsSaved()
+		{
+			DataRow row = CSysMess.ProjectDt.NewRow();
+			row["proid"] = 16909058;
+			string count = "select count(*) from DevName where proid=16909058";
+			string before = CSysMess.DB.OneExecSql(count);
+			string shown = null;
+			// the message box is modal: a timer reads and closes it
+			System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+			closer.Tick += (s, e) =>
+			{
+				foreach (FrmMessBox box in Application.OpenForms.OfType<FrmMessBox>().ToArray())
+				{
+					shown = Get<Label>(box, "lbl_Text").Text;
+					box.Close();
+				}
+			};
+			closer.Start();
+			try
+			{
+				using (FrmNameManage frm = new FrmNameManage { DevRow = row })
+				{
+					frm.Show();
+					Get<MyBaseButton>(frm, "btn_Add").PerformClick();
+					Get<MyBaseButton>(frm, "btn_Save").PerformClick();
+				}
+			}
+			finally
+			{
+				closer.Dispose();
+			}
+			Assert.Equal(CSysMess.TextDt.Select("frm='FrmMessBox' and cname='M0070'")[0]["ctext"], shown);
+			Assert.Equal(before, CSysMess.DB.OneExecSql(count));
+		}
+
+		[Fact]
 		public void FirmwareFileGoesToTheDeviceOverSerialAfterTheConnectionCloses()
 		{
 			StartDevice(false);
