@@ -201,6 +201,10 @@ namespace AppClient
 
             string key = _dr["guid"].ToString();
             int bufSendNum = 0;
+            // The frames go out as they are built: holding the send queues until _isRead is set keeps
+            // their ACKs from arriving before it (the batch then never finished).
+            lock (DataSend.DevFrameList)
+            {
             for (int i = 0; i < _showNum; i++)
             {
                 EqControl eqc = this.pnl.Controls["eqc_" + (i + 1)] as EqControl;
@@ -332,6 +336,7 @@ namespace AppClient
                 // Offline, nothing is queued for sending, so reading is turned back on right away.
                 ReadVu = true;
             }
+            }
         }
         /// <summary>
         /// Groups frames by device guid in first-in, first-out order, creating the queue on first
@@ -366,6 +371,10 @@ namespace AppClient
             _tempDic.Clear();//读取每次清空
             string key = _dr["guid"].ToString();
             int bufSendNum = 0;
+            // The frames go out as they are built: holding the send queues until _isRead is set keeps
+            // their ACKs from arriving before it (the batch then never finished).
+            lock (DataSend.DevFrameList)
+            {
             for (int i = 0; i < _showNum; i++)
             {
                 EqControl eqc = this.pnl.Controls["eqc_" + (i + 1)] as EqControl;
@@ -475,6 +484,7 @@ namespace AppClient
             else
             {
                 ReadVu = true;
+            }
             }
         }
 
