@@ -658,7 +658,7 @@ namespace AppClient
             bl = bl && (!keys.Contains("Shift") || isShift);
 
             Keys key = (Keys)Enum.Parse(typeof(Keys), keys.Last(), true);
-            bl = bl && (keyData.HasFlag(key));
+            bl = bl && ((keyData & Keys.KeyCode) == key);
 
             if (bl)
             {
