@@ -134,6 +134,31 @@ namespace Tests
 			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 		}
 
+		/// <summary>The input page inside a window, as the workspace shows it (its progress bar goes on its parent).</summary>
+		private Frm002 HostedInputPage(Form host)
+		{
+			Frm002 frm = InputPage();
+			frm.TopLevel = false;
+			host.Size = new System.Drawing.Size(1200, 700);
+			host.Controls.Add(frm);
+			host.Show();
+			frm.Show();
+			frm.RefreshForm();
+			Application.DoEvents();
+			return frm;
+		}
+
+		/// <summary>Pumps until the page's batch of frames (reset, bypass) has had all its ACKs.</summary>
+		private static void WaitBatch(Frm002 frm)
+		{
+			for (int i = 0; i < 200 && Field<bool>(frm, "_isRead"); i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(25);
+			}
+			Assert.False(Field<bool>(frm, "_isRead"), "the batch did not finish");
+		}
+
 		private Frm002 InputPage()
 		{
 			Frm002 frm = new Frm002();
@@ -269,7 +294,7 @@ namespace Tests
 			t.Tick += (s, e) =>
 			{
 				foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-					if (f.Modal && !(f is FrmEqPreset)) f.DialogResult = DialogResult.Yes;
+					if (f.Modal && f is FrmMessBox) f.DialogResult = DialogResult.Yes;
 			};
 			t.Start();
 		}
@@ -359,6 +384,192 @@ namespace Tests
 				Raise(frm, "In_Click", chn.Controls["In1"]);
 				Assert.Equal("In1", frm.Channel);
 				Assert.Equal(-9f, Field<MyNiceTextBar>(frm, "tb_Gain").Value);
+			}
+		}
+
+		[Fact]
+		public void PeqPointDraggedOnTheGraphReachesTheDevice()
+		{
+			using (Form host = new Form())
+			{
+				Frm002 frm = HostedInputPage(host);
+				MyEqualizer eq = Field<MyEqualizer>(frm, "Eq");
+				EqItem item = eq.EqItems[1];
+				System.Drawing.Point at = new System.Drawing.Point(item.Location.X + 8, item.Location.Y - 8);
+				MethodInfo down = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+				MethodInfo move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic);
+				MethodInfo up = typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
+				down.Invoke(eq, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+				move.Invoke(eq, new object[] { new MouseEventArgs(MouseButtons.Left, 0, at.X + 60, at.Y - 40, 0) });
+				up.Invoke(eq, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X + 60, at.Y - 40, 0) });
+				for (int i = 0; i < 40; i++) { Application.DoEvents(); Thread.Sleep(25); }
+				ProPeq peq = Mess.PeqList["In0"][1];
+				uint fc = peq.Peq.Fc;
+				float gain = peq.Peq.Gain;
+				Assert.Equal(eq.PeqList[0][1].Fc, fc);
+				Assert.True(gain > 0);
+				ReadBack(peq, () => { peq.Peq.Fc = 0; peq.Peq.Gain = 0; });
+				Assert.Equal(fc, peq.Peq.Fc);
+				Assert.Equal(gain, peq.Peq.Gain);
+			}
+		}
+
+		[Fact]
+		public void EqResetAsksThenSendsTheDefaultBands()
+		{
+			ProPeq peq = Mess.PeqList["In0"][2];
+			float gain = peq.Peq.Gain;
+			peq.Peq.Gain = 7f;
+			FrameBuild.BuildFrame(_row, peq);
+			using (Form host = new Form())
+			{
+				Frm002 frm = HostedInputPage(host);
+				CloseMessageBoxes();
+				Raise(frm, "btn_Rs_Click", null);
+				WaitBatch(frm);
+			}
+			Assert.Equal(gain, peq.Peq.Gain);
+			ReadBack(peq, () => peq.Peq.Gain = 7f);
+			Assert.Equal(gain, peq.Peq.Gain);
+		}
+
+		[Fact]
+		public void EqBypassSwitchesEveryShownBandOnTheDevice()
+		{
+			using (Form host = new Form())
+			{
+				Frm002 frm = HostedInputPage(host);
+				Raise(frm, "btn_Bp_Click", null);
+				WaitBatch(frm);
+			}
+			ProPeq last = Mess.PeqList["In0"][Mess.PeqList["In0"].Length - 1];
+			Assert.Equal((byte)1, last.Peq.Bypass);
+			ReadBack(last, () => last.Peq.Bypass = 0);
+			Assert.Equal((byte)1, last.Peq.Bypass);
+		}
+
+		[Fact]
+		public void DelayTypedOnTheInputPageReachesTheDevice()
+		{
+			using (Frm002 frm = InputPage())
+			{
+				frm.Show();
+				DelayControl delay = Field<DelayControl>(frm, "delay");
+				Field<MyUpDownText>(delay, "txt_value").Value = 12.5f;
+			}
+			ProDelay d = Mess.DelayList["In0"];
+			Assert.Equal(12.5f, d.Delay.Time);
+			ReadBack(d, () => d.Delay.Time = 0);
+			Assert.Equal(12.5f, d.Delay.Time);
+		}
+
+		[Fact]
+		public void PhantomPowerAndFeedbackReachTheDevice()
+		{
+			ProPhantomPower pp = Mess.PowerList["In0"];
+			ProFeedBackLevel fb = Mess.FeedBackLevelList["In0"];
+			uint power = pp.PhantomPower.Power;
+			uint level = fb.FeedBackLevel.Level;
+			using (Frm002 frm = InputPage())
+			{
+				frm.Show();
+				frm.RefreshForm();
+				AppHelper.InputPower panel = Field<AppHelper.InputPower>(frm, "InputPower");
+				MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0);
+				CloseMessageBoxes();
+				panel.GetType().GetMethod("btn_Power_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, left });
+				panel.GetType().GetMethod("btn_FeedBack_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { null, left });
+				for (int i = 0; i < 60; i++) { Application.DoEvents(); Thread.Sleep(25); }
+			}
+			Assert.NotEqual(power, pp.PhantomPower.Power);
+			Assert.NotEqual(level, fb.FeedBackLevel.Level);
+			uint poweredTo = pp.PhantomPower.Power;
+			uint levelTo = fb.FeedBackLevel.Level;
+			ReadBack(pp, () => pp.PhantomPower.Power = power);
+			ReadBack(fb, () => fb.FeedBackLevel.Level = level);
+			Assert.Equal(poweredTo, pp.PhantomPower.Power);
+			Assert.Equal(levelTo, fb.FeedBackLevel.Level);
+		}
+
+		[Fact]
+		public void SignalGeneratorSineAndNoisesReachTheDevice()
+		{
+			DevMess dm = Mess;
+			using (FrmInputMode frm = new FrmInputMode())
+			{
+				frm.DevRow = _row;
+				frm.Show();
+				MySineNoise sine = Field<MySineNoise>(frm, "SINE_WAVE");
+				sine.FreqValue = 2000;
+				sine.GainValue = -12;
+				sine.OnOff = 1;
+				Raise(frm, "SINE_WAVE_PowerChanged", sine);
+				foreach (MyNoiseControl noise in Field<Panel>(frm, "pnl_Noise").Controls.OfType<MyNoiseControl>())
+				{
+					noise.GainValue = -20;
+					noise.OnOff = 1;
+					Raise(frm, "nc_UpDowClick", noise);
+				}
+			}
+			ProSineWave sw = dm.DevSineWave;
+			ReadBack(sw, () => { sw.SineWave.Freq = 0; sw.SineWave.Gain = 0; sw.SineWave.OnOff = 0; });
+			Assert.Equal(2000u, sw.SineWave.Freq);
+			Assert.Equal(-12f, sw.SineWave.Gain);
+			Assert.Equal(1, (int)sw.SineWave.OnOff);
+			ProPinkNoise pink = dm.DevPinkNoise;
+			ProWhiteNoise white = dm.DevWhiteNoise;
+			ReadBack(pink, () => { pink.PinkNoise.Gain = 0; pink.PinkNoise.OnOff = 0; });
+			ReadBack(white, () => { white.WhiteNoise.Gain = 0; white.WhiteNoise.OnOff = 0; });
+			Assert.Equal(-20f, pink.PinkNoise.Gain);
+			Assert.Equal(1, (int)pink.PinkNoise.OnOff);
+			Assert.Equal(-20f, white.WhiteNoise.Gain);
+			Assert.Equal(1, (int)white.WhiteNoise.OnOff);
+		}
+
+		[Fact]
+		public void InputChannelsLinkedInTheGroupDialogsChangeTogetherUntilUnlinked()
+		{
+			_row["ingains"] = "";
+			using (Frm002 frm = InputPage())
+			{
+				frm.Show();
+				bool grouped = false;
+				System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+				t.Interval = 100;
+				t.Tick += (s, e) =>
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+						if (f is LinkParamForm) Raise(f, "btn_Ok_Click", null);
+						else if (f is ChannelGroupForm && !grouped)
+						{
+							grouped = true;
+							// pick IN A and IN B, ">>" (LinkParamForm, every parameter), then OK
+							foreach (Control c in Field<FlowLayoutPanel>(f, "autoSortPanelLeft").Controls.Cast<Control>().Take(2).ToList())
+								Raise(f, "chanSel_ChooseChan_Click", c);
+							f.BeginInvoke((MethodInvoker)(() => { Raise(f, "Addgruop_Click", null); Raise(f, "Confirm_Click", null); }));
+						}
+				};
+				t.Start();
+				Raise(frm, "Link_Click", null);
+				t.Stop();
+				Assert.StartsWith("IN0,IN1-", _row["ingains"].ToString());
+
+				ProGain linked = Mess.GainList["In1"];
+				byte before = linked.Gain.Mute;
+				Raise(frm, "tb_Gain_MuteButtonClick", Field<MyNiceTextBar>(frm, "tb_Gain"));
+				Assert.NotEqual(before, linked.Gain.Mute);
+				byte muted = linked.Gain.Mute;
+				ReadBack(linked, () => linked.Gain.Mute = before);
+				Assert.Equal(muted, linked.Gain.Mute);
+
+				Raise(frm, "btn_MouseEnter", Field<MyPanel>(frm, "pnl_chn").Controls["In1"]);
+				Raise(frm, "Delink_Click", null);
+				Assert.Equal("", _row["ingains"].ToString());
+				Raise(frm, "tb_Gain_MuteButtonClick", Field<MyNiceTextBar>(frm, "tb_Gain"));
+				Assert.Equal(muted, linked.Gain.Mute);
+				_row["ingains"] = "IN2,IN3-3-GAIN=Mute";
+				Raise(frm, "DelinkAll_Click", null);
+				Assert.Equal("", _row["ingains"].ToString());
 			}
 		}
 	}
