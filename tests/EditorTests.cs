@@ -572,5 +572,30 @@ namespace Tests
 				Assert.Equal("", _row["ingains"].ToString());
 			}
 		}
+
+		[Fact]
+		public void BandCountPhaseAndPointVisibilityStayWithTheirChannel()
+		{
+			using (Frm002 frm = InputPage())
+			{
+				frm.Show();
+				frm.RefreshForm();
+				MyEqualizer eq = Field<MyEqualizer>(frm, "Eq");
+				Raise(frm, "ts_Click", new ToolStripMenuItem("3"));
+				Raise(frm, "btn_Vb_Click", null);
+				Raise(frm, "cm_ShowPhase_Click", null);
+				MyPanel chn = Field<MyPanel>(frm, "pnl_chn");
+				Raise(frm, "In_Click", chn.Controls["In1"]);
+				Assert.Equal(Mess.PeqList["In1"].Length, eq.ShowNum);
+				Assert.True(eq.AllVisible);
+				Assert.False(eq.ShowPhase);
+				Raise(frm, "In_Click", chn.Controls["In0"]);
+				Assert.Equal(3, eq.ShowNum);
+				Assert.False(eq.AllVisible);
+				Assert.True(eq.ShowPhase);
+				Assert.False(Field<MyPanel>(frm, "pnl").Controls["eqc_4"].Visible);
+				Assert.True(Field<MyPanel>(frm, "pnl").Controls["eqc_3"].Visible);
+			}
+		}
 	}
 }
