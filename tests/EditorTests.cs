@@ -597,5 +597,30 @@ namespace Tests
 				Assert.True(Field<MyPanel>(frm, "pnl").Controls["eqc_3"].Visible);
 			}
 		}
+
+		[Fact]
+		public void MicNoiseGateHotKeyOpensItsDialogForItsOwnKeyOnly()
+		{
+			CSysMess.SystemSet.Edition = (int)SysEdition.SingleDevice;
+			using (Form main = Program.FirstForm())
+			{
+				int opened = 0;
+				System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+				t.Interval = 100;
+				t.Tick += (s, e) =>
+				{
+					foreach (FrmMicNoiseGate f in Application.OpenForms.OfType<FrmMicNoiseGate>().ToList()) { opened++; f.Close(); }
+				};
+				t.Start();
+				MethodInfo key = main.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+				Message msg = new Message();
+				key.Invoke(main, new object[] { msg, Keys.Control | Keys.F12 });
+				Assert.Equal(0, opened);
+				Assert.True((bool)key.Invoke(main, new object[] { msg, Keys.Control | Keys.F11 }));
+				Assert.Equal(1, opened);
+				t.Stop();
+				StartTests.Leave(main);
+			}
+		}
 	}
 }
