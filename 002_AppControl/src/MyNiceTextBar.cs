@@ -341,6 +341,7 @@ namespace AppControl
             set
             {
                 this._tickFrequency = (this._tickFrequency != value) ? value : this._tickFrequency;
+                this.tBar.TickFrequency = this._tickFrequency;
                 this.pLeft.Invalidate();
             }
         }
@@ -854,6 +855,22 @@ namespace AppControl
         /// </summary>
         private void SetControlSize()
         {
+            // A control taller than wide (the gain faders of the pages) stands the slider upright,
+            // with the value box and the Mute/Phase buttons below it; the slider draws its own scale.
+            if (base.Height > base.Width)
+            {
+                this.tBar.MaximumSize = Size.Empty;
+                this.tBar.Orientation = Orientation.Vertical;
+                this.btn_Mute.Size = this.btn_Phase.Size = new Size(0x24, 0x12);
+                this.btn_Mute.Left = 6;
+                this.btn_Phase.Left = this.btn_Mute.Right + 2;
+                this.btn_Mute.Top = this.btn_Phase.Top = (base.Height - this.btn_Mute.Height) - 4;
+                this.upDowTxt.Left = (base.Width - this.upDowTxt.Width) / 2;
+                this.upDowTxt.Top = (((this.ShowMuteButton || this.ShowInvertButton) ? this.btn_Mute.Top : base.Height) - this.upDowTxt.Height) - 4;
+                this.tBar.SetBounds(12, 4, base.Width - 16, this.upDowTxt.Top - 8);
+                this.pLeft.Visible = false;
+                return;
+            }
             // The first two width bands apply identical sizes. Only widths above 556 get the
             // larger 60x30 buttons and a slider starting at 70.
             if (base.Width <= 250)
