@@ -85,6 +85,7 @@ namespace AppControl
         private float _thrdMinValue;
         private Color _btnColor;
         private DrcLogo _logo;
+        private bool _byCode;
         private bool _isByPass;
         private bool _buttonVisible = true;
         private uint[] _fixValues;
@@ -101,6 +102,9 @@ namespace AppControl
         public MyDrcControl()
         {
             InitializeComponent();
+            // The up/down buttons of the value boxes step the value without ValueChanged.
+            foreach (MyUpDownText t in new MyUpDownText[] { txt_Thrd, txt_Ratio, txt_Hold, txt_Attack, txt_Release, txt_Knee })
+                t.UpDownClick += txt_UpDownClick;
         }
         #region FULL
         /// <summary>
@@ -462,7 +466,7 @@ namespace AppControl
             set
             {
                 // Rounded, not truncated, before narrowing to short.
-                txt_Ratio.Value = (short)Math.Round(value);
+                _byCode = true; txt_Ratio.Value = (short)Math.Round(value); _byCode = false;
             }
         }
         /// <summary>
@@ -509,7 +513,7 @@ namespace AppControl
             }
             set
             {
-                txt_Hold.Value = (short)value;
+                _byCode = true; txt_Hold.Value = (short)value; _byCode = false;
             }
         }
         /// <summary>
@@ -552,7 +556,7 @@ namespace AppControl
             get{return txt_Attack.Value <= AttackMaxValue && txt_Attack.Value >= AttackMinValue ? (uint)txt_Attack.Value : (AttackMaxValue - AttackMinValue) / 2;}
             set
             {
-                txt_Attack.Value = (short)value;
+                _byCode = true; txt_Attack.Value = (short)value; _byCode = false;
             }
         }
         /// <summary>
@@ -598,7 +602,7 @@ namespace AppControl
         }
             set
             {
-                txt_Release.Value = (short)value;
+                _byCode = true; txt_Release.Value = (short)value; _byCode = false;
             }
         }
         /// <summary>
@@ -642,7 +646,7 @@ namespace AppControl
                 return txt_Knee.Value <= KneeMaxValue && txt_Knee.Value >= KneeMinValue ? (uint)txt_Knee.Value : (KneeMaxValue - KneeMinValue) / 2;}
             set
             {
-                txt_Knee.Value = (short)value;
+                _byCode = true; txt_Knee.Value = (short)value; _byCode = false;
             }
         }
         /// <summary>
@@ -915,6 +919,22 @@ namespace AppControl
             // ThrdValue setter.
             _logo = DrcLogo.Thrd;
             _thrdValue = tBar.Value;
+            RaiseValueChanged(e);
+        }
+
+        /// <summary>Raises ValueChanged for a value the user changed (dragged, typed or stepped), not one set by code.</summary>
+        private void RaiseValueChanged(EventArgs e)
+        {
+            if (!_byCode && ValueChanged != null) ValueChanged(this, e);
+        }
+
+        /// <summary>An up/down button of a value box stepped its value.</summary>
+        private void txt_UpDownClick(object sender, EventArgs e)
+        {
+            txt_Thrd_Click(sender, e);
+            if (sender == txt_Thrd) _thrdValue = txt_Thrd.Value;
+            if (UpDowClick != null) UpDowClick(this, e);
+            RaiseValueChanged(e);
         }
         /// <summary>
         /// 点击文本框右边的上下按钮时触发
@@ -1015,7 +1035,9 @@ namespace AppControl
         private void txt_Thrd_ValueChanged(object sender, EventArgs e)
         {
             _logo = DrcLogo.Thrd;
+            if (!_byCode) _thrdValue = txt_Thrd.Value;
             this.Invalidate();
+            RaiseValueChanged(e);
         }
         /// <summary>
         /// 值改变触发事件
@@ -1026,6 +1048,7 @@ namespace AppControl
         {
             _logo = DrcLogo.Ratio;
             this.Invalidate();
+            RaiseValueChanged(e);
         }
         /// <summary>
         /// 值改变触发事件
@@ -1036,6 +1059,7 @@ namespace AppControl
         {
             _logo = DrcLogo.Hold;
             this.Invalidate();
+            RaiseValueChanged(e);
         }
         /// <summary>
         /// 值改变触发事件
@@ -1046,6 +1070,7 @@ namespace AppControl
         {
             _logo = DrcLogo.Attack;
             this.Invalidate();
+            RaiseValueChanged(e);
 
         }
         /// <summary>
@@ -1057,6 +1082,7 @@ namespace AppControl
         {
             _logo = DrcLogo.Release;
             this.Invalidate();
+            RaiseValueChanged(e);
         }
         /// <summary>
         /// 值改变触发事件
@@ -1067,6 +1093,7 @@ namespace AppControl
         {
             _logo = DrcLogo.Knee;
             this.Invalidate();
+            RaiseValueChanged(e);
         }
         #endregion
 
@@ -1146,7 +1173,9 @@ namespace AppControl
         /// <param name="e"></param>
         private void btn_ByPass_Click(object sender, EventArgs e)
         {
-           
+            _isByPass = !_isByPass;
+            this.Invalidate();
+            if (ByPassButtonClick != null) ByPassButtonClick(this, e);
         }
         /// <summary>
         /// 鼠标点击控件
@@ -1171,7 +1200,7 @@ namespace AppControl
         /// <param name="e"></param>
         private void tBar_MouseUp(object sender, MouseEventArgs e)
         {
-            
+            if (BarMouseUp != null) BarMouseUp(this, e);
         }
         /// <summary>
         /// 鼠标再滑动事件
@@ -1340,7 +1369,7 @@ namespace AppControl
             // ThrdValue; a value outside ThrdMinValue..ThrdMaxValue falls back to half the span,
             // e.g. min -50 and max 50 give 0, not the midpoint of an offset range such as 10..30,
             // which gives 10.
-            this.tBar.Value = this.txt_Thrd.Value = (short)this.ThrdValue;
+            _byCode = true; this.tBar.Value = this.txt_Thrd.Value = (short)this.ThrdValue; _byCode = false;
             if (_fixValues != null)
             {
                 // Attack and Release are shown as indexes into one sorted, de-duplicated list made
