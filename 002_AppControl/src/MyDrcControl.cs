@@ -433,6 +433,7 @@ namespace AppControl
             set
             {
                _thrdMaxValue=value;
+                tBar.Maximum = value;
             }
         }
         /// <summary>
@@ -448,6 +449,7 @@ namespace AppControl
             set
             {
                 _thrdMinValue = value;
+                tBar.Minimum = value;
             }
         }
         /// <summary>

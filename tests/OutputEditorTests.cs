@@ -1,0 +1,184 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AppClient;
+using AppControl;
+using DevOperate;
+using Xunit;
+
+namespace Tests
+{
+	/// <summary>
+	/// The output editor (Frm003) as the workspace builds it, on a TCP link to the device stand-in: a change
+	/// made through the page's controls reaches the stand-in (read back with the program's read frame).
+	/// </summary>
+	[Collection("DevOperate")]
+	public class OutputEditorTests : IDisposable
+	{
+		private Process _standIn;
+		private DataRow _row;
+		private string _key;
+		private Frm003 _frm;
+
+		public OutputEditorTests()
+		{
+			Program.Init();
+			DataSend.DevFrameList.Clear();
+			DevHelper.InlitTable();
+			_key = CCommon.BuiltNewKey();
+			_row = CSysMess.ProjectDt.NewRow();
+			_row["guid"] = _key;
+			_row["ip"] = "127.0.0.1";
+			CSysMess.ProjectDt.Rows.Add(_row);
+			CSysMess.CurDevRow = _row;
+
+			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+			while (!Directory.Exists(Path.Combine(dir.FullName, "stubs"))) dir = dir.Parent;
+			string exe = Path.Combine(dir.FullName, "stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
+			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp 0", exe,
+				Path.Combine(Application.StartupPath, "data", "data.mdb")));
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			_standIn = Process.Start(psi);
+			int port = 0;
+			string line;
+			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in"))
+				if (line.StartsWith("listening: tcp ")) port = int.Parse(line.Substring(15));
+			Assert.True(TcpSend.ConnectTCP("127.0.0.1", port));
+			TcpSend.SendThreadStart();
+
+			ProDevInf found = null;
+			ManualResetEvent got = new ManualResetEvent(false);
+			DataReceive.NewEvents handler = (key, bm, inf) => { if (key == _key) { found = inf; got.Set(); } };
+			DataReceive.InitiEvents += handler;
+			FrameBuild.Broadcast(_key, true);
+			Assert.True(got.WaitOne(5000), "no discovery answer");
+			DataReceive.InitiEvents -= handler;
+			_row["proid"] = found.ProId;
+			_row["addr1"] = found.DevAddr1;
+			_row["addr"] = found.DevAddr;
+			_row["dt"] = CSysMess.ModuleDt[found.ProId];
+			_row["defdt"] = CSysMess.DefValueDt[found.ProId];
+			DevMess dm = DevHelper.InlitDevMess(CSysMess.ModuleDt[found.ProId], CSysMess.DefValueDt[found.ProId], _row);
+			dm.DevInf = found;
+			dm.Online = true;
+			_row["mess"] = dm;
+			_row["outputnum"] = dm.OutputNames.Count;
+			_row["outgains"] = "";
+			// the EQ memories and band counts that the main window's InitiNewDev adds to a found device
+			_row["eqshownum"] = dm.InputNames.Keys.Select(n => dm.PeqList[n].Length).ToList();
+			foreach (string n in dm.InputNames.Keys.Concat(dm.OutputNames.Keys))
+			{
+				dm.EqPreset.Add(n, new ProPeq[CSysMess.EqPresetCount, n.StartsWith("In") ? dm.InPeqCount : dm.OutPeqCount]);
+				dm.EqPresetNames.Add(n, new string[CSysMess.EqPresetCount]);
+			}
+			foreach (string n in dm.OutputNames.Keys)
+			{
+				dm.HpfPreset.Add(n, new ProHlpf[CSysMess.EqPresetCount]);
+				dm.LpfPreset.Add(n, new ProHlpf[CSysMess.EqPresetCount]);
+			}
+			AppCommon.InilitiEqForm(_row);
+
+			// the output page as DeviceWorkspaceForm builds and shows it
+			_frm = new Frm003();
+			_frm.DevRow = _row;
+			_frm.Channel = "Out0";
+			_frm.DeviceRows = new DataRow[] { _row };
+			_frm.InitiForm();
+			_frm.RefreshForm();
+		}
+
+		public void Dispose()
+		{
+			_frm.Dispose();
+			// the page joins two static events in its constructor and leaves neither
+			DataReceive.RecAckEvents -= (DataReceive.AckEvents)Delegate.CreateDelegate(typeof(DataReceive.AckEvents), _frm, "ReadForAck");
+			DataReceive.DspVuEvents -= (DataReceive.VuEvents)Delegate.CreateDelegate(typeof(DataReceive.VuEvents), _frm, "DspVuRefresh");
+			TcpSend.SendThreadClose();
+			TcpSend.CloseTCP("127.0.0.1");
+			DataSend.DevFrameList.Clear();
+			if (!_standIn.HasExited)
+			{
+				_standIn.Kill();
+				_standIn.WaitForExit(5000);
+			}
+		}
+
+		private DevMess Mess { get { return _row["mess"] as DevMess; } }
+
+		private static T Field<T>(object target, string name)
+		{
+			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+		}
+
+		private static void Raise(object target, string handler, object sender)
+		{
+			target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(target, new object[] { sender, EventArgs.Empty });
+		}
+
+		/// <summary>Waits until the page's send timer has fired (it sends the last change once).</summary>
+		private void WaitTimer(string timer)
+		{
+			System.Timers.Timer t = Field<System.Timers.Timer>(_frm, timer);
+			Assert.True(t.Enabled, timer + " was not started");
+			for (int i = 0; i < 100 && t.Enabled; i++) Thread.Sleep(20);
+			Assert.False(t.Enabled);
+		}
+
+		/// <summary>Lets the queued writes reach the device, clears the client's copy, then reads the device's value into it.</summary>
+		private void ReadBack(ProBase pro, Action clear)
+		{
+			for (int i = 0; i < 100 && DataSend.DevFrameList[_key].Count > 0; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Thread.Sleep(300);
+			clear();
+			ManualResetEvent got = new ManualResetEvent(false);
+			DataReceive.AckEvents handler = (key, err) => { if (key == _key) got.Set(); };
+			DataReceive.RecAckEvents += handler;
+			try
+			{
+				FrameBuild.BuildFrame(_row, pro, CFunIndex.F0106H);
+				Assert.True(got.WaitOne(5000), "no ACK");
+			}
+			finally
+			{
+				DataReceive.RecAckEvents -= handler;
+			}
+		}
+
+		[Fact]
+		public void LimiterThresholdCompressorRatioAndBypassReachTheDevice()
+		{
+			MyDrcControl clip = Field<MyDrcControl>(_frm, "tb_Clip");
+			MyDrcControl comp = Field<MyDrcControl>(_frm, "tb_Comp");
+			// the user drags the limiter's threshold slider
+			MyNewTrackBar bar = Field<MyNewTrackBar>(clip, "tBar");
+			bar.GetType().GetMethod("UserSet", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { -12f });
+			WaitTimer("tm_Limter");
+			// then types a compressor ratio
+			Field<MyUpDownText>(comp, "txt_Ratio").Value = 7;
+			WaitTimer("tm_Limter");
+			// and switches the limiter's bypass
+			Raise(clip, "btn_ByPass_Click", null);
+
+			ProPeakDrc limit = Mess.ClipList["Out0"];
+			ReadBack(limit, () => limit.PeakDrc.Thrd = 0);
+			Assert.Equal(-12f, limit.PeakDrc.Thrd);
+			ProRmsDrc compressor = Mess.CompList["Out0"];
+			ReadBack(compressor, () => compressor.RmsDrc.Ratio = 0);
+			Assert.Equal(7f, compressor.RmsDrc.Ratio);
+			ProBypass bypass = Mess.ClipBypassList["Out0"];
+			ReadBack(bypass, () => bypass.Bypass.BpValue = 0);
+			Assert.Equal(1u, bypass.Bypass.BpValue);
+		}
+	}
+}
