@@ -180,5 +180,51 @@ namespace Tests
 			ReadBack(bypass, () => bypass.Bypass.BpValue = 0);
 			Assert.Equal(1u, bypass.Bypass.BpValue);
 		}
+
+		[Fact]
+		public void OutputDelayHighPassAndPeqBandReachTheDevice()
+		{
+			// the user types a delay, a high-pass frequency (then leaves the box) and a band frequency
+			Field<MyUpDownText>(Field<DelayControl>(_frm, "delay"), "txt_value").Value = 10f;
+			MyHighLowTextBar hpf = Field<MyHighLowTextBar>(_frm, "HPF");
+			MyUpDownText box = Field<MyUpDownText>(hpf, "upDowTxt");
+			box.Value = 120f;
+			Raise(hpf, "upDowTxt_LostFocus", box);
+			WaitTimer("tmHlp");
+			EqControl band = Field<MyPanel>(_frm, "pnl").Controls["eqc_2"] as EqControl;
+			band.FreqValue = 3150f;
+			WaitTimer("tmEq");
+
+			ProDelay delay = Mess.DelayList["Out0"];
+			ReadBack(delay, () => delay.Delay.Time = 0);
+			Assert.Equal(10f, delay.Delay.Time);
+			ProHlpf high = Mess.HpfList["Out0"];
+			ReadBack(high, () => high.Hlpf.Fc = 0);
+			Assert.Equal(120u, high.Hlpf.Fc);
+			ProPeq peq = Mess.PeqList["Out0"][1];
+			ReadBack(peq, () => peq.Peq.Fc = 0);
+			Assert.Equal(3150u, peq.Peq.Fc);
+		}
+
+		[Fact]
+		public void CopiedOutputFiltersArePastedIntoAnotherOutputAndReachTheDevice()
+		{
+			Mess.HpfList["Out0"].Hlpf.Fc = 180;
+			Mess.LpfList["Out0"].Hlpf.Fc = 9000;
+			Mess.PeqList["Out0"][2].Peq.Gain = -4f;
+			Raise(_frm, "cm_CopyOutFilters_Click", null);
+			Raise(_frm, "Out_Click", Field<MyPanel>(_frm, "pnl_chn").Controls["Out1"]);
+			Raise(_frm, "cm_PasteOutFilters_Click", null);
+
+			ProHlpf high = Mess.HpfList["Out1"];
+			ReadBack(high, () => high.Hlpf.Fc = 0);
+			Assert.Equal(180u, high.Hlpf.Fc);
+			ProHlpf low = Mess.LpfList["Out1"];
+			ReadBack(low, () => low.Hlpf.Fc = 0);
+			Assert.Equal(9000u, low.Hlpf.Fc);
+			ProPeq peq = Mess.PeqList["Out1"][2];
+			ReadBack(peq, () => peq.Peq.Gain = 0);
+			Assert.Equal(-4f, peq.Peq.Gain);
+		}
 	}
 }

@@ -1167,7 +1167,7 @@ namespace AppControl
 				FcValue = tBar.MinValue + tBar.Value - 1;
 				if (ValueChanged != null)
 				{
-					ValueChanged(sender, e);
+					ValueChanged(this, e);
 				}
 
 			}
@@ -1203,7 +1203,7 @@ namespace AppControl
 				}
 				upDowTxt.Value = FcValue;
 				if (UpDowClick != null)
-					UpDowClick(sender, e);
+					UpDowClick(this, e);
 				upDowTxt.FocusTxt();
 				upDowTxt.txt_value.Select();
 			}
@@ -1251,7 +1251,7 @@ namespace AppControl
 				upDowTxt.SetArea.SelectChar();
 				if (ValueChanged != null)
 				{
-					ValueChanged(sender, e);
+					ValueChanged(this, e);
 				}
 			}
 		}
@@ -1262,7 +1262,7 @@ namespace AppControl
 			{
 				if (ValueChanged != null)
 				{
-					ValueChanged(sender, e);
+					ValueChanged(this, e);
 				}
 			}
 		}
@@ -1345,7 +1345,7 @@ namespace AppControl
 				// MinValue 20 give position 6. The fractional parts are truncated before the
 				// subtraction.
 				tBar.Value = (int)FcValue - (int)MinValue + 1;
-				if (ValueChanged != null) ValueChanged(sender, e);
+				if (ValueChanged != null) ValueChanged(this, e);
 			}
 		}
 
@@ -1452,7 +1452,7 @@ namespace AppControl
 			// last change.
 			this.ChangeValue = ChangeType.Bypass;
 			if (ValueChanged != null)
-				ValueChanged(sender, e);
+				ValueChanged(this, e);
 		}
 
 		/// <summary>

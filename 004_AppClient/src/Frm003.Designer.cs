@@ -1378,7 +1378,7 @@ namespace AppClient
             this.tb_Clip.AttackMaxValue = ((uint)(8686u));
             this.tb_Clip.AttackMinValue = ((uint)(9u));
             this.tb_Clip.AttackValue = ((uint)(9u));
-            this.tb_Clip.AutoSize = true;
+            this.tb_Clip.AutoSize = false;
             this.tb_Clip.BackColor = System.Drawing.Color.Transparent;
             this.tb_Clip.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(193)))), ((int)(((byte)(193)))), ((int)(((byte)(193)))));
             this.tb_Clip.ButtonFont = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1456,7 +1456,7 @@ namespace AppClient
             this.tb_Comp.AttackMaxValue = ((uint)(8686u));
             this.tb_Comp.AttackMinValue = ((uint)(9u));
             this.tb_Comp.AttackValue = ((uint)(9u));
-            this.tb_Comp.AutoSize = true;
+            this.tb_Comp.AutoSize = false;
             this.tb_Comp.BackColor = System.Drawing.Color.Transparent;
             this.tb_Comp.ButtonColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(208)))), ((int)(((byte)(255)))));
             this.tb_Comp.ButtonFont = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
