@@ -383,6 +383,15 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnInputInAnalogModeShowsItsOwnLineMicButton()
+		{
+			// a fresh device's inputs are analog (mode 0): no mode tag, the strip's line/mic and phantom power instead
+			Assert.Equal(0u, _dm.InputModeList.First().Value.InputMode.Mode);
+			Assert.True(Get<Control>(In("In0"), "btn_Input").Visible);
+			Assert.False(In("In0").InputModeVisible);
+		}
+
+		[Fact]
 		public void ValuesTypedOutsideTheirRangeAreClamped()
 		{
 			InControl ic = In("In2");

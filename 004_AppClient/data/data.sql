@@ -127,7 +127,7 @@ INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'AutoMix_Out_Set', 'Dev', 'Out_Gain', '0', '-20', '20', '1', '', 'dB', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'AutoMix_Out_Set', 'Dev', 'Response_Time', '100', '10', '1000', '10', '', 'ms', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'AutoMix_Out_Set', 'Dev', 'Slope', '2', '1', '10', '1', '', '', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'IN_MODE', 'In', 'Mode', '1', '1', '5', '1', 'Analog,AES,SPDIF,Optical,Dante|1,2,3,4,5', '', 'T');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'IN_MODE', 'In', 'Mode', '0', '0', '5', '1', 'Analog,AES,SPDIF,Optical,Dante|0,1,2,3,5', '', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'InputPower', 'In', 'InputSrc', '0', '0', '50', '10', '0,10,20,30,40,50', 'dB', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'InputPower', 'In', 'Power', '0', '0', '1', '1', '', '', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'InputPower', 'In', 'Line', '1', '0', '1', '1', '', '', 'T');
@@ -244,7 +244,7 @@ INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'AutoMix_Out_Set', 'Dev', 'Out_Gain', '0', '-20', '20', '1', '', 'dB', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'AutoMix_Out_Set', 'Dev', 'Response_Time', '100', '10', '1000', '10', '', 'ms', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'AutoMix_Out_Set', 'Dev', 'Slope', '2', '1', '10', '1', '', '', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'IN_MODE', 'In', 'Mode', '1', '1', '5', '1', 'Analog,AES,SPDIF,Optical,Dante|1,2,3,4,5', '', 'T');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'IN_MODE', 'In', 'Mode', '0', '0', '5', '1', 'Analog,AES,SPDIF,Optical,Dante|0,1,2,3,5', '', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'InputPower', 'In', 'InputSrc', '0', '0', '50', '10', '0,10,20,30,40,50', 'dB', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'InputPower', 'In', 'Power', '0', '0', '1', '1', '', '', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'InputPower', 'In', 'Line', '1', '0', '1', '1', '', '', 'T');
