@@ -156,8 +156,10 @@ namespace Tests
 		}
 
 		[Fact]
-		public void LimiterThresholdCompressorRatioAndBypassReachTheDevice()
+		public void LimiterThresholdReachesTheLinkedOutputCompressorRatioAndBypassReachTheDevice()
 		{
+			// OUT0 and OUT1 linked for the limiter threshold (the group the link dialogs write)
+			_row["outgains"] = "OUT0,OUT1-1-LIMIT=Thrd";
 			MyDrcControl clip = Field<MyDrcControl>(_frm, "tb_Clip");
 			MyDrcControl comp = Field<MyDrcControl>(_frm, "tb_Comp");
 			// the user drags the limiter's threshold slider
@@ -173,6 +175,9 @@ namespace Tests
 			ProPeakDrc limit = Mess.ClipList["Out0"];
 			ReadBack(limit, () => limit.PeakDrc.Thrd = 0);
 			Assert.Equal(-12f, limit.PeakDrc.Thrd);
+			ProPeakDrc linked = Mess.ClipList["Out1"];
+			ReadBack(linked, () => linked.PeakDrc.Thrd = 0);
+			Assert.Equal(-12f, linked.PeakDrc.Thrd);
 			ProRmsDrc compressor = Mess.CompList["Out0"];
 			ReadBack(compressor, () => compressor.RmsDrc.Ratio = 0);
 			Assert.Equal(7f, compressor.RmsDrc.Ratio);
