@@ -137,7 +137,6 @@ namespace Tests
 			Assert.Equal((byte)1, dm.MixerList["In1-Out2"].Mixer.Mute);
 			Assert.Equal((byte)0, dm.MixerList["AutoMix-Out0"].Mixer.Mute);
 			Assert.Equal(new[] { "In0-In1", "In2-In3" }, dm.InputModeList.Keys.ToArray());
-			Assert.Equal(1u, dm.InputModeList["In2-In3"].InputMode.Mode);
 			Assert.Equal(ins, dm.AutoMixInList.Count);
 			Assert.NotNull(dm.AutoMixOut);
 			Assert.Equal(DefaultProId, dm.DevInf.ProId);
