@@ -561,13 +561,13 @@ namespace AppClient
         /// </summary>
         private void FrmMainSingle_Shown(object sender, EventArgs e)
         {
-            if (CSysMess.SystemSet.PortType != (int)ConnectionType.USB && CSysMess.SystemSet.PortType != (int)ConnectionType.Camera)
+            if (CSysMess.SystemSet.PortType != 3 && CSysMess.SystemSet.PortType != 5)
             {
                 string connectType = CCommon.BuiltNewKey();//USB，COM，TCP，UDP
 
                 this.InitiDevice(connectType);
             }
-            else//USB and the camera link do not reload the page at start
+            else//UDP (3) and TCP (5) open no device at start: the scan finds theirs, as after Port Select
             {
                 StartTimer();//窗口不重新加载
             }
