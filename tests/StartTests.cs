@@ -18,7 +18,7 @@ namespace Tests
 	[Collection("DevOperate")]
 	public class StartTests
 	{
-		private static Form Start(int? edition)
+		private static Form Start(int? edition, int portType = 0)
 		{
 			string set = Application.StartupPath + "\\SystemSet.dat";
 			File.Delete(set.Replace('\\', Path.DirectorySeparatorChar));
@@ -26,6 +26,7 @@ namespace Tests
 			{
 				Program.Init();
 				CSysMess.SystemSet.Edition = edition.Value;
+				CSysMess.SystemSet.PortType = portType;
 				Assert.True(CCommon.SaveSystemSet());
 			}
 			Program.Init();
@@ -94,6 +95,30 @@ namespace Tests
 						}
 						Leave(main);
 					}
+				}
+			}
+			finally
+			{
+				File.Delete(Path.Combine(Application.StartupPath, "SystemSet.dat"));
+			}
+		}
+
+		/// <summary>USB saved as the port: the personal edition opens its workspace, and New builds the device anew.</summary>
+		[Fact]
+		public void StartWithUsbSavedOpensTheWorkspaceAndNewBuildsTheDevice()
+		{
+			try
+			{
+				using (Form main = Start(1, 2))
+				{
+					main.Show();
+					for (int i = 0; i < 20; i++) Application.DoEvents();
+					Assert.IsType<DeviceWorkspaceForm>(main.ActiveMdiChild);
+					ToolStripDropDownButton btnNew = (ToolStripDropDownButton)typeof(FrmMainSingle).GetField("btn_New", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+					object mess = CSysMess.CurDevRow["mess"];
+					btnNew.DropDownItems.Cast<ToolStripItem>().First(it => it.Tag.ToString() == "16909058").PerformClick();
+					Assert.NotSame(mess, CSysMess.CurDevRow["mess"]);
+					Leave(main);
 				}
 			}
 			finally
