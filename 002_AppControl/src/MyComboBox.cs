@@ -193,6 +193,8 @@ namespace AppControl{
                     // A new Click handler is attached to each new menu item. The old items are
                     // removed by Clear above, so each visible item carries exactly one handler.
                     arr[i].Click += new EventHandler(item_Click);
+                    // Not auto-sized, so the item height and width below take effect.
+                    arr[i].AutoSize = false;
                 
                     if (_itemHeight > 0)
                     arr[i].Height = _itemHeight;
