@@ -561,13 +561,14 @@ namespace AppClient
         /// </summary>
         private void FrmMainSingle_Shown(object sender, EventArgs e)
         {
-            if (CSysMess.SystemSet.PortType != (int)ConnectionType.USB && CSysMess.SystemSet.PortType != (int)ConnectionType.Camera)
+            // A project reopened at Load (OpenLastFile) already gave the tree its device.
+            if (CSysMess.SystemSet.PortType != (int)ConnectionType.USB && CSysMess.SystemSet.PortType != (int)ConnectionType.Camera && tv.Nodes.Count == 0)
             {
                 string connectType = CCommon.BuiltNewKey();//USB，COM，TCP，UDP
 
                 this.InitiDevice(connectType);
             }
-            else//USB and the camera link do not reload the page at start
+            else//USB, the camera link and a reopened project do not reload the page at start
             {
                 StartTimer();//窗口不重新加载
             }
