@@ -69,6 +69,19 @@ namespace Tests
 			for (int i = 0; i < ms / 20; i++) { Application.DoEvents(); Thread.Sleep(20); }
 		}
 
+		/// <summary>Pumps messages until done holds (10 s at most).</summary>
+		private static bool Until(Func<bool> done)
+		{
+			for (int i = 0; i < 500 && !done(); i++) Pump(20);
+			return done();
+		}
+
+		/// <summary>True once the window's workspace has built its pages (the menu comes back then).</summary>
+		private bool Loaded()
+		{
+			return _main.MdiChildren.Length > 0 && Field<MenuStrip>(_main, "menu").Enabled;
+		}
+
 		/// <summary>The personal edition's main window as Program starts it, with its first workspace.</summary>
 		private FrmMainSingle StartMain()
 		{
@@ -77,9 +90,11 @@ namespace Tests
 			CSysMess.SystemSet.SavePath = "";
 			CSysMess.SystemSet.AutoSave = false;
 			CSysMess.SystemSet.OpenLastFile = false;
+			// no project yet, as in a new process
+			CSysMess.ProjectDt = null;
 			_main = (FrmMainSingle)Program.FirstForm();
 			_main.Show();
-			Pump(1500);
+			Assert.True(Until(Loaded), "the workspace did not load");
 			return _main;
 		}
 
@@ -119,6 +134,10 @@ namespace Tests
 			StartMain();
 			for (int i = 0; i < 300 && !(Dev().Online && Field<MenuStrip>(_main, "menu").Enabled && !Field<bool>(_main, "_isRead")); i++) Pump(100);
 			Assert.True(Dev().Online, "the device did not come online");
+			// the refreshed pages write some of what was read back a moment later: let those go first
+			string key = CSysMess.CurDevRow["guid"].ToString();
+			int quiet = 0;
+			Assert.True(Until(() => (quiet = DataSend.DevFrameList[key].Count == 0 ? quiet + 1 : 0) > 50), "the writes after the read did not end");
 			return _main;
 		}
 
@@ -134,10 +153,15 @@ namespace Tests
 			PortHelper.CloseComPort();
 			DataSend.DevFrameList.Clear();
 			_boxes.Dispose();
-			if (_main == null) return;
+			Leave(_main);
+		}
+
+		private static void Leave(FrmMainSingle main)
+		{
+			if (main == null) return;
 			foreach (string tm in new[] { "tm", "tm_OnlineTest", "tm_Broadcast" })
-				Field<System.Timers.Timer>(_main, tm).Enabled = false;
-			_main.Hide();
+				Field<System.Timers.Timer>(main, tm).Enabled = false;
+			main.Hide();
 			// the hidden window leaves the device events to the next test's window
 			foreach (Type t in new[] { typeof(DataReceive), typeof(DataSend) })
 				foreach (FieldInfo fi in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public))
@@ -145,7 +169,7 @@ namespace Tests
 					Delegate d = fi.GetValue(null) as Delegate;
 					if (d == null) continue;
 					foreach (Delegate h in d.GetInvocationList())
-						if (h.Target == _main) d = Delegate.Remove(d, h);
+						if (h.Target == main) d = Delegate.Remove(d, h);
 					fi.SetValue(null, d);
 				}
 		}
@@ -156,22 +180,73 @@ namespace Tests
 		}
 
 		[Fact]
-		public void SavedProjectComesBackOnOpen()
+		public void SavedAndSavedAsProjectsComeBackOnOpen()
 		{
 			StartMain();
 			string path = Path.Combine(Path.GetTempPath(), "proj-" + Guid.NewGuid().ToString("N") + ".Pro");
+			string path2 = Path.ChangeExtension(path, ".2.Pro");
 			Dev().GainList["In1"].Gain.Value = 6;
 			Dev().GainList["Out2"].Gain.Value = -3;
-			Assert.True(AppCommon.PcSave(path));
-			Call(_main, "Uint_Click", new ToolStripMenuItem("DSP 4x4") { Tag = "16909058" }, EventArgs.Empty);
-			Assert.NotEqual(6f, Dev().GainList["In1"].Gain.Value);
-			Assert.True((bool)Call(_main, "OpenProSave", path));
-			Pump(1000);
+			CSysMess.SavePath = "";
+			FileName = path;
+			Call(_main, "ts_Save_Click", null, EventArgs.Empty);
+			Dev().GainList["In1"].Gain.Value = 2;
+			FileName = path2;
+			Call(_main, "ts_SaveAs_Click", null, EventArgs.Empty);
+			Dev().GainList["In1"].Gain.Value = 0;
+
+			FileName = path;
+			Call(_main, "ts_Open_Click", null, EventArgs.Empty);
+			Assert.True(Until(Loaded));
 			Assert.Equal(6f, Dev().GainList["In1"].Gain.Value);
 			Assert.Equal(-3f, Dev().GainList["Out2"].Gain.Value);
-			Assert.Equal(path, CSysMess.SystemSet.SavePath);
+			FileName = path2;
+			Call(_main, "ts_Open_Click", null, EventArgs.Empty);
+			Assert.True(Until(Loaded));
+			Assert.Equal(2f, Dev().GainList["In1"].Gain.Value);
+			Assert.Equal(-3f, Dev().GainList["Out2"].Gain.Value);
+			Assert.Equal(path2, CSysMess.SystemSet.SavePath);
+			Assert.Equal(1, _main.tv.Nodes.Count);
+			string saved = AppCommon.GetText("FrmMessBox", "M0024");
+			Assert.Equal(new[] { saved, saved }, _shown);
+			File.Delete(path);
+			File.Delete(path2);
+		}
+
+		[Fact]
+		public void LastProjectReopensAtStartAsTheOnlyDeviceAndAutoSaveKeepsItsChanges()
+		{
+			StartMain();
+			string path = Path.Combine(Path.GetTempPath(), "last-" + Guid.NewGuid().ToString("N") + ".Pro");
+			Dev().GainList["In1"].Gain.Value = 6;
+			Assert.True(AppCommon.PcSave(path));
+			Leave(_main);
+			// the program started again with File > Options' two boxes ticked
+			CSysMess.SystemSet.OpenLastFile = CSysMess.SystemSet.AutoSave = true;
+			CSysMess.SystemSet.SavePath = path;
+			_main = (FrmMainSingle)Program.FirstForm();
+			_main.Show();
+			Assert.True(Until(Loaded), "the workspace did not load");
+			Assert.Equal(1, CSysMess.ProjectDt.Rows.Count);
+			Assert.Equal(1, _main.tv.Nodes.Count);
+			Assert.Equal(6f, Dev().GainList["In1"].Gain.Value);
+
+			// opening a project first saves the one open to the last file
+			Dev().GainList["In1"].Gain.Value = -2;
+			FileName = path;
+			Call(_main, "ts_Open_Click", null, EventArgs.Empty);
+			Assert.True(Until(Loaded));
+			Assert.Equal(-2f, Dev().GainList["In1"].Gain.Value);
 			Assert.Empty(_shown);
 			File.Delete(path);
+		}
+
+		[Fact]
+		public void DeviceMemoryWhileOfflineGivesItsMessage()
+		{
+			StartMain();
+			Call(_main, "cm_StoreMemory_Click", null, EventArgs.Empty);
+			Assert.Equal(new[] { AppCommon.GetText("FrmMessBox", "M0075") }, _shown);
 		}
 	
 		private static void Select(FrmAarhive frm, int no)
@@ -187,7 +262,14 @@ namespace Tests
 			Select(frm, no);
 			Field<Control>(frm, "txt_name").Text = name;
 			Call(frm, "btn_Ok_Click", null, EventArgs.Empty);
-			Pump(500);
+			Sent();
+		}
+
+		/// <summary>Waits until the frames queued for the device have gone out and the last one is answered.</summary>
+		private static void Sent()
+		{
+			Assert.True(Until(() => DataSend.DevFrameList[CSysMess.CurDevRow["guid"].ToString()].Count == 0), "frames not sent");
+			Pump(100);
 		}
 
 		/// <summary>Runs a button whose frames go out one per ACK, until the progress bar has gone.</summary>
@@ -205,7 +287,6 @@ namespace Tests
 			FrmAarhive frm = new FrmAarhive();
 			frm.DevRow = CSysMess.CurDevRow;
 			frm.Show();
-			Pump(500);
 			Dev().GainList["In1"].Gain.Value = 4;
 			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In1"]);
 			Store(frm, 2, "Alpha");
@@ -229,13 +310,13 @@ namespace Tests
 			Answer = DialogResult.Yes;
 			Select(frm, 3);
 			Call(frm, "btn_Delete_Click", null, EventArgs.Empty);
-			Pump(500);
+			Sent();
 			Dev().ArchiveNames[3] = "?";
 			Read(frm, "btn_ReadAll_Click");
 			Assert.Equal("", Dev().ArchiveNames[3]);
 			Assert.Equal("Alpha", Dev().ArchiveNames[2]);
 			Call(frm, "btn_Clear_Click", null, EventArgs.Empty);
-			Pump(500);
+			Sent();
 			Dev().ArchiveNames[2] = "?";
 			Read(frm, "btn_ReadAll_Click");
 			Assert.Equal("", Dev().ArchiveNames[2]);
@@ -251,11 +332,9 @@ namespace Tests
 			Dev().GainList["In2"].Gain.Value = 5;
 			FileName = path;
 			Call(_main, "cm_ExportParm_Click", null, EventArgs.Empty);
-			Pump(500);
 			Assert.True(File.Exists(path));
 			Dev().GainList["In2"].Gain.Value = 0;
 			Call(_main, "cm_ImportParm_Click", null, EventArgs.Empty);
-			Pump(500);
 			Assert.Equal(5f, Dev().GainList["In2"].Gain.Value);
 
 			// the same file as another model's
@@ -265,7 +344,6 @@ namespace Tests
 			Dev().GainList["In2"].Gain.Value = 0;
 			_shown.Clear();
 			Call(_main, "cm_ImportParm_Click", null, EventArgs.Empty);
-			Pump(500);
 			Assert.Equal(new[] { AppCommon.GetText("FrmMessBox", "M0023") }, _shown);
 			Assert.Equal(0f, Dev().GainList["In2"].Gain.Value);
 			File.Delete(path);
@@ -279,7 +357,6 @@ namespace Tests
 			FrmAarhive frm = new FrmAarhive();
 			frm.DevRow = CSysMess.CurDevRow;
 			frm.Show();
-			Pump(500);
 			Dev().GainList["In1"].Gain.Value = 3;
 			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In1"]);
 			Store(frm, 2, "Alpha");
@@ -298,7 +375,7 @@ namespace Tests
 
 			Answer = DialogResult.Yes;
 			Call(frm, "btn_Clear_Click", null, EventArgs.Empty);
-			Pump(500);
+			Sent();
 			Call(_main, "ts_LoadFactory_Click", null, EventArgs.Empty);
 			for (int i = 0; i < 100 && Field<bool>(_main, "_isRead"); i++) Pump(100);
 			Dev().ArchiveNames[2] = Dev().ArchiveNames[3] = "";
@@ -308,6 +385,12 @@ namespace Tests
 			Select(frm, 3);
 			Read(frm, "btn_Recall_Click");
 			Assert.Equal(-6f, Dev().GainList["In1"].Gain.Value);
+
+			fac.ProId = 16908801;
+			File.WriteAllBytes(path, AppHelper.ObjHelper.SerializeObject(fac));
+			_shown.Clear();
+			Call(_main, "ts_LoadFactory_Click", null, EventArgs.Empty);
+			Assert.Equal(AppCommon.GetText("FrmMessBox", "M0022"), _shown.Last());
 			frm.Close();
 			File.Delete(path);
 		}
@@ -320,11 +403,9 @@ namespace Tests
 			Dev().GainList["Out1"].Gain.Value = -4;
 			FileName = path;
 			Call(_main, "cm_Export_Click", null, EventArgs.Empty);
-			Pump(500);
 			Assert.True(File.Exists(path));
 			Dev().GainList["Out1"].Gain.Value = 0;
 			Call(_main, "cm_Import_Click", null, EventArgs.Empty);
-			Pump(500);
 			Assert.Equal(-4f, Dev().GainList["Out1"].Gain.Value);
 
 			DevPreset other = (DevPreset)AppHelper.ObjHelper.DeserializeObject(File.ReadAllBytes(path));
@@ -332,38 +413,43 @@ namespace Tests
 			File.WriteAllBytes(path, AppHelper.ObjHelper.SerializeObject(other));
 			_shown.Clear();
 			Call(_main, "cm_Import_Click", null, EventArgs.Empty);
-			Pump(500);
 			Assert.Equal(AppCommon.GetText("FrmMessBox", "M0017"), _shown.Last());
 			File.Delete(path);
 		}
 	
 		[Fact]
-		public void ChannelCopyCopiesOneInputsGainToTwoOthersInTheDevice()
+		public void ChannelCopyCopiesOneInputAndOneOutputToTwoOthersInTheDevice()
 		{
 			StartConnected();
 			Dev().GainList["In0"].Gain.Value = 7;
 			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In0"]);
+			Dev().GainList["Out0"].Gain.Value = -5;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["Out0"]);
 			FrmChannelCopyA frm = new FrmChannelCopyA();
 			frm.DevRow = CSysMess.CurDevRow;
 			frm.Show();
-			Pump(500);
 			ChannelCopyPage inPage = Field<ChannelCopyPage>(frm, "inPage");
 			foreach (Control c in inPage.pnl_Target.Controls)
 				if (c.Name == "In1" || c.Name == "In2") ((AppControl.MyCheckBox)c).Checked = true;
+			foreach (Control c in Field<ChannelCopyPage>(frm, "outPage").pnl_Target.Controls)
+				if (c.Name == "Out1" || c.Name == "Out2") ((AppControl.MyCheckBox)c).Checked = true;
 			Call(frm, "btn_Ok_Click", null, EventArgs.Empty);
 			for (int i = 0; i < 50 && Field<bool>(frm, "_isBusy"); i++) Pump(100);
 			Assert.False(Field<bool>(frm, "_isBusy"), "the copy did not finish");
 			frm.Close();
 			// read back from the device what it now holds
-			foreach (string chn in new[] { "In1", "In2", "In3" })
+			foreach (string chn in new[] { "In1", "In2", "In3", "Out1", "Out2", "Out3" })
 			{
-				Dev().GainList[chn].Gain.Value = 0;
+				Dev().GainList[chn].Gain.Value = 1;
 				FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList[chn], CFunIndex.F0106H);
 			}
-			Pump(1000);
+			Assert.True(Until(() => Dev().GainList["Out3"].Gain.Value != 1), "the gains were not read back");
 			Assert.Equal(7f, Dev().GainList["In1"].Gain.Value);
 			Assert.Equal(7f, Dev().GainList["In2"].Gain.Value);
 			Assert.Equal(0f, Dev().GainList["In3"].Gain.Value);
+			Assert.Equal(-5f, Dev().GainList["Out1"].Gain.Value);
+			Assert.Equal(-5f, Dev().GainList["Out2"].Gain.Value);
+			Assert.Equal(0f, Dev().GainList["Out3"].Gain.Value);
 		}
 	}
 }
