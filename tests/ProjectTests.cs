@@ -425,6 +425,8 @@ namespace Tests
 			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["In0"]);
 			Dev().GainList["Out0"].Gain.Value = -5;
 			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().GainList["Out0"]);
+			Dev().DelayList["Out0"].Delay.Time = 12.5f;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().DelayList["Out0"]);
 			FrmChannelCopyA frm = new FrmChannelCopyA();
 			frm.DevRow = CSysMess.CurDevRow;
 			frm.Show();
@@ -438,6 +440,8 @@ namespace Tests
 			Assert.False(Field<bool>(frm, "_isBusy"), "the copy did not finish");
 			frm.Close();
 			// read back from the device what it now holds
+			Dev().DelayList["Out2"].Delay.Time = 0;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, Dev().DelayList["Out2"], CFunIndex.F0106H);
 			foreach (string chn in new[] { "In1", "In2", "In3", "Out1", "Out2", "Out3" })
 			{
 				Dev().GainList[chn].Gain.Value = 1;
@@ -450,6 +454,7 @@ namespace Tests
 			Assert.Equal(-5f, Dev().GainList["Out1"].Gain.Value);
 			Assert.Equal(-5f, Dev().GainList["Out2"].Gain.Value);
 			Assert.Equal(0f, Dev().GainList["Out3"].Gain.Value);
+			Assert.Equal(12.5f, Dev().DelayList["Out2"].Delay.Time);
 		}
 	}
 }
