@@ -561,13 +561,14 @@ namespace AppClient
         /// </summary>
         private void FrmMainSingle_Shown(object sender, EventArgs e)
         {
-            if (CSysMess.SystemSet.PortType != 3 && CSysMess.SystemSet.PortType != 5)
+            // A project reopened at Load (OpenLastFile) already gave the tree its device.
+            if (CSysMess.SystemSet.PortType != 3 && CSysMess.SystemSet.PortType != 5 && tv.Nodes.Count == 0)
             {
                 string connectType = CCommon.BuiltNewKey();//USB，COM，TCP，UDP
 
                 this.InitiDevice(connectType);
             }
-            else//UDP (3) and TCP (5) open no device at start: the scan finds theirs, as after Port Select
+            else//UDP (3) and TCP (5) open no device at start (the scan finds theirs, as after Port Select), nor does a reopened project
             {
                 StartTimer();//窗口不重新加载
             }
