@@ -136,12 +136,13 @@ namespace Tests
 			PumpUntil(() => !closer.IsAlive, 5000);
 			PortHelper.CloseComPort();
 			TcpSend.CloseTCP("127.0.0.1");
-			DataSend.DevFrameList.Clear();
 			// the device rows stay in the static project table (pages still hold them): one still online makes the next window ask to disconnect first
 			foreach (System.Data.DataRow dr in CSysMess.ProjectDt.Rows)
 				if (dr["mess"] is DevMess) ((DevMess)dr["mess"]).Online = false;
 			// its workspaces closed (their pages disposed) and disposed, its pages leave the static events they joined (FrmInputMode.InputModeChanged)
 			if (_main != null) { foreach (Form c in _main.MdiChildren) c.Close(); _main.Dispose(); }
+			// closing validates the overview's boxes (Mono validates every child), which queues writes: none is left for the next test's link
+			DataSend.DevFrameList.Clear();
 			StopStandIn();
 		}
 
@@ -220,7 +221,7 @@ namespace Tests
 			DataSend.DevFrameList.Clear();
 		}
 
-		[Fact(Skip = "Intermittent: the stand-in sometimes gives no discovery answer on the TCP preset step; under investigation (issue 9)")]
+		[Fact]
 		public void ConnectOverSerialReadsTheStandInsValuesAndDisconnectStops()
 		{
 			PresetGain(-7.5f);
