@@ -302,5 +302,26 @@ namespace Tests
 			Assert.False(PortHelper.ComPort.IsOpen);
 			Assert.False(Dev().Online);
 		}
+
+		[Fact]
+		public void TheInputPagesMeterShowsTheStandInsLevels()
+		{
+			StartMain(0, _link);
+			Call(_main, "ts_Connect_Click", null, EventArgs.Empty);
+			Assert.True(PumpUntil(() => Dev().Online, 10000), "the device did not come online");
+			DeviceWorkspaceForm ws = _main.MdiChildren.OfType<DeviceWorkspaceForm>().First();
+			AppControl.MyButtonList pages = Field<AppControl.MyButtonList>(ws, "btn_List");
+			pages.SelectedIndex = pages.Items.FindIndex(i => i.Name == "Input");
+			Call(ws, "btn_ButtonClick", null, EventArgs.Empty);
+			AppControl.MyOutputLevel level = Field<AppControl.MyOutputLevel>(ws.InForm, "level");
+			Assert.True(PumpUntil(() => level.Value > level.MinValue, 20000), "no level reached the input page's meter");
+			// the stand-in's levels (-36 .. -12 dB) light the lower segments of the upright meter (at its minimum only one)
+			using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(level.Width, level.Height))
+			{
+				level.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, level.Width, level.Height));
+				int lit = Enumerable.Range(0, level.Height).Count(y => bmp.GetPixel(level.Width / 2, y).ToArgb() == System.Drawing.Color.FromArgb(26, 103, 254).ToArgb());
+				Assert.True(lit > level.Height / 6, "the meter shows " + lit + " lit rows for " + level.Value + " dB");
+			}
+		}
 	}
 }

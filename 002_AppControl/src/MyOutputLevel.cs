@@ -133,8 +133,10 @@ namespace AppControl
 
             // methods:-------------------计算----------------------------
             // 绘图面板的宽度以及绘图目录的分段长度。
-            float width = this.Width;
-            float height = this.Height;
+            // An upright meter (the pages' 13 x 199) is drawn along its height, from the bottom up.
+            if (this.Height > this.Width) { g.TranslateTransform(0, this.Height); g.RotateTransform(-90); }
+            float width = System.Math.Max(this.Width, this.Height);
+            float height = System.Math.Min(this.Width, this.Height);
             // A 300 px wide control with 30 steps gives segments 10 px long.
             float stepLength = (width) / _stepCount;
 
