@@ -155,7 +155,7 @@ namespace DevOperate
             return dm != null && !dm.Online;
         }
 
-        /// <summary>The endpoint of a device: its row's ip, else the key itself, else the only endpoint.</summary>
+        /// <summary>The endpoint of a device: its row's ip, else the key itself, else the only endpoint, else a new one for the row's ip.</summary>
         private static UdpState StateFor(string key)
         {
             string ip = key;
@@ -174,6 +174,10 @@ namespace DevOperate
                     foreach (UdpState state in UdpList.Values)
                         return state;
             }
+            // UDP needs no connection: the endpoint of a row's IP opens with its first frame
+            if (ip != key && ConnectUDP(ip))
+                lock (UdpList)
+                    return UdpList[ip];
             return null;
         }
     }
