@@ -24,7 +24,7 @@ namespace Tests
 		private FrmMainSingle _main;
 		private Process _standIn;
 		private string _link;
-		private int _tcpPort;
+		private int _tcpPort, _udpPort, _usbPort, _scanPort;
 
 		private static object Call(object o, string name, params object[] args)
 		{
@@ -86,7 +86,7 @@ namespace Tests
 				dir = Path.GetDirectoryName(dir.TrimEnd('/'));
 			}
 			string db = Path.Combine(Application.StartupPath, "data", "data.mdb");
-			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp {2} --serial {3}", exe, db, _tcpPort, _link));
+			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp {2} --udp {4} --usb {5} --scan {6} --serial {3}", exe, db, _tcpPort, _link, _udpPort, _usbPort, _scanPort));
 			psi.UseShellExecute = false;
 			psi.RedirectStandardOutput = true;
 			_standIn = Process.Start(psi);
@@ -95,6 +95,12 @@ namespace Tests
 			{
 				if (line.StartsWith("listening: tcp "))
 					_tcpPort = int.Parse(line.Substring(15));
+				else if (line.StartsWith("listening: udp "))
+					_udpPort = int.Parse(line.Substring(15));
+				else if (line.StartsWith("listening: usb "))
+					_usbPort = int.Parse(line.Substring(15));
+				else if (line.StartsWith("listening: scan "))
+					_scanPort = int.Parse(line.Substring(16));
 			}
 			for (int i = 0; i < 50 && !File.Exists(_link); i++)
 				Thread.Sleep(100);
@@ -119,23 +125,30 @@ namespace Tests
 				_main.Hide();
 				foreach (string t in new[] { "tm", "tm_Broadcast", "tm_OnlineTest" })
 					Field<System.Timers.Timer>(_main, t).Enabled = false;
-				// the window's handlers leave the transports' static events, so no later frame invokes on it
-				foreach (Type type in new[] { typeof(DataReceive), typeof(DataSend), typeof(TcpSend), typeof(UdpSend), typeof(UsbDataSend) })
+				// the window's handlers (its own, its pages', the scan's) leave the transports' static events, so no later frame invokes on them
+				foreach (Type type in new[] { typeof(DataReceive), typeof(DataSend), typeof(TcpSend), typeof(UdpSend), typeof(UsbDataSend), typeof(ScanNetWorkDev) })
 					foreach (FieldInfo f in type.GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
 					{
 						Delegate d = (Delegate)f.GetValue(null);
 						if (d != null)
-							foreach (Delegate h in d.GetInvocationList().Where(h => h.Target == _main))
+							foreach (Delegate h in d.GetInvocationList().Where(h => h.Target is Control || h.Target is BiultNet))
+							{
 								d = Delegate.Remove(d, h);
+								// a page (also one of a workspace the window replaced) stops its VU polling
+								FieldInfo vu = h.Target.GetType().GetField("VuTm", BindingFlags.NonPublic | BindingFlags.Instance);
+								if (vu != null) ((System.Timers.Timer)vu.GetValue(h.Target)).Enabled = false;
+							}
 						f.SetValue(null, d);
 					}
 			}
 			// the send threads may be waiting on the window: it keeps pumping until they end
-			Thread closer = new Thread(() => { DataSend.SendThreadClose(); TcpSend.SendThreadClose(); });
+			Thread closer = new Thread(() => { DataSend.SendThreadClose(); TcpSend.SendThreadClose(); UdpSend.SendThreadClose(); UsbDataSend.SendThreadClose(); });
 			closer.Start();
 			PumpUntil(() => !closer.IsAlive, 5000);
 			PortHelper.CloseComPort();
 			TcpSend.CloseTCP("127.0.0.1");
+			UdpSend.CloseUDP("127.0.0.1");
+			UsbDataSend.CloseUSB();
 			// the device rows stay in the static project table (pages still hold them): one still online makes the next window ask to disconnect first
 			foreach (System.Data.DataRow dr in CSysMess.ProjectDt.Rows)
 				if (dr["mess"] is DevMess) ((DevMess)dr["mess"]).Online = false;
@@ -143,6 +156,8 @@ namespace Tests
 			if (_main != null) { foreach (Form c in _main.MdiChildren) c.Close(); _main.Dispose(); }
 			// closing validates the overview's boxes (Mono validates every child), which queues writes: none is left for the next test's link
 			DataSend.DevFrameList.Clear();
+			// nor a device row, whose frames (a page's VU request) the next window's send thread would serve before its own
+			CSysMess.ProjectDt.Rows.Clear();
 			StopStandIn();
 		}
 
@@ -219,6 +234,8 @@ namespace Tests
 			TcpSend.SendThreadClose();
 			TcpSend.CloseTCP("127.0.0.1");
 			DataSend.DevFrameList.Clear();
+			// its row (online, holding the value written) is no row of the window under test
+			CSysMess.ProjectDt.Rows.Remove(row);
 		}
 
 		[Fact]
@@ -322,6 +339,74 @@ namespace Tests
 				int lit = Enumerable.Range(0, level.Height).Count(y => bmp.GetPixel(level.Width / 2, y).ToArgb() == System.Drawing.Color.FromArgb(26, 103, 254).ToArgb());
 				Assert.True(lit > level.Height / 6, "the meter shows " + lit + " lit rows for " + level.Value + " dB");
 			}
+		}
+
+		[Fact]
+		public void PortSelectUsbConnectsAndReadsTheStandInsValues()
+		{
+			PresetGain(-7.5f);
+			Setting("UsbHidAddress", "127.0.0.1:" + _usbPort);
+			StartMain(0, _link);
+			using (System.Windows.Forms.Timer t = Answer(f =>
+			{
+				if (!(f is FrmPortSelect)) return false;
+				AppControl.MyComboBox type = Field<AppControl.MyComboBox>(f, "cob_Type");
+				type.Text = type.Items[1];
+				Call(f, "btn_Ok_Click", null, EventArgs.Empty);
+				return true;
+			}))
+				Call(_main, "ts_PortSelect_Click", null, EventArgs.Empty);
+			Assert.True(PumpUntil(() => Dev().Online, 10000), "the USB device did not come online");
+			Assert.True(PumpUntil(() => Dev().GainList["In1"].Gain.Value == -7.5f, 20000), "the read did not bring the stand-in's gain");
+		}
+
+		/// <summary>Toolbar Scan finds the stand-in's network module; a double-click on its node connects over the link chosen.</summary>
+		[Theory]
+		[InlineData(3)]
+		[InlineData(5)]
+		public void ScanFindsTheModuleAndDoubleClickConnects(int portType)
+		{
+			PresetGain(-7.5f);
+			Setting(ScanNetWorkDev.AddressSetting, "127.0.0.1");
+			Setting(ScanNetWorkDev.PortSetting, _scanPort.ToString());
+			Setting(UdpSend.PortSetting, (portType == 3 ? _udpPort : _tcpPort).ToString());
+			StartMain(portType, "127.0.0.1");
+			Call(_main, "btn_Scan_MouseUp", null, null);
+			TreeNode node = null;
+			Assert.True(PumpUntil(() => (node = _main.tv.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Tag is NetDev)) != null, 10000), "the scan found no module");
+			Call(_main, "tv_NodeMouseDoubleClick", node, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+			DevMess dm = null;
+			Assert.True(PumpUntil(() => (dm = CSysMess.ProjectDt.Select("guid='" + node.Name + "'")[0]["mess"] as DevMess) != null && dm.Online, 10000), "the double-click did not connect");
+			Assert.True(PumpUntil(() => dm.GainList["In1"].Gain.Value == -7.5f, 20000), "the read did not bring the stand-in's gain");
+		}
+
+		/// <summary>Tree menu Modify Net Para: an IP already in use is refused; the settings then go to the module, whose three replies close the dialog.</summary>
+		[Fact]
+		public void ModifyNetParaRefusesAnIpInUseAndSendsTheModuleSettings()
+		{
+			Setting(ScanNetWorkDev.AddressSetting, "127.0.0.1");
+			Setting(ScanNetWorkDev.PortSetting, _scanPort.ToString());
+			StartMain(5, "127.0.0.1");
+			Call(_main, "btn_Scan_MouseUp", null, null);
+			TreeNode node = null;
+			Assert.True(PumpUntil(() => (node = _main.tv.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Tag is NetDev)) != null, 10000), "the scan found no module");
+			_main.tv.SelectedNode = node;
+			System.Collections.Generic.List<string> told = new System.Collections.Generic.List<string>();
+			int saves = 0;
+			using (System.Windows.Forms.Timer t = Answer(f =>
+			{
+				if (f is FrmMessBox) { told.Add(Field<Label>(f, "lbl_Text").Text); f.Close(); return true; }
+				if (!(f is NetWorkDevSetForm) || saves > told.Count) return false;
+				if (saves == 2) { Call(f, "btnCancel_Click", null, EventArgs.Empty); return true; }
+				// first another address that answers (in use), then the module's own
+				Field<AppControl.MyComboBox>(f, "cboIPType").Text = NetDev.IPType.Static.ToString();
+				Field<AppControl.MyTextBox>(f, "txtIP").Text = saves++ == 0 ? "127.0.0.2" : "127.0.0.1";
+				f.BeginInvoke(new MethodInvoker(() => Call(f, "btnSave_Click", null, EventArgs.Empty)));
+				return true;
+			}))
+				Call(_main, "ModNetPara_Click", null, EventArgs.Empty);
+			MethodInfo text = typeof(FrmMessBox).GetMethod("GetLangText", BindingFlags.NonPublic | BindingFlags.Static);
+			Assert.Equal(new[] { text.Invoke(null, new object[] { "M0081" }), text.Invoke(null, new object[] { "M0024" }) }, told);
 		}
 	}
 }

@@ -16,14 +16,14 @@ namespace DevOperate
         private TcpClient _client;
         private NetworkStream _stream;
 
-        /// <summary>host:port of the device stand-in's USB link.</summary>
-        private readonly string _address;
-
-        public UsbHidPort()
+        /// <summary>host:port of the device stand-in's USB link (the setting as it is when the device opens).</summary>
+        private string _address
         {
-            _address = ConfigurationManager.AppSettings["UsbHidAddress"];
-            if (string.IsNullOrEmpty(_address))
-                _address = "127.0.0.1:4003";
+            get
+            {
+                string address = ConfigurationManager.AppSettings["UsbHidAddress"];
+                return string.IsNullOrEmpty(address) ? "127.0.0.1:4003" : address;
+            }
         }
 
         /// <summary>The device is present and open.</summary>
