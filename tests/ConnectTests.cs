@@ -149,7 +149,7 @@ namespace Tests
 			TcpSend.CloseTCP("127.0.0.1");
 			UdpSend.CloseUDP("127.0.0.1");
 			UsbDataSend.CloseUSB();
-			// the device rows stay in the static project table (pages still hold them): one still online makes the next window ask to disconnect first
+			// the device rows go offline before the window closes
 			foreach (System.Data.DataRow dr in CSysMess.ProjectDt.Rows)
 				if (dr["mess"] is DevMess) ((DevMess)dr["mess"]).Online = false;
 			// its workspaces closed (their pages disposed) and disposed, its pages leave the static events they joined (FrmInputMode.InputModeChanged)

@@ -305,6 +305,8 @@ namespace AppClient
             {
                 if (_connType == ConnectionType.COM || _connType == ConnectionType.USB)
                 {
+                    // set before the port closes: the tm timer reopens a closed port unless disconnected
+                    _isDisConect = true;
                     if (_connType == ConnectionType.COM && PortHelper.ComPort.IsOpen)
                     {
                         PortHelper.CloseComPort();
