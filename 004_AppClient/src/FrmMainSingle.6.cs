@@ -48,11 +48,7 @@ namespace AppClient
             USB = 2,
             WIFI = 3,
             UDP = 4,
-            TCP = 5,
-            /// <summary>
-            /// The camera link; no PortType the port dialog offers has this value.
-            /// </summary>
-            Camera = 6
+            TCP = 5
         }
 
     }
