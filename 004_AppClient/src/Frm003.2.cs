@@ -540,6 +540,10 @@ namespace AppClient
             string[] FcArray = selFcrow[0]["defvalue"].ToString().Split(',');
             int a = 0;
             string online = _dr["guid"].ToString();
+            // The frames go out as they are built: holding the send queues until _isRead is set keeps
+            // their ACKs from arriving before it (the batch then never finished).
+            lock (DataSend.DevFrameList)
+            {
             for (int i = 0; i < _showNum; i++)
             {
                 EqControl eqc = pnl.Controls["eqc_" + (i + 1)] as EqControl;
@@ -679,6 +683,7 @@ namespace AppClient
                 // When the device is offline no frame is sent. VU reading is turned back on at
                 // once, instead of after the send completes.
                 ReadVu = true;
+            }
             }
         }
 

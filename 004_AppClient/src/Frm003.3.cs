@@ -36,6 +36,10 @@ namespace AppClient
             _tempDic.Clear();
             string guid = _dr["guid"].ToString();
             int tempNum = 0;
+            // The frames go out as they are built: holding the send queues until _isRead is set keeps
+            // their ACKs from arriving before it (the batch then never finished).
+            lock (DataSend.DevFrameList)
+            {
             // Each of the first _showNum bands is switched to the same state. Eq.AllByPass still
             // holds the state from before the click; it is only flipped after this loop.
             for (int i = 0; i < _showNum; i++)
@@ -152,6 +156,7 @@ namespace AppClient
             {
                 // When offline nothing is sent, so reading resumes at once.
                 ReadVu = true;
+            }
             }
         }
         //可视按钮
