@@ -883,6 +883,60 @@ namespace AppControl
             // outer panel are visible.
             panel.Width = Math.Max(panel.Visible && this.flpnl.Visible ? panel.GetListPreferredSize().Width : 0, panel.Width);
         }
+        /// <summary>
+        /// A control taller than wide (the limiter, compressor and noise-gate panels of the pages)
+        /// stands upright: the bypass button on top, the scale and the threshold slider (upright)
+        /// below it, then each shown value box under its label, one row each.
+        /// </summary>
+        private void SetUprightSize()
+        {
+            int top = base.Padding.Top + 2;
+            this.btn_ByPass.Dock = DockStyle.None;
+            this.btn_ByPass.Location = new Point((base.Width - this.btn_ByPass.Width) / 2, top);
+            if (_buttonVisible)
+                top = this.btn_ByPass.Bottom + 4;
+            this.flpnl.SetBounds(1, top, base.Width - 2, base.Height - base.Padding.Bottom - 1 - top);
+            int width = this.flpnl.ClientSize.Width - this.flpnl.Padding.Horizontal;
+
+            // The rows of the shown boxes stack in the first panel (Initi puts Hold beside the slider);
+            // the label of a hidden box leaves with it.
+            MyLable[] lbls = { lbl_Thrd, lbl_Ratio, lbl_Hold, lbl_Attack, lbl_Release, lbl_Knee };
+            MyUpDownText[] txts = { txt_Thrd, txt_Ratio, txt_Hold, txt_Attack, txt_Release, txt_Knee };
+            bool[] shown = { true, _showRatio, _showHold, _showAttack, _showRelease, _showKnee };
+            int y = 0;
+            for (int i = 0; i < txts.Length; i++)
+            {
+                if (!shown[i])
+                {
+                    if (lbls[i].Parent != null) lbls[i].Parent.Controls.Remove(lbls[i]);
+                    continue;
+                }
+                if (lbls[i].Parent != this.flowLayoutPanel1) this.flowLayoutPanel1.Controls.Add(lbls[i]);
+                if (txts[i].Parent != this.flowLayoutPanel1) this.flowLayoutPanel1.Controls.Add(txts[i]);
+                lbls[i].Dock = txts[i].Dock = DockStyle.None;
+                if (i == 0 ? _showThrdLable : _showLable)
+                {
+                    lbls[i].Location = new Point(2, y);
+                    y = lbls[i].Bottom;
+                }
+                txts[i].SetBounds(2, y, width - 4, 22);
+                y = txts[i].Bottom + 2;
+            }
+            this.flowLayoutPanel1.Dock = this.flowLayoutPanel2.Dock = DockStyle.None;
+            this.flowLayoutPanel2.Visible = _showtBar;
+            if (_showtBar)
+            {
+                // The slider takes the height the rows leave; the scale stands on its left.
+                int bar = this.flpnl.ClientSize.Height - this.flpnl.Padding.Vertical - y;
+                this.flowLayoutPanel2.SetBounds(this.flpnl.Padding.Left, this.flpnl.Padding.Top, width, bar);
+                this.pLeft.Dock = this.tBar.Dock = DockStyle.None;
+                this.pLeft.SetBounds(0, 0, width * 2 / 5, bar);
+                this.tBar.Orientation = Orientation.Vertical;
+                this.tBar.SetBounds(this.pLeft.Right, 0, width - this.pLeft.Right, bar);
+            }
+            // Under the slider, or from the top where there is none.
+            this.flowLayoutPanel1.SetBounds(this.flpnl.Padding.Left, _showtBar ? this.flpnl.ClientSize.Height - this.flpnl.Padding.Bottom - y : this.flpnl.Padding.Top, width, y);
+        }
         #region IText 成员
         /// <summary>
         /// 获取文本
@@ -1288,7 +1342,11 @@ namespace AppControl
             this.btn_ByPass.Margin = new Padding(1);
             this.btn_ByPass.Padding = new Padding(3);
             this.btn_ByPass.Width = 48;
-            if (maxWidth != 0)
+            if (base.Height > base.Width)
+            {
+                SetUprightSize();
+            }
+            else if (maxWidth != 0)
             {
                 // The rows are widened to the preferred width only while everything fits in 4/5 of
                 // the control; otherwise they are capped at the width that remains.
@@ -1429,11 +1487,10 @@ namespace AppControl
         /// <returns></returns>
         private bool Mod(int a, int b)
         {
-            // Recursive remainder test on two integers, similar to a greatest-common-divisor step;
-            // a zero minimum is treated as 1 so there is never a division by zero.
+            // Recursive remainder test on two integers, similar to a greatest-common-divisor step.
+            // The remainder is taken only when neither value is zero.
             int min = Math.Min(a, b);
             int max = Math.Max(a, b);
-            min = min == 0 ? 1 : min;
             // Same signs: recurse on the smaller value and the remainder; the recursion stops once
             // the remainder reaches zero, which returns true.
             if (min * max > 0)
