@@ -186,6 +186,51 @@ namespace Tests
 			Assert.Equal(1u, bypass.Bypass.BpValue);
 		}
 
+		private Form Host()
+		{
+			Form host = new Form();
+			_frm.TopLevel = false;
+			host.Size = new System.Drawing.Size(1200, 700);
+			host.Controls.Add(_frm);
+			host.Show();
+			_frm.Show();
+			Application.DoEvents();
+			return host;
+		}
+
+		[Fact]
+		public void CompressorPanelStandsUprightWithSliderValueBoxesAndBypassInside()
+		{
+			using (Host())
+			{
+				MyDrcControl comp = Field<MyDrcControl>(_frm, "tb_Comp");
+				comp.Refresh();
+				System.Drawing.Rectangle inside = comp.RectangleToScreen(comp.ClientRectangle);
+				MyNewTrackBar bar = Field<MyNewTrackBar>(comp, "tBar");
+				Assert.Equal(Orientation.Vertical, bar.Orientation);
+				foreach (Control c in new Control[] { bar, Field<Control>(comp, "pLeft"), Field<Control>(comp, "btn_ByPass"),
+					Field<Control>(comp, "txt_Thrd"), Field<Control>(comp, "txt_Knee") })
+				{
+					System.Drawing.Rectangle r = c.RectangleToScreen(c.ClientRectangle);
+					Assert.True(r.Width > 0 && r.Height > 0 && inside.Contains(r), c.Name + " " + r + " outside " + inside);
+				}
+			}
+		}
+
+		[Fact]
+		public void EqBypassBatchFinishesAndReachesTheDevice()
+		{
+			using (Host())
+			{
+				Raise(_frm, "btn_Bp_Click", null);
+				for (int i = 0; i < 200 && Field<bool>(_frm, "_isRead"); i++) { Application.DoEvents(); Thread.Sleep(25); }
+				Assert.False(Field<bool>(_frm, "_isRead"), "the batch did not finish");
+			}
+			ProPeq peq = Mess.PeqList["Out0"][0];
+			ReadBack(peq, () => peq.Peq.Bypass = 0);
+			Assert.Equal((byte)1, peq.Peq.Bypass);
+		}
+
 		[Fact]
 		public void OutputDelayHighPassAndPeqBandReachTheDevice()
 		{
