@@ -488,6 +488,8 @@ namespace AppControl
         {
             this.BaseText.MouseLeave += new EventHandler(this.BaseText_MouseLeave);
             this.BaseText.MouseMove += new MouseEventHandler(this.BaseText_MouseMove);
+            // BaseText covers the icon: its mouse down is this control's, or IconClick never fires.
+            this.BaseText.MouseDown += (s, e) => this.OnMouseDown(e);
             this.BaseText.KeyUp += new KeyEventHandler(this.BaseText_KeyUp);
             this.BaseText.KeyPress += new KeyPressEventHandler(this.BaseText_KeyPress);
             this.BaseText.KeyDown += new KeyEventHandler(this.BaseText_KeyDown);

@@ -182,7 +182,7 @@ namespace AppClient
             // 
             this.myLable3.Location = new System.Drawing.Point(3, 7);
             this.myLable3.Name = "myLable3";
-            this.myLable3.Size = new System.Drawing.Size(197, 12);
+            this.myLable3.Size = new System.Drawing.Size(197, 14);
             this.myLable3.TabIndex = 0;
             this.myLable3.Text = "Please select a source channel:";
             this.myLable3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -317,7 +317,9 @@ namespace AppClient
             // ChannelCopyPage
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            // The page scales with the dialog that hosts it: scaled on its own by a wider font (Mono's),
+            // its tree grew over the source channel's drop-down button.
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.myPanel4);
             this.Controls.Add(this.myPanel3);
             this.Controls.Add(this.pnl_tv);
