@@ -44,6 +44,16 @@ namespace Tests
             }
         }
 
+        /// <summary>Gives the tests the release of the up arrow of the value box.</summary>
+        private class ArrowBox : MyUpDownText
+        {
+            public void ClickUp()
+            {
+                Rectangle r = this.UpSpinButtonRect;
+                this.OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0));
+            }
+        }
+
         private static TestEqualizer NewEqualizer()
         {
             TestEqualizer eq = new TestEqualizer();
@@ -311,6 +321,20 @@ namespace Tests
             Assert.Equal(19.999F, box.Value);
             box.Value = 30000F;
             Assert.Equal(20000F, box.Value);
+        }
+
+        [Fact]
+        public void UpDownArrowRaisesValueChanged()
+        {
+            ArrowBox box = new ArrowBox();
+            box.Size = new Size(60, 20);
+            box.Increment = 0.5F;
+            box.MinValue = -60F;
+            box.MaxValue = 6F;
+            float seen = float.NaN;
+            box.ValueChanged += (s, e) => seen = box.Value;
+            box.ClickUp();
+            Assert.Equal(0.5F, seen);
         }
 
         [Fact]

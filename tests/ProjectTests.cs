@@ -431,6 +431,8 @@ namespace Tests
 			frm.DevRow = CSysMess.CurDevRow;
 			frm.Show();
 			ChannelCopyPage inPage = Field<ChannelCopyPage>(frm, "inPage");
+			// the source channel's drop-down button lies inside its panel, clear of the tree
+			Assert.True(inPage.txt_SourceChannel.Right <= inPage.myPanel3.Width && inPage.myPanel3.Right <= inPage.pnl_tv.Left);
 			foreach (Control c in inPage.pnl_Target.Controls)
 				if (c.Name == "In1" || c.Name == "In2") ((AppControl.MyCheckBox)c).Checked = true;
 			foreach (Control c in Field<ChannelCopyPage>(frm, "outPage").pnl_Target.Controls)

@@ -102,7 +102,7 @@ namespace AppControl
         public MyDrcControl()
         {
             InitializeComponent();
-            // The up/down buttons of the value boxes step the value without ValueChanged.
+            // The up/down buttons of the value boxes also raise UpDowClick (their ValueChanged raises ours).
             foreach (MyUpDownText t in new MyUpDownText[] { txt_Thrd, txt_Ratio, txt_Hold, txt_Attack, txt_Release, txt_Knee })
                 t.UpDownClick += txt_UpDownClick;
         }
@@ -936,7 +936,6 @@ namespace AppControl
             txt_Thrd_Click(sender, e);
             if (sender == txt_Thrd) _thrdValue = txt_Thrd.Value;
             if (UpDowClick != null) UpDowClick(this, e);
-            RaiseValueChanged(e);
         }
         /// <summary>
         /// 点击文本框右边的上下按钮时触发

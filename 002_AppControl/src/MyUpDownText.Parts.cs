@@ -457,6 +457,8 @@ namespace AppControl
             };
             this.UpDownClick += (sender, e) =>
             {
+                // A step by the arrows (buttons, keys, repeat) is a changed value like a typed one.
+                this.OnValueChanged(EventArgs.Empty);
                 if (this._linkTarget != null)
                 {
                     this._linkTarget.Value = Math.Max(this._linkTarget.Minimum, Math.Min(this._linkTarget.Maximum, this._value));

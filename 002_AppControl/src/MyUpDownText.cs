@@ -1209,7 +1209,7 @@ namespace AppControl
 
         /// <summary>
         /// Steps happen on release. The raw field is written without going through the Value
-        /// setter, so ValueChanged is not raised. The text gets a space and the unit, for example
+        /// setter; UpDownClick raises ValueChanged. The text gets a space and the unit, for example
         /// -20 down by 10 with Places 2 gives "-30.00 dB".
         /// </summary>
         protected override void OnMouseUp(MouseEventArgs e)
@@ -1371,7 +1371,7 @@ namespace AppControl
 
         /// <summary>
         /// One repeat step, used by the timer. It resets the step time each call and writes the raw
-        /// field and the text with unit. No ValueChanged is raised.
+        /// field and the text with unit. UpDownClick raises ValueChanged.
         /// </summary>
         private void setValue(bool isAdd, EventArgs e)
         {
