@@ -338,6 +338,27 @@ namespace Tests
         }
 
         [Fact]
+        public void BoxWithAUnitAndNoTypedNumberValidatesWithoutAChange()
+        {
+            // Mono validates every box when a window closes: a box showing only its unit must not
+            // change (a 2x2 strip's hidden delay box threw KeyNotFound on close).
+            using (Form form = new Form())
+            {
+                MyUpDownText box = new MyUpDownText();
+                box.MinValue = -10F;
+                box.MaxValue = 100F;
+                box.Unit = "ms";
+                form.Controls.Add(box);
+                form.Show();
+                bool changed = false;
+                box.ValueChanged += (s, e) => changed = true;
+                form.ValidateChildren();
+                Assert.False(changed);
+                Assert.Equal(0F, box.Value);
+            }
+        }
+
+        [Fact]
         public void UpDownTextShowsItemsAndConvertsPositions()
         {
             MyUpDownText box = new MyUpDownText();

@@ -327,7 +327,9 @@ namespace AppControl
                     string oldUnit = this._unit;
                     this._unit = value;
                     this.BaseText.Text = oldUnit == "" ? this.BaseText.Text : this.BaseText.Text.Replace(oldUnit, "");
-                    this.BaseText.Text = this.BaseText.Text + " " + value;
+                    // A box with no number yet shows its value before the unit (" ms" alone did not parse back, so
+                    // validating it raised ValueChanged with the minimum).
+                    this.BaseText.Text = (this.BaseText.Text.Trim() == "" ? this.Value.ToString() : this.BaseText.Text) + " " + value;
                 }
             }
         }
