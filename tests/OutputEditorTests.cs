@@ -24,6 +24,7 @@ namespace Tests
 		private DataRow _row;
 		private string _key;
 		private Frm003 _frm;
+		private int _acks;
 
 		public OutputEditorTests()
 		{
@@ -33,6 +34,7 @@ namespace Tests
 			_key = CCommon.BuiltNewKey();
 			_row = CSysMess.ProjectDt.NewRow();
 			_row["guid"] = _key;
+			DataReceive.RecAckEvents += CountAck;
 			_row["ip"] = "127.0.0.1";
 			CSysMess.ProjectDt.Rows.Add(_row);
 			CSysMess.CurDevRow = _row;
@@ -96,6 +98,7 @@ namespace Tests
 		public void Dispose()
 		{
 			_frm.Dispose();
+			DataReceive.RecAckEvents -= CountAck;
 			// the page joins two static events in its constructor and leaves neither
 			DataReceive.RecAckEvents -= (DataReceive.AckEvents)Delegate.CreateDelegate(typeof(DataReceive.AckEvents), _frm, "ReadForAck");
 			DataReceive.DspVuEvents -= (DataReceive.VuEvents)Delegate.CreateDelegate(typeof(DataReceive.VuEvents), _frm, "DspVuRefresh");
@@ -123,11 +126,22 @@ namespace Tests
 		}
 
 		/// <summary>Waits until the page's send timer has fired (it sends the last change once).</summary>
+		private void CountAck(string key, uint err)
+		{
+			if (key == _key) Interlocked.Increment(ref _acks);
+		}
+
+		/// <summary>Waits until the timer's handler has sent the change and the device has acknowledged it.</summary>
 		private void WaitTimer(string timer)
 		{
+			int acks = _acks;
 			System.Timers.Timer t = Field<System.Timers.Timer>(_frm, timer);
 			Assert.True(t.Enabled, timer + " was not started");
-			for (int i = 0; i < 100 && t.Enabled; i++) Thread.Sleep(20);
+			for (int i = 0; i < 100 && (t.Enabled || _acks == acks); i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
 			Assert.False(t.Enabled);
 		}
 
