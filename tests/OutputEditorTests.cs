@@ -161,7 +161,9 @@ namespace Tests
 			try
 			{
 				FrameBuild.BuildFrame(_row, pro, CFunIndex.F0106H);
-				Assert.True(got.WaitOne(5000), "no ACK");
+				// a shown page's meter answers Invoke onto this thread: keep it pumping while waiting
+				for (int i = 0; i < 100 && !got.WaitOne(50); i++) Application.DoEvents();
+				Assert.True(got.WaitOne(0), "no ACK");
 			}
 			finally
 			{
