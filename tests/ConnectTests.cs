@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
@@ -78,30 +79,11 @@ namespace Tests
 
 		private void StartStandIn()
 		{
-			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceStandIn.exe");
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			while (!File.Exists(exe) && dir != null)
-			{
-				exe = Path.Combine(dir, "stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
-				dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-			}
-			string db = Path.Combine(Application.StartupPath, "data", "data.mdb");
-			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp {2} --udp {4} --usb {5} --scan {6} --serial {3}", exe, db, _tcpPort, _link, _udpPort, _usbPort, _scanPort));
-			psi.UseShellExecute = false;
-			psi.RedirectStandardOutput = true;
-			_standIn = Process.Start(psi);
-			string line;
-			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in"))
-			{
-				if (line.StartsWith("listening: tcp "))
-					_tcpPort = int.Parse(line.Substring(15));
-				else if (line.StartsWith("listening: udp "))
-					_udpPort = int.Parse(line.Substring(15));
-				else if (line.StartsWith("listening: usb "))
-					_usbPort = int.Parse(line.Substring(15));
-				else if (line.StartsWith("listening: scan "))
-					_scanPort = int.Parse(line.Substring(16));
-			}
+			_standIn = StandIn.Start(string.Format("--tcp {0} --udp {2} --usb {3} --scan {4} --serial {1}", _tcpPort, _link, _udpPort, _usbPort, _scanPort), out Dictionary<string, int> ports);
+			_tcpPort = ports["tcp"];
+			_udpPort = ports["udp"];
+			_usbPort = ports["usb"];
+			_scanPort = ports["scan"];
 			for (int i = 0; i < 50 && !File.Exists(_link); i++)
 				Thread.Sleep(100);
 			Assert.True(File.Exists(_link), "socat made no " + _link);

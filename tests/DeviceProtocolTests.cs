@@ -76,20 +76,8 @@ namespace Tests
 
 		private void StartStandIn(string db)
 		{
-			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceStandIn.exe");
-			if (!File.Exists(exe))
-				exe = RepoFile("stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
-			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp 0 --serial {2}", exe, db, _link));
-			psi.UseShellExecute = false;
-			psi.RedirectStandardOutput = true;
-			_standIn = Process.Start(psi);
-			string line;
-			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in"))
-			{
-				if (line.StartsWith("listening: tcp "))
-					_tcpPort = int.Parse(line.Substring(15));
-			}
-			Assert.NotNull(line);
+			_standIn = StandIn.Start("--tcp 0 --serial " + _link, out Dictionary<string, int> ports, db);
+			_tcpPort = ports["tcp"];
 			for (int i = 0; i < 50 && !File.Exists(_link); i++)
 				Thread.Sleep(100);
 			Assert.True(File.Exists(_link), "socat made no " + _link);
@@ -125,34 +113,6 @@ namespace Tests
 			DataSend.SendThreadStart();
 		}
 
-		/// <summary>Discovery in connect mode; the row then holds the device as the program's InitiNewDev makes it.</summary>
-		private ProDevInf Discover()
-		{
-			ProDevInf found = null;
-			ManualResetEvent got = new ManualResetEvent(false);
-			DataReceive.NewEvents handler = (key, bm, inf) => { if (key == _key) { found = inf; got.Set(); } };
-			DataReceive.InitiEvents += handler;
-			try
-			{
-				FrameBuild.Broadcast(_key, true);
-				Assert.True(got.WaitOne(5000), "no discovery answer");
-			}
-			finally
-			{
-				DataReceive.InitiEvents -= handler;
-			}
-			_row["proid"] = found.ProId;
-			_row["addr1"] = found.DevAddr1;
-			_row["addr"] = found.DevAddr;
-			_row["dt"] = CSysMess.ModuleDt[found.ProId];
-			_row["defdt"] = CSysMess.DefValueDt[found.ProId];
-			DevMess dm = DevHelper.InlitDevMess(CSysMess.ModuleDt[found.ProId], CSysMess.DefValueDt[found.ProId], _row);
-			dm.DevInf = found;
-			dm.Online = true;
-			_row["mess"] = dm;
-			return found;
-		}
-
 		/// <summary>Queues the frame (through build) and waits for its ACK.</summary>
 		private uint SendAndAck(Action build)
 		{
@@ -176,7 +136,7 @@ namespace Tests
 		public void DiscoveryOverTcpRaisesInitiAndAddDeviceWithTheStandInsModel()
 		{
 			OpenTcp();
-			ProDevInf inf = Discover();
+			ProDevInf inf = StandIn.Discover(_row);
 			Assert.Equal(Model, inf.ProId);
 			Assert.Equal(Model, inf.DevAddr1);
 			Assert.Equal((ushort)1, inf.DevAddr);
@@ -202,14 +162,14 @@ namespace Tests
 		public void DiscoveryOverSerialRaisesInitiEvents()
 		{
 			OpenSerial();
-			ProDevInf inf = Discover();
+			ProDevInf inf = StandIn.Discover(_row);
 			Assert.Equal(Model, inf.ProId);
 			Assert.Equal((ushort)1, inf.DevAddr);
 		}
 
 		private void WrittenValueReadsBack()
 		{
-			Discover();
+			StandIn.Discover(_row);
 			DevMess dm = _row["mess"] as DevMess;
 			string chn = dm.GainList.Keys.First();
 			ProGain gain = dm.GainList[chn];
@@ -269,7 +229,7 @@ namespace Tests
 		public void PresetStoredAndLoadedBack()
 		{
 			OpenTcp();
-			Discover();
+			StandIn.Discover(_row);
 			DevMess dm = _row["mess"] as DevMess;
 			ProGain gain = dm.GainList[dm.GainList.Keys.First()];
 			gain.Gain.Value = -3f;
@@ -301,7 +261,7 @@ namespace Tests
 		public void VuRequestFillsTheMeters()
 		{
 			OpenTcp();
-			Discover();
+			StandIn.Discover(_row);
 			DevMess dm = _row["mess"] as DevMess;
 			Assert.NotEmpty(dm.DspVuList);
 			ManualResetEvent got = new ManualResetEvent(false);
@@ -323,7 +283,7 @@ namespace Tests
 		public void StoppedStandInGivesDevOffLineOverTcp()
 		{
 			OpenTcp();
-			Discover();
+			StandIn.Discover(_row);
 			string off = null;
 			ManualResetEvent got = new ManualResetEvent(false);
 			TcpSend.OffLine handler = key => { off = key; got.Set(); };
@@ -351,7 +311,7 @@ namespace Tests
 		public void StoppedStandInGivesDevOffLineOverSerial()
 		{
 			OpenSerial();
-			Discover();
+			StandIn.Discover(_row);
 			ManualResetEvent got = new ManualResetEvent(false);
 			DataSend.OffLine handler = key => { if (key == _key) got.Set(); };
 			DataSend.DevOffLine += handler;
@@ -440,7 +400,7 @@ namespace Tests
 		public void FrameWithBadChecksumIsRejected()
 		{
 			OpenSerial();
-			Discover();
+			StandIn.Discover(_row);
 			DevMess dm = _row["mess"] as DevMess;
 			ProGain gain = dm.GainList[dm.GainList.Keys.First()];
 			float before = gain.Gain.Value;

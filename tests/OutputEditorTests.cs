@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -39,52 +40,14 @@ namespace Tests
 			CSysMess.ProjectDt.Rows.Add(_row);
 			CSysMess.CurDevRow = _row;
 
-			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-			while (!Directory.Exists(Path.Combine(dir.FullName, "stubs"))) dir = dir.Parent;
-			string exe = Path.Combine(dir.FullName, "stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
-			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp 0", exe,
-				Path.Combine(Application.StartupPath, "data", "data.mdb")));
-			psi.UseShellExecute = false;
-			psi.RedirectStandardOutput = true;
-			_standIn = Process.Start(psi);
-			int port = 0;
-			string line;
-			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in"))
-				if (line.StartsWith("listening: tcp ")) port = int.Parse(line.Substring(15));
-			Assert.True(TcpSend.ConnectTCP("127.0.0.1", port));
+			_standIn = StandIn.Start("--tcp 0", out Dictionary<string, int> ports);
+			Assert.True(TcpSend.ConnectTCP("127.0.0.1", ports["tcp"]));
 			TcpSend.SendThreadStart();
-
-			ProDevInf found = null;
-			ManualResetEvent got = new ManualResetEvent(false);
-			DataReceive.NewEvents handler = (key, bm, inf) => { if (key == _key) { found = inf; got.Set(); } };
-			DataReceive.InitiEvents += handler;
-			FrameBuild.Broadcast(_key, true);
-			Assert.True(got.WaitOne(5000), "no discovery answer");
-			DataReceive.InitiEvents -= handler;
-			_row["proid"] = found.ProId;
-			_row["addr1"] = found.DevAddr1;
-			_row["addr"] = found.DevAddr;
-			_row["dt"] = CSysMess.ModuleDt[found.ProId];
-			_row["defdt"] = CSysMess.DefValueDt[found.ProId];
-			DevMess dm = DevHelper.InlitDevMess(CSysMess.ModuleDt[found.ProId], CSysMess.DefValueDt[found.ProId], _row);
-			dm.DevInf = found;
-			dm.Online = true;
-			_row["mess"] = dm;
+			StandIn.Discover(_row);
+			DevMess dm = _row["mess"] as DevMess;
 			_row["outputnum"] = dm.OutputNames.Count;
 			_row["outgains"] = "";
-			// the EQ memories and band counts that the main window's InitiNewDev adds to a found device
-			_row["eqshownum"] = dm.InputNames.Keys.Select(n => dm.PeqList[n].Length).ToList();
-			foreach (string n in dm.InputNames.Keys.Concat(dm.OutputNames.Keys))
-			{
-				dm.EqPreset.Add(n, new ProPeq[CSysMess.EqPresetCount, n.StartsWith("In") ? dm.InPeqCount : dm.OutPeqCount]);
-				dm.EqPresetNames.Add(n, new string[CSysMess.EqPresetCount]);
-			}
-			foreach (string n in dm.OutputNames.Keys)
-			{
-				dm.HpfPreset.Add(n, new ProHlpf[CSysMess.EqPresetCount]);
-				dm.LpfPreset.Add(n, new ProHlpf[CSysMess.EqPresetCount]);
-			}
-			AppCommon.InilitiEqForm(_row);
+			StandIn.AddEqMemories(_row);
 
 			// the output page as DeviceWorkspaceForm builds and shows it
 			_frm = new Frm003();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -34,19 +35,8 @@ namespace Tests
 				Program.Init();
 			DataSend.DevFrameList.Clear();
 			DevHelper.InlitTable();
-			string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceStandIn.exe");
-			if (!File.Exists(exe))
-				exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/DeviceStandIn/bin/Debug/net48/DeviceStandIn.exe"));
-			string db = Path.Combine(Application.StartupPath, "data", "data.mdb");
-			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp 0", exe, db));
-			psi.UseShellExecute = false;
-			psi.RedirectStandardOutput = true;
-			_standIn = Process.Start(psi);
-			int port = 0;
-			string line;
-			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in"))
-				if (line.StartsWith("listening: tcp ")) port = int.Parse(line.Substring(15));
-			Assert.True(TcpSend.ConnectTCP("127.0.0.1", port));
+			_standIn = StandIn.Start("--tcp 0", out Dictionary<string, int> ports);
+			Assert.True(TcpSend.ConnectTCP("127.0.0.1", ports["tcp"]));
 			TcpSend.SendThreadStart();
 
 			// the device row as the program makes it when discovery answers
@@ -55,22 +45,8 @@ namespace Tests
 			_row["guid"] = _key;
 			_row["ip"] = "127.0.0.1";
 			CSysMess.ProjectDt.Rows.Add(_row);
-			ProDevInf inf = null;
-			ManualResetEvent got = new ManualResetEvent(false);
-			DataReceive.NewEvents handler = (key, bm, i) => { if (key == _key) { inf = i; got.Set(); } };
-			DataReceive.InitiEvents += handler;
-			FrameBuild.Broadcast(_key, true);
-			Assert.True(got.WaitOne(5000), "no discovery answer");
-			DataReceive.InitiEvents -= handler;
-			_row["proid"] = inf.ProId;
-			_row["addr1"] = inf.DevAddr1;
-			_row["addr"] = inf.DevAddr;
-			_row["dt"] = CSysMess.ModuleDt[inf.ProId];
-			_row["defdt"] = CSysMess.DefValueDt[inf.ProId];
-			_dm = DevHelper.InlitDevMess(CSysMess.ModuleDt[inf.ProId], CSysMess.DefValueDt[inf.ProId], _row);
-			_dm.DevInf = inf;
-			_dm.Online = true;
-			_row["mess"] = _dm;
+			StandIn.Discover(_row);
+			_dm = _row["mess"] as DevMess;
 			CSysMess.CurDevRow = _row;
 
 			// the page as DeviceWorkspaceForm builds it

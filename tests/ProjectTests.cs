@@ -102,30 +102,11 @@ namespace Tests
 		private string _link;
 		private static int _linkNo = new Random().Next(100, 900);
 
-		private static string RepoFile(params string[] parts)
-		{
-			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-			while (dir != null)
-			{
-				string path = Path.Combine(new[] { dir.FullName }.Concat(parts).ToArray());
-				if (File.Exists(path)) return path;
-				dir = dir.Parent;
-			}
-			throw new FileNotFoundException(Path.Combine(parts));
-		}
-
 		/// <summary>The main window connected over the serial pty to a fresh device stand-in, its read done.</summary>
 		private FrmMainSingle StartConnected()
 		{
 			_link = "/dev/ttyUSB" + (_linkNo++);
-			string exe = RepoFile("stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
-			string db = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "data.mdb");
-			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --serial {2}", exe, db, _link));
-			psi.UseShellExecute = false;
-			psi.RedirectStandardOutput = true;
-			_standIn = Process.Start(psi);
-			string line;
-			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in")) { }
+			_standIn = StandIn.Start("--serial " + _link, out _);
 			for (int i = 0; i < 50 && !File.Exists(_link); i++) Thread.Sleep(100);
 			Program.Init();
 			CSysMess.SystemSet.PortType = 0;

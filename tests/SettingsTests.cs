@@ -83,33 +83,13 @@ namespace Tests
 			}
 		}
 
-		private static string RepoFile(params string[] parts)
-		{
-			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-			while (dir != null)
-			{
-				string path = Path.Combine(new[] { dir.FullName }.Concat(parts).ToArray());
-				if (File.Exists(path)) return path;
-				dir = dir.Parent;
-			}
-			throw new FileNotFoundException(Path.Combine(parts));
-		}
-
 		/// <summary>Starts the device stand-in (TCP and a serial pty on free names) and, when asked, connects over TCP and discovers it into the current device row.</summary>
 		private void StartDevice(bool connect)
 		{
 			_link = "/dev/ttyUSB" + new Random().Next(100, 900);
-			string exe = RepoFile("stubs", "DeviceStandIn", "bin", "Debug", "net48", "DeviceStandIn.exe");
-			string db = Path.Combine(Application.StartupPath, "data", "data.mdb");
-			ProcessStartInfo psi = new ProcessStartInfo("mono", string.Format("\"{0}\" --db \"{1}\" --tcp 0 --usb 0 --serial {2}", exe, db, _link));
-			psi.UseShellExecute = false;
-			psi.RedirectStandardOutput = true;
-			_standIn = Process.Start(psi);
-			string line;
-			while ((line = _standIn.StandardOutput.ReadLine()) != null && !line.StartsWith("device stand-in"))
-				if (line.StartsWith("listening: tcp ")) _tcpPort = int.Parse(line.Substring(15));
-				else if (line.StartsWith("listening: usb ")) _usbPort = int.Parse(line.Substring(15));
-			Assert.NotNull(line);
+			_standIn = StandIn.Start("--tcp 0 --usb 0 --serial " + _link, out Dictionary<string, int> ports);
+			_tcpPort = ports["tcp"];
+			_usbPort = ports["usb"];
 			if (!connect) return;
 
 			DataSend.DevFrameList.Clear();
@@ -123,28 +103,7 @@ namespace Tests
 			Assert.True(TcpSend.ConnectTCP("127.0.0.1", _tcpPort));
 			TcpSend.SendThreadStart();
 
-			ProDevInf found = null;
-			ManualResetEvent got = new ManualResetEvent(false);
-			DataReceive.NewEvents handler = (key, bm, inf) => { if (key == _key) { found = inf; got.Set(); } };
-			DataReceive.InitiEvents += handler;
-			try
-			{
-				FrameBuild.Broadcast(_key, true);
-				Assert.True(got.WaitOne(5000), "no discovery answer");
-			}
-			finally
-			{
-				DataReceive.InitiEvents -= handler;
-			}
-			_row["proid"] = found.ProId;
-			_row["addr1"] = found.DevAddr1;
-			_row["addr"] = found.DevAddr;
-			_row["dt"] = CSysMess.ModuleDt[found.ProId];
-			_row["defdt"] = CSysMess.DefValueDt[found.ProId];
-			DevMess dm = DevHelper.InlitDevMess(CSysMess.ModuleDt[found.ProId], CSysMess.DefValueDt[found.ProId], _row);
-			dm.DevInf = found;
-			dm.Online = true;
-			_row["mess"] = dm;
+			StandIn.Discover(_row);
 			CSysMess.CurDevRow = _row;
 		}
 
