@@ -60,32 +60,6 @@ namespace Tests
 
 		private DevMess Mess { get { return _row["mess"] as DevMess; } }
 
-		/// <summary>Lets the queued writes reach the device, clears the client's copy, then reads the device's value into it.</summary>
-		private void ReadBack(ProBase pro, Action clear)
-		{
-			for (int i = 0; i < 100 && DataSend.DevFrameList[_key].Count > 0; i++)
-			{
-				Application.DoEvents();
-				Thread.Sleep(50);
-			}
-			Thread.Sleep(300);
-			clear();
-			ManualResetEvent got = new ManualResetEvent(false);
-			DataReceive.AckEvents handler = (key, err) => { if (key == _key) got.Set(); };
-			DataReceive.RecAckEvents += handler;
-			try
-			{
-				FrameBuild.BuildFrame(_row, pro, CFunIndex.F0106H);
-				// a shown page's meter answers Invoke onto this thread: keep it pumping while waiting
-				for (int i = 0; i < 100 && !got.WaitOne(50); i++) Application.DoEvents();
-				Assert.True(got.WaitOne(0), "no ACK");
-			}
-			finally
-			{
-				DataReceive.RecAckEvents -= handler;
-			}
-		}
-
 		private static void Raise(object target, string handler, object sender)
 		{
 			target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
@@ -143,7 +117,7 @@ namespace Tests
 			AppCommon.PrasteFilter("CopyInFilters_", _row, "In1");
 			ProPeq peq = dm.PeqList["In1"][1];
 			Assert.Equal(2500u, peq.Peq.Fc);
-			ReadBack(peq, () => { peq.Peq.Fc = 0; peq.Peq.Gain = 0; });
+			StandIn.ReadBack(_row, peq, () => { peq.Peq.Fc = 0; peq.Peq.Gain = 0; });
 			Assert.Equal(2500u, peq.Peq.Fc);
 			Assert.Equal(-6f, peq.Peq.Gain);
 		}
@@ -157,7 +131,7 @@ namespace Tests
 				Raise(frm, "tb_Gain_InvertButtonClick", bar);
 				ProGain gain = Mess.GainList["In0"];
 				Assert.Equal((byte)1, gain.Gain.Phase);
-				ReadBack(gain, () => gain.Gain.Phase = 0);
+				StandIn.ReadBack(_row, gain, () => gain.Gain.Phase = 0);
 				Assert.Equal((byte)1, gain.Gain.Phase);
 			}
 		}
@@ -181,7 +155,7 @@ namespace Tests
 			Assert.Equal(Mess.GainList["Out0"].Gain.Mute, linked.Gain.Mute);
 			Assert.NotEqual(before, linked.Gain.Mute);
 			byte muted = linked.Gain.Mute;
-			ReadBack(linked, () => linked.Gain.Mute = (byte)(1 - muted));
+			StandIn.ReadBack(_row, linked, () => linked.Gain.Mute = (byte)(1 - muted));
 			Assert.Equal(muted, linked.Gain.Mute);
 		}
 
@@ -200,7 +174,7 @@ namespace Tests
 				Raise(ips, "item_Click", item);
 				ProInputMode mode = Mess.InputModeList[ips.Name];
 				Assert.Equal(other.Value, mode.InputMode.Mode);
-				ReadBack(mode, () => mode.InputMode.Mode = 99);
+				StandIn.ReadBack(_row, mode, () => mode.InputMode.Mode = 99);
 				Assert.Equal(other.Value, mode.InputMode.Mode);
 			}
 		}
@@ -239,7 +213,7 @@ namespace Tests
 				peq = Mess.PeqList["Out0"][0];
 				Assert.Equal(3150u, peq.Peq.Fc);
 				ProPeq read = peq;
-				ReadBack(read, () => read.Peq.Fc = 0);
+				StandIn.ReadBack(_row, read, () => read.Peq.Fc = 0);
 				Assert.Equal(3150u, read.Peq.Fc);
 				path = item.Tag as string;
 				Raise(frm, "btn_Delete_Click", null);
@@ -280,7 +254,7 @@ namespace Tests
 				for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(50); }
 				ProGain gain = Mess.GainList["In0"];
 				Assert.Equal(bar.MaxValue, gain.Gain.Value);
-				ReadBack(gain, () => gain.Gain.Value = 0);
+				StandIn.ReadBack(_row, gain, () => gain.Gain.Value = 0);
 				Assert.Equal(bar.MaxValue, gain.Gain.Value);
 			}
 		}
@@ -308,10 +282,10 @@ namespace Tests
 			}
 			ProRmsDrc ng = Mess.NoiseGateList["In0"];
 			Assert.Equal(thrd, ng.RmsDrc.Thrd);
-			ReadBack(ng, () => ng.RmsDrc.Thrd = 0);
+			StandIn.ReadBack(_row, ng, () => ng.RmsDrc.Thrd = 0);
 			Assert.Equal(thrd, ng.RmsDrc.Thrd);
 			ProPhantomPower pp = Mess.PowerList["In0"];
-			ReadBack(pp, () => pp.PhantomPower.Line = 1);
+			StandIn.ReadBack(_row, pp, () => pp.PhantomPower.Line = 1);
 			Assert.Equal(0, (int)pp.PhantomPower.Line);
 		}
 
@@ -328,7 +302,7 @@ namespace Tests
 				click.Invoke(Field<Control>(dlg, "btnOnOff"), new object[] { EventArgs.Empty });
 				click.Invoke(Field<Control>(dlg, "btnIn1"), new object[] { EventArgs.Empty });
 			}
-			ReadBack(set, () => { set.CameraFuncSet.OnOff = onOff; set.CameraFuncSet.Valid_Channel = set.CameraFuncSet.SetBit(1, bit); });
+			StandIn.ReadBack(_row, set, () => { set.CameraFuncSet.OnOff = onOff; set.CameraFuncSet.Valid_Channel = set.CameraFuncSet.SetBit(1, bit); });
 			Assert.Equal(1 - onOff, (int)set.CameraFuncSet.OnOff);
 			Assert.Equal(1 - bit, (int)set.CameraFuncSet.GetBit(1));
 		}
@@ -339,7 +313,7 @@ namespace Tests
 			ProGain gain = Mess.GainList["In1"];
 			gain.Gain.Value = -9f;
 			FrameBuild.BuildFrame(_row, gain, CFunIndex.F0005);
-			ReadBack(gain, () => gain.Gain.Value = 0);
+			StandIn.ReadBack(_row, gain, () => gain.Gain.Value = 0);
 			using (Frm002 frm = InputPage())
 			{
 				frm.Show();
@@ -371,7 +345,7 @@ namespace Tests
 				float gain = peq.Peq.Gain;
 				Assert.Equal(eq.PeqList[0][1].Fc, fc);
 				Assert.True(gain > 0);
-				ReadBack(peq, () => { peq.Peq.Fc = 0; peq.Peq.Gain = 0; });
+				StandIn.ReadBack(_row, peq, () => { peq.Peq.Fc = 0; peq.Peq.Gain = 0; });
 				Assert.Equal(fc, peq.Peq.Fc);
 				Assert.Equal(gain, peq.Peq.Gain);
 			}
@@ -392,7 +366,7 @@ namespace Tests
 				WaitBatch(frm);
 			}
 			Assert.Equal(gain, peq.Peq.Gain);
-			ReadBack(peq, () => peq.Peq.Gain = 7f);
+			StandIn.ReadBack(_row, peq, () => peq.Peq.Gain = 7f);
 			Assert.Equal(gain, peq.Peq.Gain);
 		}
 
@@ -407,7 +381,7 @@ namespace Tests
 			}
 			ProPeq last = Mess.PeqList["In0"][Mess.PeqList["In0"].Length - 1];
 			Assert.Equal((byte)1, last.Peq.Bypass);
-			ReadBack(last, () => last.Peq.Bypass = 0);
+			StandIn.ReadBack(_row, last, () => last.Peq.Bypass = 0);
 			Assert.Equal((byte)1, last.Peq.Bypass);
 		}
 
@@ -422,7 +396,7 @@ namespace Tests
 			}
 			ProDelay d = Mess.DelayList["In0"];
 			Assert.Equal(12.5f, d.Delay.Time);
-			ReadBack(d, () => d.Delay.Time = 0);
+			StandIn.ReadBack(_row, d, () => d.Delay.Time = 0);
 			Assert.Equal(12.5f, d.Delay.Time);
 		}
 
@@ -448,8 +422,8 @@ namespace Tests
 			Assert.NotEqual(level, fb.FeedBackLevel.Level);
 			uint poweredTo = pp.PhantomPower.Power;
 			uint levelTo = fb.FeedBackLevel.Level;
-			ReadBack(pp, () => pp.PhantomPower.Power = power);
-			ReadBack(fb, () => fb.FeedBackLevel.Level = level);
+			StandIn.ReadBack(_row, pp, () => pp.PhantomPower.Power = power);
+			StandIn.ReadBack(_row, fb, () => fb.FeedBackLevel.Level = level);
 			Assert.Equal(poweredTo, pp.PhantomPower.Power);
 			Assert.Equal(levelTo, fb.FeedBackLevel.Level);
 		}
@@ -475,14 +449,14 @@ namespace Tests
 				}
 			}
 			ProSineWave sw = dm.DevSineWave;
-			ReadBack(sw, () => { sw.SineWave.Freq = 0; sw.SineWave.Gain = 0; sw.SineWave.OnOff = 0; });
+			StandIn.ReadBack(_row, sw, () => { sw.SineWave.Freq = 0; sw.SineWave.Gain = 0; sw.SineWave.OnOff = 0; });
 			Assert.Equal(2000u, sw.SineWave.Freq);
 			Assert.Equal(-12f, sw.SineWave.Gain);
 			Assert.Equal(1, (int)sw.SineWave.OnOff);
 			ProPinkNoise pink = dm.DevPinkNoise;
 			ProWhiteNoise white = dm.DevWhiteNoise;
-			ReadBack(pink, () => { pink.PinkNoise.Gain = 0; pink.PinkNoise.OnOff = 0; });
-			ReadBack(white, () => { white.WhiteNoise.Gain = 0; white.WhiteNoise.OnOff = 0; });
+			StandIn.ReadBack(_row, pink, () => { pink.PinkNoise.Gain = 0; pink.PinkNoise.OnOff = 0; });
+			StandIn.ReadBack(_row, white, () => { white.WhiteNoise.Gain = 0; white.WhiteNoise.OnOff = 0; });
 			Assert.Equal(-20f, pink.PinkNoise.Gain);
 			Assert.Equal(1, (int)pink.PinkNoise.OnOff);
 			Assert.Equal(-20f, white.WhiteNoise.Gain);
@@ -522,7 +496,7 @@ namespace Tests
 				Raise(frm, "tb_Gain_MuteButtonClick", Field<MyNiceTextBar>(frm, "tb_Gain"));
 				Assert.NotEqual(before, linked.Gain.Mute);
 				byte muted = linked.Gain.Mute;
-				ReadBack(linked, () => linked.Gain.Mute = before);
+				StandIn.ReadBack(_row, linked, () => linked.Gain.Mute = before);
 				Assert.Equal(muted, linked.Gain.Mute);
 
 				Raise(frm, "btn_MouseEnter", Field<MyPanel>(frm, "pnl_chn").Controls["In1"]);

@@ -108,32 +108,6 @@ namespace Tests
 			Assert.False(t.Enabled);
 		}
 
-		/// <summary>Lets the queued writes reach the device, clears the client's copy, then reads the device's value into it.</summary>
-		private void ReadBack(ProBase pro, Action clear)
-		{
-			for (int i = 0; i < 100 && DataSend.DevFrameList[_key].Count > 0; i++)
-			{
-				Application.DoEvents();
-				Thread.Sleep(50);
-			}
-			Thread.Sleep(300);
-			clear();
-			ManualResetEvent got = new ManualResetEvent(false);
-			DataReceive.AckEvents handler = (key, err) => { if (key == _key) got.Set(); };
-			DataReceive.RecAckEvents += handler;
-			try
-			{
-				FrameBuild.BuildFrame(_row, pro, CFunIndex.F0106H);
-				// a shown page's meter answers Invoke onto this thread: keep it pumping while waiting
-				for (int i = 0; i < 100 && !got.WaitOne(50); i++) Application.DoEvents();
-				Assert.True(got.WaitOne(0), "no ACK");
-			}
-			finally
-			{
-				DataReceive.RecAckEvents -= handler;
-			}
-		}
-
 		[Fact]
 		public void LimiterThresholdReachesTheLinkedOutputCompressorRatioAndBypassReachTheDevice()
 		{
@@ -152,16 +126,16 @@ namespace Tests
 			Raise(clip, "btn_ByPass_Click", null);
 
 			ProPeakDrc limit = Mess.ClipList["Out0"];
-			ReadBack(limit, () => limit.PeakDrc.Thrd = 0);
+			StandIn.ReadBack(_row, limit, () => limit.PeakDrc.Thrd = 0);
 			Assert.Equal(-12f, limit.PeakDrc.Thrd);
 			ProPeakDrc linked = Mess.ClipList["Out1"];
-			ReadBack(linked, () => linked.PeakDrc.Thrd = 0);
+			StandIn.ReadBack(_row, linked, () => linked.PeakDrc.Thrd = 0);
 			Assert.Equal(-12f, linked.PeakDrc.Thrd);
 			ProRmsDrc compressor = Mess.CompList["Out0"];
-			ReadBack(compressor, () => compressor.RmsDrc.Ratio = 0);
+			StandIn.ReadBack(_row, compressor, () => compressor.RmsDrc.Ratio = 0);
 			Assert.Equal(7f, compressor.RmsDrc.Ratio);
 			ProBypass bypass = Mess.ClipBypassList["Out0"];
-			ReadBack(bypass, () => bypass.Bypass.BpValue = 0);
+			StandIn.ReadBack(_row, bypass, () => bypass.Bypass.BpValue = 0);
 			Assert.Equal(1u, bypass.Bypass.BpValue);
 		}
 
@@ -206,7 +180,7 @@ namespace Tests
 				Assert.False(Field<bool>(_frm, "_isRead"), "the batch did not finish");
 			}
 			ProPeq peq = Mess.PeqList["Out0"][0];
-			ReadBack(peq, () => peq.Peq.Bypass = 0);
+			StandIn.ReadBack(_row, peq, () => peq.Peq.Bypass = 0);
 			Assert.Equal((byte)1, peq.Peq.Bypass);
 		}
 
@@ -225,13 +199,13 @@ namespace Tests
 			WaitTimer("tmEq");
 
 			ProDelay delay = Mess.DelayList["Out0"];
-			ReadBack(delay, () => delay.Delay.Time = 0);
+			StandIn.ReadBack(_row, delay, () => delay.Delay.Time = 0);
 			Assert.Equal(10f, delay.Delay.Time);
 			ProHlpf high = Mess.HpfList["Out0"];
-			ReadBack(high, () => high.Hlpf.Fc = 0);
+			StandIn.ReadBack(_row, high, () => high.Hlpf.Fc = 0);
 			Assert.Equal(120u, high.Hlpf.Fc);
 			ProPeq peq = Mess.PeqList["Out0"][1];
-			ReadBack(peq, () => peq.Peq.Fc = 0);
+			StandIn.ReadBack(_row, peq, () => peq.Peq.Fc = 0);
 			Assert.Equal(3150u, peq.Peq.Fc);
 		}
 
@@ -246,13 +220,13 @@ namespace Tests
 			Raise(_frm, "cm_PasteOutFilters_Click", null);
 
 			ProHlpf high = Mess.HpfList["Out1"];
-			ReadBack(high, () => high.Hlpf.Fc = 0);
+			StandIn.ReadBack(_row, high, () => high.Hlpf.Fc = 0);
 			Assert.Equal(180u, high.Hlpf.Fc);
 			ProHlpf low = Mess.LpfList["Out1"];
-			ReadBack(low, () => low.Hlpf.Fc = 0);
+			StandIn.ReadBack(_row, low, () => low.Hlpf.Fc = 0);
 			Assert.Equal(9000u, low.Hlpf.Fc);
 			ProPeq peq = Mess.PeqList["Out1"][2];
-			ReadBack(peq, () => peq.Peq.Gain = 0);
+			StandIn.ReadBack(_row, peq, () => peq.Peq.Gain = 0);
 			Assert.Equal(-4f, peq.Peq.Gain);
 		}
 	}

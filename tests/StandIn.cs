@@ -84,5 +84,32 @@ namespace Tests
 			}
 			AppCommon.InilitiEqForm(row);
 		}
+
+		/// <summary>Lets the queued writes reach the device, clears the client's copy, then reads the device's value into it.</summary>
+		public static void ReadBack(DataRow row, ProBase pro, Action clear)
+		{
+			string key = row["guid"].ToString();
+			for (int i = 0; i < 100 && DataSend.DevFrameList[key].Count > 0; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Thread.Sleep(300);
+			clear();
+			ManualResetEvent got = new ManualResetEvent(false);
+			DataReceive.AckEvents handler = (k, err) => { if (k == key) got.Set(); };
+			DataReceive.RecAckEvents += handler;
+			try
+			{
+				FrameBuild.BuildFrame(row, pro, CFunIndex.F0106H);
+				// a shown page's meter answers Invoke onto this thread: keep it pumping while waiting
+				for (int i = 0; i < 100 && !got.WaitOne(50); i++) Application.DoEvents();
+				Assert.True(got.WaitOne(0), "no ACK");
+			}
+			finally
+			{
+				DataReceive.RecAckEvents -= handler;
+			}
+		}
 	}
 }
