@@ -355,6 +355,13 @@ namespace Tests
 				UpdateFirmware(frm);
 		}
 
+		private sealed class FormContext : SynchronizationContext
+		{
+			private readonly Control _form;
+			public FormContext(Control form) { _form = form; }
+			public override void Post(SendOrPostCallback d, object state) { _form.BeginInvoke(d, state); }
+		}
+
 		/// <summary>Sends a firmware file with the dialog's Update button; the device stand-in acknowledges the whole file.</summary>
 		private static void UpdateFirmware(UpdateFrm frm)
 		{
@@ -370,10 +377,10 @@ namespace Tests
 				frm.ConnectClose += () => closed = true;
 				frm.Show();
 				((Control)field("txt_File")).Text = file;
-				// the worker reports to a context of its own: Mono marshals to the thread that made the
-				// first control, which in a test run may be another test's thread
+				// the worker reports through the dialog, on this thread, as under Application.Run: Mono's own
+				// context marshals to the thread that made the first control, in a test run maybe another test's
 				SynchronizationContext ui = SynchronizationContext.Current;
-				SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+				SynchronizationContext.SetSynchronizationContext(new FormContext(frm));
 				try { ((MyBaseButton)field("btn_Update")).PerformClick(); }
 				finally { SynchronizationContext.SetSynchronizationContext(ui); }
 				Control state = (Control)field("lbl_State");
