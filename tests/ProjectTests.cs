@@ -29,6 +29,9 @@ namespace Tests
 
 		public ProjectTests()
 		{
+			// Mono's file dialog opens in the folder it used last (kept in ~/.mono/mwf_config); when that folder is
+			// gone, as another clone's is, its accept button only shows a message box
+			typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetTempPath() });
 			_boxes.Tick += (s, e) =>
 			{
 				foreach (Form f in Application.OpenForms)
