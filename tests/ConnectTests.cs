@@ -170,37 +170,10 @@ namespace Tests
 		{
 			Program.Init();
 			Setting(TcpSend.PortSetting, _tcpPort.ToString());
-			DevHelper.InlitTable();
-			string key = CCommon.BuiltNewKey();
-			System.Data.DataRow row = CSysMess.ProjectDt.NewRow();
-			row["guid"] = key;
-			row["ip"] = "127.0.0.1";
-			CSysMess.ProjectDt.Rows.Add(row);
-			Assert.True(TcpSend.ConnectTCP("127.0.0.1", _tcpPort));
-			TcpSend.SendThreadStart();
+			System.Data.DataRow row = StandIn.Connect(_tcpPort);
+			string key = row["guid"].ToString();
 			ManualResetEvent got = new ManualResetEvent(false);
-			DataReceive.NewEvents found = (k, bm, inf) =>
-			{
-				if (k != key) return;
-				row["proid"] = inf.ProId; row["addr1"] = inf.DevAddr1; row["addr"] = inf.DevAddr;
-				row["dt"] = CSysMess.ModuleDt[inf.ProId]; row["defdt"] = CSysMess.DefValueDt[inf.ProId];
-				DevMess dm = DevHelper.InlitDevMess(CSysMess.ModuleDt[inf.ProId], CSysMess.DefValueDt[inf.ProId], row);
-				dm.DevInf = inf;
-				row["mess"] = dm;
-				got.Set();
-			};
 			DataReceive.AckEvents acked = (k, err) => { if (k == key) got.Set(); };
-			DataReceive.InitiEvents += found;
-			try
-			{
-				FrameBuild.Broadcast(key, true);
-				Assert.True(got.WaitOne(5000), "no discovery answer");
-			}
-			finally
-			{
-				DataReceive.InitiEvents -= found;
-			}
-			got.Reset();
 			DataReceive.RecAckEvents += acked;
 			try
 			{

@@ -29,20 +29,10 @@ namespace Tests
 		public EditorTests()
 		{
 			Program.Init();
-			DataSend.DevFrameList.Clear();
-			DevHelper.InlitTable();
-			_key = CCommon.BuiltNewKey();
-			_row = CSysMess.ProjectDt.NewRow();
-			_row["guid"] = _key;
-			_row["ip"] = "127.0.0.1";
-			CSysMess.ProjectDt.Rows.Add(_row);
-			CSysMess.CurDevRow = _row;
-
 			_standIn = StandIn.Start("--tcp 0", out Dictionary<string, int> ports);
-			Assert.True(TcpSend.ConnectTCP("127.0.0.1", ports["tcp"]));
-			TcpSend.SendThreadStart();
-			StandIn.Discover(_row);
-			DevMess dm = _row["mess"] as DevMess;
+			_row = StandIn.Connect(ports["tcp"]);
+			_key = _row["guid"].ToString();
+			CSysMess.CurDevRow = _row;
 			StandIn.AddEqMemories(_row);
 		}
 

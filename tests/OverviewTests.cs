@@ -33,19 +33,10 @@ namespace Tests
 			// the start path once per run, whichever test class comes first
 			if (CSysMess.DevListDt == null)
 				Program.Init();
-			DataSend.DevFrameList.Clear();
-			DevHelper.InlitTable();
 			_standIn = StandIn.Start("--tcp 0", out Dictionary<string, int> ports);
-			Assert.True(TcpSend.ConnectTCP("127.0.0.1", ports["tcp"]));
-			TcpSend.SendThreadStart();
-
 			// the device row as the program makes it when discovery answers
-			_key = CCommon.BuiltNewKey();
-			_row = CSysMess.ProjectDt.NewRow();
-			_row["guid"] = _key;
-			_row["ip"] = "127.0.0.1";
-			CSysMess.ProjectDt.Rows.Add(_row);
-			StandIn.Discover(_row);
+			_row = StandIn.Connect(ports["tcp"]);
+			_key = _row["guid"].ToString();
 			_dm = _row["mess"] as DevMess;
 			CSysMess.CurDevRow = _row;
 

@@ -92,18 +92,9 @@ namespace Tests
 			_usbPort = ports["usb"];
 			if (!connect) return;
 
-			DataSend.DevFrameList.Clear();
-			DevHelper.InlitTable();
-			_key = CCommon.BuiltNewKey();
-			_row = CSysMess.ProjectDt.NewRow();
-			_row["guid"] = _key;
-			_row["ip"] = "127.0.0.1";
+			_row = StandIn.Connect(_tcpPort);
+			_key = _row["guid"].ToString();
 			_row["unit"] = "DSP";
-			CSysMess.ProjectDt.Rows.Add(_row);
-			Assert.True(TcpSend.ConnectTCP("127.0.0.1", _tcpPort));
-			TcpSend.SendThreadStart();
-
-			StandIn.Discover(_row);
 			CSysMess.CurDevRow = _row;
 		}
 

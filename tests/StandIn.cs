@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using AppClient;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevOperate;
@@ -36,6 +35,21 @@ namespace Tests
 			}
 			Assert.NotNull(line);
 			return standIn;
+		}
+
+		/// <summary>Connects over TCP to the stand-in and discovers it into a new row of a fresh project, as the program adds a found device.</summary>
+		public static DataRow Connect(int tcpPort)
+		{
+			DataSend.DevFrameList.Clear();
+			DevHelper.InlitTable();
+			DataRow row = CSysMess.ProjectDt.NewRow();
+			row["guid"] = CCommon.BuiltNewKey();
+			row["ip"] = "127.0.0.1";
+			CSysMess.ProjectDt.Rows.Add(row);
+			Assert.True(TcpSend.ConnectTCP("127.0.0.1", tcpPort));
+			TcpSend.SendThreadStart();
+			Discover(row);
+			return row;
 		}
 
 		/// <summary>Discovery in connect mode; the row then holds the device as the program's InitiNewDev makes it, online.</summary>
