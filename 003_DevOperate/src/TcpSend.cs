@@ -72,7 +72,7 @@ namespace DevOperate
 			}
 		}
 
-		/// <summary>The connection of a device: its row's ip, else the key itself, else the only connection.</summary>
+		/// <summary>The connection of a device: its row's ip, else the key itself, else the only connection, else a new one to the row's ip.</summary>
 		private static NetSocket SocketFor(string key)
 		{
 			string ip = key;
@@ -91,6 +91,10 @@ namespace DevOperate
 					foreach (NetSocket ns in SocketList.Values)
 						return ns;
 			}
+			// a device found by the scan is connected with its first frame (its row's ip, the port of DevicePort)
+			if (ip != key && ConnectTCP(ip))
+				lock (SocketList)
+					return SocketList[ip];
 			return null;
 		}
 		#endregion
@@ -209,7 +213,7 @@ namespace DevOperate
 			lock (SocketList)
 			{
 				if (SocketList.TryGetValue(ipAddress, out ns) && ns.Port == portNo && IsSocketConnected(ns))
-					return true;
+					return CSysMess.Connected = true;
 			}
 			if (ns != null)
 				CloseTCP(ipAddress);

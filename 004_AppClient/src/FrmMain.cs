@@ -1,4 +1,5 @@
 using System.Data;
+using System.Windows.Forms;
 using AppControl;
 
 namespace AppClient
@@ -21,7 +22,18 @@ namespace AppClient
 
         protected override bool OpenDeviceForm(DataRow row, MyContextMenuStrip cmenu)
         {
-            if (row == null) return true;
+            if (row == null)
+            {
+                // no device (Port Select to UDP or TCP removed the rows): the editor and its pages go with them
+                if (_editor != null)
+                {
+                    foreach (Form page in new Form[] { _editor.InForm, _editor.OutForm, _editor.OverForm })
+                        page.Dispose();
+                    _editor.Dispose();
+                    _editor = null;
+                }
+                return true;
+            }
             if (_editor == null || _editor.IsDisposed)
             {
                 _editor = new DeviceEditorForm();

@@ -192,8 +192,10 @@ namespace AppClient
                                 frm.Close();
                                 frm.Dispose();
                             }
+                            OpenDeviceForm(null, ContextMenu);
                             tv.Nodes.Clear();
-                            CSysMess.ProjectDt.Clear();
+                            if (CSysMess.ProjectDt != null)
+                                CSysMess.ProjectDt.Clear();
                             CSysMess.CurDevRow = null;
                         }
                     }

@@ -128,6 +128,7 @@ namespace AppClient
         private void tv_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             System.Windows.Forms.TreeNode selectNode = e.Node;
+            if (selectNode == null) return;
             string guid = string.Empty;
             if (selectNode.Parent == null)
                 guid = selectNode.Name;

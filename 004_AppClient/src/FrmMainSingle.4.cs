@@ -183,6 +183,7 @@ namespace AppClient
                 else if (found.Length != 0)
                 {
                     devRow = found[0];
+                    CSysMess.CurDevRow = devRow;
                 }
                 else
                 {
@@ -193,6 +194,7 @@ namespace AppClient
                 if (devRow["proid"].ToString().Length == 0 || CSysMess.SystemSet.PortType != 3 && CSysMess.SystemSet.PortType != 5)
                 {
                     devRow["proid"] = devInf.ProId;
+                    if (devRow["xh"] is DBNull) devRow["xh"] = CCommon.AutoId("", 0, "xh", CSysMess.ProjectDt);
                     devRow["addr1"] = devInf.DevAddr1;
                     devRow["addr"] = devInf.DevAddr;
                     devRow["cpuid"] = devInf.CpuId;
@@ -237,7 +239,7 @@ namespace AppClient
                     {
                         newDevMess.InputNames = inputNames;
                         newDevMess.OutputNames = outputNames;
-                        devRow["eqshownum"] = oldEqShowNum;
+                        devRow["eqshownum"] = oldEqShowNum ?? lstEqShowNum;
                     }
                     foreach (var outName in newDevMess.OutputNames.Keys)
                     {
