@@ -213,6 +213,47 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void EqPresetListShowsTheFileNameThatRenameStartsFrom()
+		{
+			_row["unit"] = CSysMess.DevListDt.Select("proid=" + Mess.DevInf.ProId)[0]["devname"];
+			string name = "Ren" + _key.Substring(0, 6), typed = name;
+			// the name dialog: the user types at the end of the name it shows and confirms
+			System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+			t.Tick += (s, e) =>
+			{
+				foreach (FrmEqPreseta f in Application.OpenForms.OfType<FrmEqPreseta>().Where(f => f.Visible).ToList())
+				{
+					Field<Control>(f, "txt_name").Text += typed;
+					Raise(f, "btn_Ok_Click", null);
+				}
+			};
+			t.Start();
+			CloseMessageBoxes();
+			Func<FrmEqPreset> open = () =>
+			{
+				FrmEqPreset f = new FrmEqPreset();
+				f.DevRow = _row;
+				f.Channel = f.LinkName = "Out0";
+				f.Show();
+				Field<ListView>(f, "lv").Items[3].Selected = true;
+				return f;
+			};
+			using (FrmEqPreset frm = open())
+				Raise(frm, "btn_Store_Click", null);
+			using (FrmEqPreset frm = open())
+			{
+				ListView lv = Field<ListView>(frm, "lv");
+				Assert.Equal("4:" + name, lv.Items[3].Text);
+				typed = "2";
+				Raise(frm, "btn_Rename_Click", null);
+				Assert.Equal("4:" + name + "2", lv.Items[3].Text);
+				Assert.True(File.Exists(lv.Items[3].Tag as string));
+				Raise(frm, "btn_Delete_Click", null);
+			}
+			t.Dispose();
+		}
+
 		/// <summary>Answers every FrmMessBox that opens (Yes/OK) so that no modal box blocks the test.</summary>
 		private static void CloseMessageBoxes()
 		{

@@ -174,6 +174,8 @@ namespace Tests
 			CSysMess.SavePath = "";
 			FileName = path;
 			Call(_main, "ts_Save_Click", null, EventArgs.Empty);
+			// the title names the file, not its folder
+			Assert.EndsWith(" - " + Path.GetFileNameWithoutExtension(path), _main.Text);
 			Dev().GainList["In1"].Gain.Value = 2;
 			FileName = path2;
 			Call(_main, "ts_SaveAs_Click", null, EventArgs.Empty);
@@ -184,6 +186,7 @@ namespace Tests
 			Assert.True(Until(Loaded));
 			Assert.Equal(6f, Dev().GainList["In1"].Gain.Value);
 			Assert.Equal(-3f, Dev().GainList["Out2"].Gain.Value);
+			Assert.EndsWith(" - " + Path.GetFileNameWithoutExtension(path), _main.Text);
 			FileName = path2;
 			Call(_main, "ts_Open_Click", null, EventArgs.Empty);
 			Assert.True(Until(Loaded));

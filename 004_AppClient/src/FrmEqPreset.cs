@@ -125,7 +125,7 @@ namespace AppClient
                     ListViewItem lvi = lv.Items[temppreset.Index];
                     lvi.Tag = filename;
                     lvi.ImageIndex = 1;
-                    string[] s = filename.Split('\\');
+                    string[] s = filename.Split('\\', '/');
                     // The shown name is the file name up to its first dot, so "Vocal.EInxx" shows
                     // as "Vocal" and a name with a dot is cut short.
                     string str = s[s.Length - 1].Split('.')[0];

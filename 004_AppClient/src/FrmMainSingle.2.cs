@@ -483,7 +483,7 @@ namespace AppClient
                 }
                 if (!isSuccess)
                     return false;
-                string[] p = path.Split('\\');
+                string[] p = path.Split('\\', '/');
                 string name = (p[p.Length - 1].Split('.'))[0];
                 this.Text = AppCommon.GetText("C0010") + "  - " + name;
             }
@@ -655,7 +655,7 @@ namespace AppClient
                     //配置文件
                     CSysMess.SystemSet.SavePath = path;
                     CCommon.SaveSystemSet();
-                    string[] p = path.Split('\\');
+                    string[] p = path.Split('\\', '/');
                     string name = (p[p.Length - 1].Split('.'))[0];
                     this.Text = AppCommon.GetText("C0010") + " - " + name;
 
