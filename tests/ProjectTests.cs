@@ -337,6 +337,27 @@ namespace Tests
 		}
 	
 		[Fact]
+		public void ImportedParametersAreWrittenToTheDeviceWhileOnline()
+		{
+			StartConnected();
+			string path = Path.Combine(Path.GetTempPath(), "parm-" + Guid.NewGuid().ToString("N") + ".Parm");
+			ProGain gain = Dev().GainList["In2"];
+			gain.Gain.Value = 5;
+			FileName = path;
+			Call(_main, "cm_ExportParm_Click", null, EventArgs.Empty);
+			gain.Gain.Value = -7;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, gain);
+			Sent();
+			Call(_main, "cm_ImportParm_Click", null, EventArgs.Empty);
+			Assert.True(Until(() => !Field<bool>(_main, "_isRead") && Field<MenuStrip>(_main, "menu").Enabled), "the import did not end");
+			Assert.Null(_main.ActiveMdiChild.Controls["FrmProcess"]);
+			Assert.Equal(5f, Dev().GainList["In2"].Gain.Value);
+			StandIn.ReadBack(CSysMess.CurDevRow, gain, () => gain.Gain.Value = 0);
+			Assert.Equal(5f, gain.Gain.Value);
+			File.Delete(path);
+		}
+
+		[Fact]
 		public void MakeFactoryReadsThePresetsIntoAFileAndLoadFactoryWritesThemBack()
 		{
 			StartConnected();

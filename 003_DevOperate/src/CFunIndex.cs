@@ -50,6 +50,7 @@ namespace DevOperate
         #region 下载全部参数 0x0105
         F0105H = 0x0105,
         PRO_READALLNAME = 0x0105,
+        funTempPreset = 0x0105,
         #endregion
 
         #region 读单个参数 0x0106
@@ -57,7 +58,6 @@ namespace DevOperate
         PRO_READPARA = 0x0106,
         F_DEVPARAM = 0x0106,
         F_DspParaAll = 0x0106,
-        funTempPreset = 0x0106,
         REMOVESET = 0x0106,
         SWITCHININ1_6 = 0x0106,
         SWITCHININ7_8 = 0x0106,

@@ -85,10 +85,11 @@ namespace AppClient
                         AppCommon.TbCurrPreset(dm, _fac.Presets[0]);//预设值设到页面
                         if (dm.Online == true)
                         {
-                            _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, CFunIndex.funTempPreset);
                             SetProcess();
                             _readMark = 3;
                             _isRead = true;
+                            // The frames go out as they are built: built after _isRead, none of their ACKs is dropped
+                            _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, CFunIndex.funTempPreset);
                             FrmProcess pro = null;
 
                             if (this.ActiveMdiChild != null)
