@@ -290,9 +290,13 @@ namespace Tests
 			Read(frm, "btn_Recall_Click");
 			Assert.Equal(4f, Dev().GainList["In1"].Gain.Value);
 			Assert.Equal(2u, Dev().CurrentPreset);
+			// the device loads the boot preset: the screen shows its values, as after Recall
 			Select(frm, 3);
-			Call(frm, "btn_Boot_Click", null, EventArgs.Empty);
+			Read(frm, "btn_Boot_Click");
 			Assert.Equal(3u, Dev().BootPreset);
+			Assert.Equal(-8f, Dev().GainList["In1"].Gain.Value);
+			ListView lv = Field<ListView>(frm, "lv");
+			Assert.Equal("Current, Boot", lv.Items["3"].SubItems[2].Text);
 
 			Answer = DialogResult.Yes;
 			Select(frm, 3);
@@ -302,6 +306,8 @@ namespace Tests
 			Read(frm, "btn_ReadAll_Click");
 			Assert.Equal("", Dev().ArchiveNames[3]);
 			Assert.Equal("Alpha", Dev().ArchiveNames[2]);
+			// the device still boots 3
+			Assert.EndsWith("Boot", lv.Items["3"].SubItems[2].Text);
 			Call(frm, "btn_Clear_Click", null, EventArgs.Empty);
 			Sent();
 			Dev().ArchiveNames[2] = "?";

@@ -215,13 +215,19 @@ namespace AppClient
                 return;
             }
 
+            // The device loads the boot preset too (0x0107): its values are read back as Recall does.
+            lock (DataSend.DevFrameList[DevRow["guid"].ToString()])
+            {
             ProPresetLoad load = new ProPresetLoad();
             load.LoadNo = (uint)no;
-            FrameBuild.BuildFrame(DevRow, load, CFunIndex.F0107H, false);
-            dm.BootPreset = (uint)no;
+            _tempDic = new Queue<DataFrame>();
+            _tempDic.Enqueue(FrameBuild.BuildFrame(DevRow, load, CFunIndex.F0107H));
+            foreach (DataFrame df in AppCommon.GetDevParam(DevRow, CFunIndex.F0106H, 0)) _tempDic.Enqueue(df);
+            dm.BootPreset = dm.CurrentPreset = (uint)no;
             OpreatCode = OpBoot;
-            InitiListView();
-            SelectItem(no);
+            _recalled = true;
+            StartRead();
+            }
         }
         #endregion
 
