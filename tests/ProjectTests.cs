@@ -105,12 +105,15 @@ namespace Tests
 		private string _link;
 		private static int _linkNo = new Random().Next(100, 900);
 
-		/// <summary>The main window connected over the serial pty to a fresh device stand-in, its read done.</summary>
+		/// <summary>The main window connected over the serial pty to the device stand-in (a fresh one on first use), its read done.</summary>
 		private FrmMainSingle StartConnected()
 		{
-			_link = "/dev/ttyUSB" + (_linkNo++);
-			_standIn = StandIn.Start("--serial " + _link, out _);
-			for (int i = 0; i < 50 && !File.Exists(_link); i++) Thread.Sleep(100);
+			if (_standIn == null)
+			{
+				_link = "/dev/ttyUSB" + (_linkNo++);
+				_standIn = StandIn.Start("--serial " + _link, out _);
+				for (int i = 0; i < 50 && !File.Exists(_link); i++) Thread.Sleep(100);
+			}
 			Program.Init();
 			CSysMess.SystemSet.PortType = 0;
 			CSysMess.Port = _link;
@@ -361,6 +364,34 @@ namespace Tests
 			StandIn.ReadBack(CSysMess.CurDevRow, gain, () => gain.Gain.Value = 0);
 			Assert.Equal(5f, gain.Gain.Value);
 			File.Delete(path);
+		}
+
+		[Fact]
+		public void ChannelNamesFromModifyComeBackAfterARestartAndReconnect()
+		{
+			StartConnected();
+			System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+			t.Tick += (s, e) =>
+			{
+				foreach (FrmRoute f in Application.OpenForms.OfType<FrmRoute>().Where(f => f.Visible).ToList())
+				{
+					Control gp = Field<Control>(f, "GpLabels");
+					gp.Controls["In0"].Text = "Mic";
+					gp.Controls["Out1"].Text = "Hall";
+					Field<Button>(f, "btn_Ok").PerformClick();
+				}
+			};
+			t.Start();
+			Call(_main, "ts_DevModify_Click", null, EventArgs.Empty);
+			t.Dispose();
+			Sent();
+			// the program started again without the project, over the same link
+			DataSend.SendThreadClose();
+			PortHelper.CloseComPort();
+			Leave(_main);
+			StartConnected();
+			Assert.Equal("Mic", Dev().InputNames["In0"]);
+			Assert.Equal("Hall", Dev().OutputNames["Out1"]);
 		}
 
 		[Fact]

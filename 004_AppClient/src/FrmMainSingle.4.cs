@@ -381,6 +381,14 @@ namespace AppClient
                                     string factoryName = string.Concat(devMess.FactoryName.FactoryName).Trim('\0').Trim();
                                     if (factoryName != "")
                                         rw["factoryname"] = factoryName;
+                                    // the channel names read go to the names the pages show
+                                    foreach (string chn in devMess.ChannelNames.Keys)
+                                    {
+                                        string chnName = string.Concat(devMess.ChannelNames[chn].Chanel_Name_Set.Name).Trim('\0').Trim();
+                                        if (chnName == "") continue;
+                                        if (devMess.InputNames.ContainsKey(chn)) devMess.InputNames[chn] = chnName;
+                                        else if (devMess.OutputNames.ContainsKey(chn)) devMess.OutputNames[chn] = chnName;
+                                    }
 
 
                                     RefrshModeFrm();
