@@ -105,12 +105,15 @@ namespace Tests
 		private string _link;
 		private static int _linkNo = new Random().Next(100, 900);
 
-		/// <summary>The main window connected over the serial pty to a fresh device stand-in, its read done.</summary>
+		/// <summary>The main window connected over the serial pty to the device stand-in (a fresh one on first use), its read done.</summary>
 		private FrmMainSingle StartConnected()
 		{
-			_link = "/dev/ttyUSB" + (_linkNo++);
-			_standIn = StandIn.Start("--serial " + _link, out _);
-			for (int i = 0; i < 50 && !File.Exists(_link); i++) Thread.Sleep(100);
+			if (_standIn == null)
+			{
+				_link = "/dev/ttyUSB" + (_linkNo++);
+				_standIn = StandIn.Start("--serial " + _link, out _);
+				for (int i = 0; i < 50 && !File.Exists(_link); i++) Thread.Sleep(100);
+			}
 			Program.Init();
 			CSysMess.SystemSet.PortType = 0;
 			CSysMess.Port = _link;
@@ -174,6 +177,8 @@ namespace Tests
 			CSysMess.SavePath = "";
 			FileName = path;
 			Call(_main, "ts_Save_Click", null, EventArgs.Empty);
+			// the title names the file, not its folder
+			Assert.EndsWith(" - " + Path.GetFileNameWithoutExtension(path), _main.Text);
 			Dev().GainList["In1"].Gain.Value = 2;
 			FileName = path2;
 			Call(_main, "ts_SaveAs_Click", null, EventArgs.Empty);
@@ -184,6 +189,7 @@ namespace Tests
 			Assert.True(Until(Loaded));
 			Assert.Equal(6f, Dev().GainList["In1"].Gain.Value);
 			Assert.Equal(-3f, Dev().GainList["Out2"].Gain.Value);
+			Assert.EndsWith(" - " + Path.GetFileNameWithoutExtension(path), _main.Text);
 			FileName = path2;
 			Call(_main, "ts_Open_Click", null, EventArgs.Empty);
 			Assert.True(Until(Loaded));
@@ -287,9 +293,13 @@ namespace Tests
 			Read(frm, "btn_Recall_Click");
 			Assert.Equal(4f, Dev().GainList["In1"].Gain.Value);
 			Assert.Equal(2u, Dev().CurrentPreset);
+			// the device loads the boot preset: the screen shows its values, as after Recall
 			Select(frm, 3);
-			Call(frm, "btn_Boot_Click", null, EventArgs.Empty);
+			Read(frm, "btn_Boot_Click");
 			Assert.Equal(3u, Dev().BootPreset);
+			Assert.Equal(-8f, Dev().GainList["In1"].Gain.Value);
+			ListView lv = Field<ListView>(frm, "lv");
+			Assert.Equal("Current, Boot", lv.Items["3"].SubItems[2].Text);
 
 			Answer = DialogResult.Yes;
 			Select(frm, 3);
@@ -299,6 +309,8 @@ namespace Tests
 			Read(frm, "btn_ReadAll_Click");
 			Assert.Equal("", Dev().ArchiveNames[3]);
 			Assert.Equal("Alpha", Dev().ArchiveNames[2]);
+			// the device still boots 3
+			Assert.EndsWith("Boot", lv.Items["3"].SubItems[2].Text);
 			Call(frm, "btn_Clear_Click", null, EventArgs.Empty);
 			Sent();
 			Dev().ArchiveNames[2] = "?";
@@ -333,6 +345,55 @@ namespace Tests
 			File.Delete(path);
 		}
 	
+		[Fact]
+		public void ImportedParametersAreWrittenToTheDeviceWhileOnline()
+		{
+			StartConnected();
+			string path = Path.Combine(Path.GetTempPath(), "parm-" + Guid.NewGuid().ToString("N") + ".Parm");
+			ProGain gain = Dev().GainList["In2"];
+			gain.Gain.Value = 5;
+			FileName = path;
+			Call(_main, "cm_ExportParm_Click", null, EventArgs.Empty);
+			gain.Gain.Value = -7;
+			FrameBuild.BuildFrame(CSysMess.CurDevRow, gain);
+			Sent();
+			Call(_main, "cm_ImportParm_Click", null, EventArgs.Empty);
+			Assert.True(Until(() => !Field<bool>(_main, "_isRead") && Field<MenuStrip>(_main, "menu").Enabled), "the import did not end");
+			Assert.Null(_main.ActiveMdiChild.Controls["FrmProcess"]);
+			Assert.Equal(5f, Dev().GainList["In2"].Gain.Value);
+			StandIn.ReadBack(CSysMess.CurDevRow, gain, () => gain.Gain.Value = 0);
+			Assert.Equal(5f, gain.Gain.Value);
+			File.Delete(path);
+		}
+
+		[Fact]
+		public void ChannelNamesFromModifyComeBackAfterARestartAndReconnect()
+		{
+			StartConnected();
+			System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
+			t.Tick += (s, e) =>
+			{
+				foreach (FrmRoute f in Application.OpenForms.OfType<FrmRoute>().Where(f => f.Visible).ToList())
+				{
+					Control gp = Field<Control>(f, "GpLabels");
+					gp.Controls["In0"].Text = "Mic";
+					gp.Controls["Out1"].Text = "Hall";
+					Field<Button>(f, "btn_Ok").PerformClick();
+				}
+			};
+			t.Start();
+			Call(_main, "ts_DevModify_Click", null, EventArgs.Empty);
+			t.Dispose();
+			Sent();
+			// the program started again without the project, over the same link
+			DataSend.SendThreadClose();
+			PortHelper.CloseComPort();
+			Leave(_main);
+			StartConnected();
+			Assert.Equal("Mic", Dev().InputNames["In0"]);
+			Assert.Equal("Hall", Dev().OutputNames["Out1"]);
+		}
+
 		[Fact]
 		public void MakeFactoryReadsThePresetsIntoAFileAndLoadFactoryWritesThemBack()
 		{

@@ -485,7 +485,7 @@ namespace AppClient
                 }
                 if (!isSuccess)
                     return false;
-                string[] p = path.Split('\\');
+                string[] p = path.Split('\\', '/');
                 string name = (p[p.Length - 1].Split('.'))[0];
                 this.Text = AppCommon.GetText("C0010") + "  - " + name;
             }
@@ -657,7 +657,7 @@ namespace AppClient
                     //配置文件
                     CSysMess.SystemSet.SavePath = path;
                     CCommon.SaveSystemSet();
-                    string[] p = path.Split('\\');
+                    string[] p = path.Split('\\', '/');
                     string name = (p[p.Length - 1].Split('.'))[0];
                     this.Text = AppCommon.GetText("C0010") + " - " + name;
 
