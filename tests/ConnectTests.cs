@@ -26,15 +26,25 @@ namespace Tests
 		private Process _standIn;
 		private string _link;
 		private int _tcpPort, _udpPort, _usbPort, _scanPort;
+		/// <summary>What a window's handler threw (Mono would end the program with Application.Exit).</summary>
+		private readonly List<Exception> _thrown = new List<Exception>();
+
+		/// <summary>The type of o, or the base type (FrmMain's handlers are FrmMainSingle's), that declares the member.</summary>
+		private static Type Declaring(object o, string name)
+		{
+			Type t = o.GetType();
+			while (t.GetMember(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly).Length == 0) t = t.BaseType;
+			return t;
+		}
 
 		private static object Call(object o, string name, params object[] args)
 		{
-			return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
+			return Declaring(o, name).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly).Invoke(o, args);
 		}
 
 		private static T Field<T>(object o, string name)
 		{
-			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+			return (T)Declaring(o, name).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 		}
 
 		/// <summary>Pumps the window's messages until done holds (or the time is up).</summary>
@@ -75,6 +85,12 @@ namespace Tests
 		{
 			_link = "/dev/ttyUSB" + (_linkNo++);
 			StartStandIn();
+			Application.ThreadException += Thrown;
+		}
+
+		private void Thrown(object sender, ThreadExceptionEventArgs e)
+		{
+			_thrown.Add(e.Exception);
 		}
 
 		private void StartStandIn()
@@ -131,23 +147,26 @@ namespace Tests
 			TcpSend.CloseTCP("127.0.0.1");
 			UdpSend.CloseUDP("127.0.0.1");
 			UsbDataSend.CloseUSB();
-			// the device rows go offline before the window closes
+			// the device rows go offline before the window closes (a UDP start that found nothing has no rows)
+			if (CSysMess.ProjectDt == null) DevHelper.InlitTable();
 			foreach (System.Data.DataRow dr in CSysMess.ProjectDt.Rows)
 				if (dr["mess"] is DevMess) ((DevMess)dr["mess"]).Online = false;
 			// its workspaces closed (their pages disposed) and disposed, its pages leave the static events they joined (FrmInputMode.InputModeChanged)
-			if (_main != null) { foreach (Form c in _main.MdiChildren) c.Close(); _main.Dispose(); }
+			if (_main != null) { foreach (Form c in _main.MdiChildren) c.Close(); foreach (Form o in _main.OwnedForms) o.Dispose(); _main.Dispose(); }
 			// closing validates the overview's boxes (Mono validates every child), which queues writes: none is left for the next test's link
 			DataSend.DevFrameList.Clear();
 			// nor a device row, whose frames (a page's VU request) the next window's send thread would serve before its own
 			CSysMess.ProjectDt.Rows.Clear();
 			StopStandIn();
+			// left only now: closing a window whose device is gone may still throw (with no handler Mono ends the process, exit code 0)
+			Application.ThreadException -= Thrown;
 		}
 
-		/// <summary>The personal edition's main window as Program starts it, set to the serial link.</summary>
-		private FrmMainSingle StartMain(int portType, string port)
+		/// <summary>The main window of the edition (1 personal, 2 network) as Program starts it, set to the link.</summary>
+		private FrmMainSingle StartMain(int portType, string port, int edition = 1)
 		{
 			Program.Init();
-			CSysMess.SystemSet.Edition = 1;
+			CSysMess.SystemSet.Edition = edition;
 			CSysMess.SystemSet.SavePath = "";
 			CSysMess.SystemSet.AutoSave = false;
 			CSysMess.SystemSet.OpenLastFile = false;
@@ -225,20 +244,51 @@ namespace Tests
 			Assert.True(PumpUntil(() => Dev().Online, 15000), "the returned stand-in was not found again");
 		}
 
-		[Fact]
-		public void PortSelectSavesTcpAndStartsItsSendThread()
+		/// <summary>Port Select to the link of the port type (1 USB, 3 UDP, 5 TCP), answering Yes to disconnecting an online device.</summary>
+		private void PortSelect(int portType)
 		{
-			StartMain(0, _link);
 			using (System.Windows.Forms.Timer t = Answer(f =>
 			{
+				if (f is FrmMessBox) { f.DialogResult = DialogResult.Yes; return true; }
 				if (!(f is FrmPortSelect)) return false;
 				AppControl.MyComboBox type = Field<AppControl.MyComboBox>(f, "cob_Type");
-				type.Text = type.Items[3];
+				type.Text = type.Items[portType == 1 ? 1 : portType == 3 ? 2 : 3];
 				Field<TextBox>(f, "txt_IP").Text = "127.0.0.1";
 				Call(f, "btn_Ok_Click", null, EventArgs.Empty);
 				return true;
 			}))
 				Call(_main, "ts_PortSelect_Click", null, EventArgs.Empty);
+		}
+
+		/// <summary>Toolbar Scan (the network edition's scan settings confirmed): the first node of the tree.</summary>
+		private TreeNode Scan()
+		{
+			TreeNode node = null;
+			using (System.Windows.Forms.Timer t = Answer(f =>
+			{
+				if (!(f is FrmScanParamSetting)) return false;
+				Field<AppControl.MyBaseButton>(f, "btnOK").PerformClick();
+				return true;
+			}))
+			{
+				Call(_main, "btn_Scan_MouseUp", null, null);
+				Assert.True(PumpUntil(() => (node = _main.tv.Nodes.Cast<TreeNode>().FirstOrDefault()) != null, 10000), "the scan found no device");
+			}
+			return node;
+		}
+
+		/// <summary>The shown window that edits the row: the personal edition's workspace, the network edition's editor.</summary>
+		private Form DeviceForm(System.Data.DataRow row)
+		{
+			return _main.MdiChildren.OfType<DeviceWorkspaceForm>().Where(w => w.DevRow == row).Cast<Form>()
+				.Concat(_main.OwnedForms.OfType<DeviceEditorForm>().Where(w => w.DevRow == row)).FirstOrDefault(f => f.Visible);
+		}
+
+		[Fact]
+		public void PortSelectSavesTcpAndStartsItsSendThread()
+		{
+			StartMain(0, _link);
+			PortSelect(5);
 			Assert.Equal("TCP", Field<object>(_main, "_connType").ToString());
 			Assert.True(TcpSend.SendThd.IsAlive);
 			Assert.False(DataSend.SendThd.IsAlive);
@@ -302,37 +352,64 @@ namespace Tests
 			PresetGain(-7.5f);
 			Setting("UsbHidAddress", "127.0.0.1:" + _usbPort);
 			StartMain(0, _link);
-			using (System.Windows.Forms.Timer t = Answer(f =>
-			{
-				if (!(f is FrmPortSelect)) return false;
-				AppControl.MyComboBox type = Field<AppControl.MyComboBox>(f, "cob_Type");
-				type.Text = type.Items[1];
-				Call(f, "btn_Ok_Click", null, EventArgs.Empty);
-				return true;
-			}))
-				Call(_main, "ts_PortSelect_Click", null, EventArgs.Empty);
+			PortSelect(1);
 			Assert.True(PumpUntil(() => Dev().Online, 10000), "the USB device did not come online");
 			Assert.True(PumpUntil(() => Dev().GainList["In1"].Gain.Value == -7.5f, 20000), "the read did not bring the stand-in's gain");
 		}
 
-		/// <summary>Toolbar Scan finds the stand-in's network module; a double-click on its node connects over the link chosen.</summary>
+		/// <summary>Port Select to UDP or TCP, toolbar Scan, a double-click on the device's node: the device opens (the personal
+		/// edition's workspace, the network edition's editor) with the stand-in's values, and no handler throws.</summary>
 		[Theory]
-		[InlineData(3)]
-		[InlineData(5)]
-		public void ScanFindsTheModuleAndDoubleClickConnects(int portType)
+		[InlineData(1, 3)]
+		[InlineData(1, 5)]
+		[InlineData(2, 3)]
+		[InlineData(2, 5)]
+		public void PortSelectScanAndDoubleClickOpenTheDeviceWithItsValues(int edition, int portType)
 		{
 			PresetGain(-7.5f);
 			Setting(ScanNetWorkDev.AddressSetting, "127.0.0.1");
 			Setting(ScanNetWorkDev.PortSetting, _scanPort.ToString());
 			Setting(UdpSend.PortSetting, (portType == 3 ? _udpPort : _tcpPort).ToString());
-			StartMain(portType, "127.0.0.1");
-			Call(_main, "btn_Scan_MouseUp", null, null);
-			TreeNode node = null;
-			Assert.True(PumpUntil(() => (node = _main.tv.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Tag is NetDev)) != null, 10000), "the scan found no module");
+			StartMain(0, _link, edition);
+			PortSelect(portType);
+			TreeNode node = Scan();
 			Call(_main, "tv_NodeMouseDoubleClick", node, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
-			DevMess dm = null;
-			Assert.True(PumpUntil(() => (dm = CSysMess.ProjectDt.Select("guid='" + node.Name + "'")[0]["mess"] as DevMess) != null && dm.Online, 10000), "the double-click did not connect");
-			Assert.True(PumpUntil(() => dm.GainList["In1"].Gain.Value == -7.5f, 20000), "the read did not bring the stand-in's gain");
+			System.Data.DataRow row = CSysMess.ProjectDt.Select("guid='" + node.Name + "'")[0];
+			Assert.True(PumpUntil(() => row["mess"] is DevMess && ((DevMess)row["mess"]).GainList["In1"].Gain.Value == -7.5f && DeviceForm(row) != null, 20000),
+				"the device did not open with the stand-in's gain");
+			Assert.Empty(_thrown);
+		}
+
+		/// <summary>Network edition: a device open over UDP, Port Select to TCP removes it with its editor; Scan finds it over TCP.</summary>
+		[Fact]
+		public void NetworkEditionSwitchesAnOpenDeviceFromUdpToTcp()
+		{
+			PresetGain(-7.5f);
+			Setting(ScanNetWorkDev.AddressSetting, "127.0.0.1");
+			Setting(ScanNetWorkDev.PortSetting, _scanPort.ToString());
+			Setting(UdpSend.PortSetting, _udpPort.ToString());
+			StartMain(3, "127.0.0.1", 2);
+			System.Data.DataRow row = CSysMess.ProjectDt.Select("guid='" + Scan().Name + "'")[0];
+			Assert.True(PumpUntil(() => DeviceForm(row) != null, 20000), "the device did not open");
+			Setting(UdpSend.PortSetting, _tcpPort.ToString());
+			PortSelect(5);
+			Assert.True(_main.OwnedForms.OfType<DeviceEditorForm>().All(f => f.IsDisposed), "the editor stayed on the removed device");
+			row = CSysMess.ProjectDt.Select("guid='" + Scan().Name + "'")[0];
+			Assert.True(PumpUntil(() => ((DevMess)row["mess"]).GainList["In1"].Gain.Value == -7.5f && DeviceForm(row) != null, 20000), "the device did not open over TCP");
+			Assert.Empty(_thrown);
+		}
+
+		/// <summary>A UDP start finds nothing until Scan: Connect on the empty tree and Port Select to TCP throw nothing, and TCP starts.</summary>
+		[Fact]
+		public void UdpStartWithNoDeviceConnectsNothingAndSwitchesToTcp()
+		{
+			CSysMess.ProjectDt = null;
+			StartMain(3, "127.0.0.1");
+			Call(_main, "ts_Connect_Click", null, EventArgs.Empty);
+			PortSelect(5);
+			Assert.Equal("TCP", Field<object>(_main, "_connType").ToString());
+			Assert.True(TcpSend.SendThd.IsAlive);
+			Assert.Empty(_thrown);
 		}
 
 		/// <summary>Tree menu Modify Net Para: an IP already in use is refused; the settings then go to the module, whose three replies close the dialog.</summary>
