@@ -61,6 +61,12 @@ namespace Tests
 			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 		}
 
+		/// <summary>Clicks the named button of the control (a fader's Mute or Phase).</summary>
+		private static void Click(object owner, string button)
+		{
+			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(owner, button), new object[] { EventArgs.Empty });
+		}
+
 		/// <summary>The input page inside a window, as the workspace shows it (its progress bar goes on its parent).</summary>
 		private Frm002 HostedInputPage(Form host)
 		{
@@ -113,15 +119,22 @@ namespace Tests
 		}
 
 		[Fact]
-		public void InputPagePhaseButtonReachesTheDevice()
+		public void InputPageFaderMuteAndPhaseButtonsReachTheDevice()
 		{
 			using (Frm002 frm = InputPage())
 			{
+				// muted, then unmuted again (the button stays clickable); the phase turned over once
 				MyNiceTextBar bar = Field<MyNiceTextBar>(frm, "tb_Gain");
-				Raise(frm, "tb_Gain_InvertButtonClick", bar);
 				ProGain gain = Mess.GainList["In0"];
+				Click(bar, "btn_Mute");
+				Assert.Equal((byte)1, gain.Gain.Mute);
+				Assert.True(Field<Control>(bar, "btn_Mute").Enabled);
+				Click(bar, "btn_Mute");
+				Click(bar, "btn_Phase");
 				Assert.Equal((byte)1, gain.Gain.Phase);
-				StandIn.ReadBack(_row, gain, () => gain.Gain.Phase = 0);
+				Assert.True(Field<Control>(bar, "btn_Phase").Enabled);
+				StandIn.ReadBack(_row, gain, () => { gain.Gain.Mute = 1; gain.Gain.Phase = 0; });
+				Assert.Equal((byte)0, gain.Gain.Mute);
 				Assert.Equal((byte)1, gain.Gain.Phase);
 			}
 		}
@@ -138,8 +151,7 @@ namespace Tests
 				frm.Channel = "Out0";
 				frm.DeviceRows = new DataRow[] { _row };
 				frm.InitiForm();
-				MyNiceTextBar bar = Field<MyNiceTextBar>(frm, "tb_Gain");
-				Raise(frm, "tb_Gain_MuteButtonClick", bar);
+				Click(Field<MyNiceTextBar>(frm, "tb_Gain"), "btn_Mute");
 			}
 			ProGain linked = Mess.GainList["Out1"];
 			Assert.Equal(Mess.GainList["Out0"].Gain.Mute, linked.Gain.Mute);
@@ -483,7 +495,7 @@ namespace Tests
 
 				ProGain linked = Mess.GainList["In1"];
 				byte before = linked.Gain.Mute;
-				Raise(frm, "tb_Gain_MuteButtonClick", Field<MyNiceTextBar>(frm, "tb_Gain"));
+				Click(Field<MyNiceTextBar>(frm, "tb_Gain"), "btn_Mute");
 				Assert.NotEqual(before, linked.Gain.Mute);
 				byte muted = linked.Gain.Mute;
 				StandIn.ReadBack(_row, linked, () => linked.Gain.Mute = before);
@@ -492,7 +504,7 @@ namespace Tests
 				Raise(frm, "btn_MouseEnter", Field<MyPanel>(frm, "pnl_chn").Controls["In1"]);
 				Raise(frm, "Delink_Click", null);
 				Assert.Equal("", _row["ingains"].ToString());
-				Raise(frm, "tb_Gain_MuteButtonClick", Field<MyNiceTextBar>(frm, "tb_Gain"));
+				Click(Field<MyNiceTextBar>(frm, "tb_Gain"), "btn_Mute");
 				Assert.Equal(muted, linked.Gain.Mute);
 				_row["ingains"] = "IN2,IN3-3-GAIN=Mute";
 				Raise(frm, "DelinkAll_Click", null);

@@ -580,8 +580,8 @@ namespace AppControl
             {
                 return this._muteValue;
             }
-            // Any non-zero value counts as muted. While muted, both buttons are disabled and the
-            // text is greyed, so the user cannot unmute by clicking. Only code can reset it to 0.
+            // Any non-zero value counts as muted. While muted, the Phase button is disabled and the
+            // text is greyed; Mute stays enabled, so a click unmutes.
             set
             {
                 this._muteValue = value;
@@ -593,7 +593,7 @@ namespace AppControl
                 }
                 else
                 {
-                    this.btn_Mute.BackColor = this.MuteColor; this.btn_Mute.Enabled = false;
+                    this.btn_Mute.BackColor = this.MuteColor;
                     this.btn_Phase.Enabled = false;
                     this.upDowTxt.ForeColor =  Color.FromArgb(0x40, 0x40, 0x40);
                 }
@@ -607,8 +607,8 @@ namespace AppControl
             {
                 return this._phaseValue;
             }
-            // Any non-zero value counts as inverted. This also disables both buttons. Clearing it
-            // re-enables Mute even when MuteValue is still set.
+            // Any non-zero value counts as inverted. This disables Mute (Phase stays enabled, so a
+            // click turns it back). Clearing it re-enables Mute even when MuteValue is still set.
             set
             {
                 this._phaseValue = value;
@@ -624,7 +624,6 @@ namespace AppControl
                     this.btn_Phase.BackColor = this.PhaseColor;
                     this.btn_Phase.Text = ""; 
                     this.upDowTxt.font_Color = Color.FromArgb(0x40, 0x40, 0x40);
-                    this.btn_Phase.Enabled = false;
                 }
             }
         }

@@ -149,9 +149,6 @@ namespace AppClient
             this.ReadVu = false;
             MyNiceTextBar ctrl = sender as MyNiceTextBar;
             DevMess mess = this._dr["mess"] as DevMess;
-            byte phaseValue = ctrl.PhaseValue;
-            // Phase is toggled between 0 and 1: |0-1| gives 1 and |1-1| gives 0.
-            ctrl.PhaseValue = Convert.ToByte(Math.Abs(phaseValue - 1));
             Gain oldGain = mess.GainList[this._chn].Gain.Clone() as Gain;
             Gain newGain = mess.GainList[this._chn].Gain.Clone() as Gain;
             newGain.Phase = ctrl.PhaseValue;
@@ -213,9 +210,6 @@ namespace AppClient
             this.ReadVu = false;
             MyNiceTextBar ctrl = sender as MyNiceTextBar;
             DevMess mess = this._dr["mess"] as DevMess;
-            byte muteValue = ctrl.MuteValue;
-            // Mute is toggled between 0 and 1 in the same way as phase.
-            ctrl.MuteValue = Convert.ToByte(Math.Abs(muteValue - 1));
             Gain oldGain = mess.GainList[this._chn].Gain.Clone() as Gain;
             Gain newGain = mess.GainList[this._chn].Gain.Clone() as Gain;
             newGain.Mute = ctrl.MuteValue;

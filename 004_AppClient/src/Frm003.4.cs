@@ -363,10 +363,6 @@ namespace AppClient
             this.ReadVu = false;
             MyNiceTextBar mnt = sender as MyNiceTextBar;
             DevOperate.DevMess dm = this._dr["mess"] as DevOperate.DevMess;
-            byte phase = mnt.PhaseValue;
-            // Toggles the phase between 0 and 1: 0 becomes 1 and 1 becomes 0. The result goes
-            // through int, so an out-of-range value such as 2 would also become 1.
-            mnt.PhaseValue = Convert.ToByte(Math.Abs(phase - 1));
             Gain oldObj =(Gain) dm.GainList[_chn].Gain.Clone();
             Gain newObj = (Gain)dm.GainList[_chn].Gain.Clone();
             newObj.Phase = mnt.PhaseValue;
@@ -426,9 +422,6 @@ namespace AppClient
             this.ReadVu = false;
             MyNiceTextBar mnt = sender as MyNiceTextBar;
             DevOperate.DevMess dm = this._dr["mess"] as DevOperate.DevMess;
-            byte value = mnt.MuteValue;
-            // Toggles mute between 0 and 1 in the same way as the phase toggle.
-            mnt.MuteValue = Convert.ToByte(Math.Abs(value - 1));
             Gain oldObj = (Gain)dm.GainList[_chn].Gain.Clone();
             Gain newObj = (Gain)dm.GainList[_chn].Gain.Clone();
             newObj.Mute = mnt.MuteValue;
