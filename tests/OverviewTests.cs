@@ -105,9 +105,10 @@ namespace Tests
 			Call(box, "BaseText_Validated", box, EventArgs.Empty);
 		}
 
+		/// <summary>Presses the strip's button with the left mouse button.</summary>
 		private static void Press(Control owner, string button)
 		{
-			Call(owner, "btn_MouseDown", Get<Control>(owner, button), new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+			Call(Get<Control>(owner, button), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
 		}
 
 		private static void Pick(MyComboBox box, int index)
@@ -199,6 +200,22 @@ namespace Tests
 			Assert.Equal(-3f, oc.Gain);
 			Assert.Equal(20f, oc.Delay);
 			Assert.Equal(-30f, oc.Limit);
+		}
+
+		[Fact]
+		public void OutputStripMuteAndPhaseButtonsTurnOverWithEachPress()
+		{
+			OutControl oc = Out("Out2");
+			ProGain g = _dm.GainList["Out2"];
+			byte phase = g.Gain.Phase;
+			// muted, then unmuted again; the phase turned over once
+			Press(oc, "btn_Mute");
+			Assert.True(Get<ValueButton>(oc, "btn_Mute").Selected);
+			Press(oc, "btn_Mute");
+			Press(oc, "btn_Phase");
+			Assert.False(Get<ValueButton>(oc, "btn_Mute").Selected);
+			Assert.True(ReadBack(g, () => { g.Gain.Mute = 1; g.Gain.Phase = phase; }, () => g.Gain.Mute == 0 && g.Gain.Phase == 1 - phase));
+			Assert.Equal(0, oc.Mute);
 		}
 
 		[Fact]

@@ -643,6 +643,7 @@ namespace AppClient
             this.btn_Mute.DialogResult = DialogResult.None;
             this.btn_Mute.EnableImage = null;
             this.btn_Mute.FontColor = SystemColors.ControlText;
+            this.btn_Mute.MouseDownSelect = true;
             this.btn_Mute.Location = new Point(35, 4);
             this.btn_Mute.Name = "btn_Mute";
             this.btn_Mute.NormalHoverImage = ((Image)(resources.GetObject("btn_Mute.NormalHoverImage")));
@@ -681,6 +682,7 @@ namespace AppClient
             this.btn_Phase.EnableImage = null;
             this.btn_Phase.Font = new Font("宋体", 10.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.btn_Phase.FontColor = SystemColors.ControlText;
+            this.btn_Phase.MouseDownSelect = true;
             this.btn_Phase.Location = new Point(179, 4);
             this.btn_Phase.Name = "btn_Phase";
             this.btn_Phase.NormalHoverImage = ((Image)(resources.GetObject("btn_Phase.NormalHoverImage")));
