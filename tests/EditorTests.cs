@@ -394,7 +394,7 @@ namespace Tests
 			{
 				frm.Show();
 				DelayControl delay = Field<DelayControl>(frm, "delay");
-				Field<MyUpDownText>(delay, "txt_value").Value = 12.5f;
+				OverviewTests.Type(Field<MyUpDownText>(delay, "txt_value"), "12.5");
 			}
 			ProDelay d = Mess.DelayList["In0"];
 			Assert.Equal(12.5f, d.Delay.Time);

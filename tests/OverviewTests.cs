@@ -26,6 +26,7 @@ namespace Tests
 		private DataRow _row;
 		private string _key;
 		private MixerForm _form;
+		private Form _host;
 		private DevMess _dm;
 
 		public OverviewTests()
@@ -40,12 +41,16 @@ namespace Tests
 			_dm = _row["mess"] as DevMess;
 			CSysMess.CurDevRow = _row;
 
-			// the page as DeviceWorkspaceForm builds it
+			// the page as DeviceWorkspaceForm builds it, inside a shown window (so that its boxes take the focus)
 			_form = new MixerForm();
 			_form.TopLevel = false;
 			_form.DevRow = _row;
 			_form.DeviceRows = new[] { _row };
 			_form.InitiForm();
+			_host = new Form();
+			_host.Size = new System.Drawing.Size(1300, 760);
+			_host.Controls.Add(_form);
+			_host.Show();
 			_form.Show();
 			_form.RefreshForm();
 		}
@@ -53,6 +58,7 @@ namespace Tests
 		public void Dispose()
 		{
 			_form.Dispose();
+			_host.Dispose();
 			TcpSend.SendThreadClose();
 			TcpSend.CloseTCP("127.0.0.1");
 			DataSend.DevFrameList.Clear();
@@ -98,11 +104,26 @@ namespace Tests
 			return true;
 		}
 
-		/// <summary>Types the value into the box and leaves it, as a user does (the box commits on Validated).</summary>
+		/// <summary>
+		/// Types the text into the box as a user does: the box has the focus, the old text is selected and
+		/// each key goes in at the caret; then the focus leaves the box (it commits on Validated).
+		/// </summary>
+		internal static void Type(MyUpDownText box, string text)
+		{
+			box.FocusTxt();
+			Application.DoEvents();
+			TextBox t = box.txt_value;
+			Assert.True(t.Focused, box.Name + " took no focus");
+			t.SelectAll();
+			foreach (char c in text)
+				t.SelectedText = c.ToString();
+			Call(t, "OnValidated", EventArgs.Empty);
+			Call(t, "OnLostFocus", EventArgs.Empty);
+		}
+
 		private static void Type(MyUpDownText box, float value)
 		{
-			box.Text = value.ToString();
-			Call(box, "BaseText_Validated", box, EventArgs.Empty);
+			Type(box, value.ToString());
 		}
 
 		/// <summary>Presses the strip's button with the left mouse button.</summary>

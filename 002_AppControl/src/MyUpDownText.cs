@@ -844,6 +844,11 @@ namespace AppControl
             {
                 return;
             }
+            // A minus sign alone (before the unit) begins a negative number and is left as typed.
+            if ((this.Unit == "" ? this.BaseText.Text : this.BaseText.Text.Replace(this.Unit, "")).Trim() == "-")
+            {
+                return;
+            }
             try
             {
                 int num = -1;
@@ -870,21 +875,28 @@ namespace AppControl
                 {
                     num2 = (float)Convert.ToDouble(this.BaseText.Text);
                 }
-                // Max is checked before min, so min wins when the two overlap.
-                if (this.MaxValue < num2)
+                // Only a number that more digits cannot bring into the range (of the entries shown,
+                // for a box listing Items) is clamped: above the maximum and not negative, or below
+                // the minimum and not positive. One still being typed ("5.", "-0.", "-6" of -80)
+                // stays as typed. Max is checked before min, so min wins when the two overlap.
+                float typed = num2, max = this.GetSwitchValue(this.MaxValue), min = this.GetSwitchValue(this.MinValue);
+                if (max < num2 && num2 >= 0)
                 {
-                    num2 = this.MaxValue;
+                    num2 = max;
                 }
-                if (this.MinValue > num2)
+                if (min > num2 && num2 <= 0)
                 {
-                    num2 = this.MinValue;
+                    num2 = min;
                 }
-                int selectionStart = this.BaseText.SelectionStart;
-                // Replaces everything before the unit with the clamped float and keeps the caret
-                // position. Example: with MaxValue 0, "5 dB" becomes "0dB", because the space goes
-                // with the number.
-                this.BaseText.Text = this.BaseText.Text.Remove(0, length).Insert(0, num2 + "");
-                this.BaseText.SelectionStart = selectionStart;
+                if (num2 != typed)
+                {
+                    int selectionStart = this.BaseText.SelectionStart;
+                    // Replaces everything before the unit with the clamped float and keeps the caret
+                    // position. Example: with MaxValue 0, "5 dB" becomes "0dB", because the space goes
+                    // with the number.
+                    this.BaseText.Text = this.BaseText.Text.Remove(0, length).Insert(0, num2 + "");
+                    this.BaseText.SelectionStart = selectionStart;
+                }
             }
             catch (FormatException)
             {
@@ -908,7 +920,14 @@ namespace AppControl
             {
                 return;
             }
+            // A minus sign left alone is no number: the box shows its value again and sends nothing.
+            if ((this.Unit == "" ? this.BaseText.Text : this.BaseText.Text.Replace(this.Unit, "")).Trim() == "-")
+            {
+                this.BaseText.Text = this.FormatShown(this._value);
+                return;
+            }
             float num = 0f;
+            float old = this._value;
             try
             {
                 // An empty unit is not searched for (IndexOf("") is 0 and would parse an empty number).
