@@ -403,6 +403,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void NoiseGateShowsThrdAttackAndReleaseOnly()
+		{
+			using (Form host = new Form())
+			{
+				Frm002 frm = HostedInputPage(host);
+				MyDrcControl ng = Field<MyDrcControl>(frm, "tb_Niose");
+				ng.Refresh();
+				// the designer's noise gate has no Ratio, Hold or Knee, and the page sends none of them
+				foreach (string hidden in new[] { "txt_Ratio", "txt_Hold", "txt_Knee" })
+					Assert.False(Field<MyUpDownText>(ng, hidden).Visible, hidden);
+			}
+		}
+
+		[Fact]
 		public void PhantomPowerAndFeedbackReachTheDevice()
 		{
 			ProPhantomPower pp = Mess.PowerList["In0"];

@@ -7,7 +7,8 @@
 --   chnkeys channel groups of IN_MODE.
 -- Param: defaults and ranges per module parameter (parmname = field of the value class;
 --   PEQ Fc defvalue lists one frequency per band; MIXER Mute defvalue lists the routes that start unmuted;
---   fixedval 'names|codes' for selections).
+--   fixedval 'names|codes' for selections; enable F: the page shows no box for it, as the noise gate's
+--   designer has Ratio, Hold and Knee).
 
 CREATE TABLE SysLang(langid TEXT, frm TEXT, cname TEXT, ctext TEXT, tptext TEXT, lbltext TEXT, texttype INTEGER);
 CREATE TABLE LangType(langid TEXT, tpname TEXT);
@@ -97,11 +98,11 @@ INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'DELAY', 'Out', 'Time', '0', '0', '100', '0.02', '48000', 'ms', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'DELAY', 'Out', 'Bypass', '0', '0', '1', '1', '', '', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'NG', 'In', 'Thrd', '-80', '-80', '0', '1', '', 'dB', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'NG', 'In', 'Ratio', '10', '1', '100', '1', '', '', 'T');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'NG', 'In', 'Ratio', '10', '1', '100', '1', '', '', 'F');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'NG', 'In', 'Attack', '5', '1', '1000', '1', '', 'ms', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'NG', 'In', 'Release', '200', '10', '3000', '1', '10,20,50,100,200,500,1000,2000,3000', 'ms', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'NG', 'In', 'Hold', '10', '0', '1000', '1', '', 'ms', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'NG', 'In', 'Knee', '0', '0', '12', '1', '', 'dB', 'T');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'NG', 'In', 'Hold', '10', '0', '1000', '1', '', 'ms', 'F');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'NG', 'In', 'Knee', '0', '0', '12', '1', '', 'dB', 'F');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'NG_BPS', 'In', 'Bypass', '0', '0', '1', '1', '', '', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'LIMIT', 'Out', 'Thrd', '0', '-40', '0', '1', '', 'dB', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'LIMIT', 'Out', 'Ratio', '100', '1', '100', '1', '', '', 'T');
@@ -214,11 +215,11 @@ INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'DELAY', 'Out', 'Time', '0', '0', '100', '0.02', '48000', 'ms', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'DELAY', 'Out', 'Bypass', '0', '0', '1', '1', '', '', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'NG', 'In', 'Thrd', '-80', '-80', '0', '1', '', 'dB', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'NG', 'In', 'Ratio', '10', '1', '100', '1', '', '', 'T');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'NG', 'In', 'Ratio', '10', '1', '100', '1', '', '', 'F');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'NG', 'In', 'Attack', '5', '1', '1000', '1', '', 'ms', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'NG', 'In', 'Release', '200', '10', '3000', '1', '10,20,50,100,200,500,1000,2000,3000', 'ms', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'NG', 'In', 'Hold', '10', '0', '1000', '1', '', 'ms', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'NG', 'In', 'Knee', '0', '0', '12', '1', '', 'dB', 'T');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'NG', 'In', 'Hold', '10', '0', '1000', '1', '', 'ms', 'F');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'NG', 'In', 'Knee', '0', '0', '12', '1', '', 'dB', 'F');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'NG_BPS', 'In', 'Bypass', '0', '0', '1', '1', '', '', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'LIMIT', 'Out', 'Thrd', '0', '-40', '0', '1', '', 'dB', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'LIMIT', 'Out', 'Ratio', '100', '1', '100', '1', '', '', 'T');
