@@ -403,7 +403,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void NoiseGateShowsThrdAttackAndReleaseOnly()
+		public void NoiseGateShowsThrdAttackReleaseAndItsReleaseArrowSendsTheNextValue()
 		{
 			using (Form host = new Form())
 			{
@@ -413,7 +413,61 @@ namespace Tests
 				// the designer's noise gate has no Ratio, Hold or Knee, and the page sends none of them
 				foreach (string hidden in new[] { "txt_Ratio", "txt_Hold", "txt_Knee" })
 					Assert.False(Field<MyUpDownText>(ng, hidden).Visible, hidden);
+				// the release box steps through its list of values (200 ms, then 500 ms)
+				MyUpDownText release = Field<MyUpDownText>(ng, "txt_Release");
+				Assert.Equal("200", release.Text.Trim());
+				OverviewTests.Arrow(release, true);
+				Assert.Equal("500", release.Text.Trim());
+				for (int i = 0; i < 100 && Field<System.Timers.Timer>(frm, "tmNg").Enabled; i++) { Application.DoEvents(); Thread.Sleep(20); }
 			}
+			ProRmsDrc gate = Mess.NoiseGateList["In0"];
+			StandIn.ReadBack(_row, gate, () => gate.RmsDrc.Release = 0);
+			Assert.Equal(500u, gate.RmsDrc.Release);
+		}
+
+		[Fact]
+		public void OpeningThePagesAndSwitchingChannelsSendsNothing()
+		{
+			// Out0 and Out1 linked for their delay and PEQ, as the link dialogs write it
+			_row["outgains"] = "OUT0,OUT1-1-DELAY=Time,Bypass.PEQ=Fc,Gain,Q,ByPass,Type";
+			_row["outputnum"] = Mess.OutputNames.Count;
+			int acks = 0;
+			DataReceive.AckEvents count = (k, err) => { if (k == _key) Interlocked.Increment(ref acks); };
+			DataReceive.RecAckEvents += count;
+			try
+			{
+				using (Form host = new Form())
+				{
+					Frm002 frm = HostedInputPage(host);
+					MyPanel chn = Field<MyPanel>(frm, "pnl_chn");
+					Raise(frm, "In_Click", chn.Controls["In1"]);
+					Raise(frm, "In_Click", chn.Controls["In0"]);
+					for (int i = 0; i < 40; i++) { Application.DoEvents(); Thread.Sleep(25); }
+				}
+				using (Form host = new Form())
+				using (Frm003 frm = new Frm003())
+				{
+					frm.DevRow = _row;
+					frm.Channel = "Out0";
+					frm.DeviceRows = new DataRow[] { _row };
+					frm.InitiForm();
+					frm.TopLevel = false;
+					host.Size = new System.Drawing.Size(1200, 700);
+					host.Controls.Add(frm);
+					host.Show();
+					frm.Show();
+					frm.RefreshForm();
+					MyPanel chn = Field<MyPanel>(frm, "pnl_chn");
+					Raise(frm, "Out_Click", chn.Controls["Out1"]);
+					Raise(frm, "Out_Click", chn.Controls["Out0"]);
+					for (int i = 0; i < 40; i++) { Application.DoEvents(); Thread.Sleep(25); }
+				}
+			}
+			finally
+			{
+				DataReceive.RecAckEvents -= count;
+			}
+			Assert.Equal(0, acks);
 		}
 
 		[Fact]

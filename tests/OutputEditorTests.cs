@@ -106,15 +106,17 @@ namespace Tests
 			_row["outgains"] = "OUT0,OUT1-1-LIMIT=Thrd";
 			MyDrcControl clip = Field<MyDrcControl>(_frm, "tb_Clip");
 			MyDrcControl comp = Field<MyDrcControl>(_frm, "tb_Comp");
-			// the user drags the limiter's threshold slider
-			MyNewTrackBar bar = Field<MyNewTrackBar>(clip, "tBar");
-			bar.GetType().GetMethod("UserSet", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { -12f });
-			WaitTimer("tm_Limter");
-			// then types a compressor ratio
-			Field<MyUpDownText>(comp, "txt_Ratio").Value = 7;
-			WaitTimer("tm_Limter");
-			// and switches the limiter's bypass
-			Raise(clip, "btn_ByPass_Click", null);
+			using (Host())
+			{
+				// the user drags the limiter's threshold slider
+				Drag(clip, -12f);
+				WaitTimer("tm_Limter");
+				// then types a compressor ratio
+				OverviewTests.Type(Field<MyUpDownText>(comp, "txt_Ratio"), "7");
+				WaitTimer("tm_Limter");
+				// and switches the limiter's bypass
+				Raise(clip, "btn_ByPass_Click", null);
+			}
 
 			ProPeakDrc limit = Mess.ClipList["Out0"];
 			StandIn.ReadBack(_row, limit, () => limit.PeakDrc.Thrd = 0);
@@ -128,6 +130,13 @@ namespace Tests
 			ProBypass bypass = Mess.ClipBypassList["Out0"];
 			StandIn.ReadBack(_row, bypass, () => bypass.Bypass.BpValue = 0);
 			Assert.Equal(1u, bypass.Bypass.BpValue);
+		}
+
+		/// <summary>Drags the panel's threshold slider to the value, as the mouse does.</summary>
+		private static void Drag(MyDrcControl drc, float value)
+		{
+			MyNewTrackBar bar = Field<MyNewTrackBar>(drc, "tBar");
+			bar.GetType().GetMethod("UserSet", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { value });
 		}
 
 		private Form Host()
@@ -176,18 +185,18 @@ namespace Tests
 		}
 
 		[Fact]
-		public void OutputDelayHighPassAndPeqBandReachTheDevice()
+		public void OutputDelayHighPassAndPeqBandTypedReachTheDevice()
 		{
-			// the user types a delay, a high-pass frequency (then leaves the box) and a band frequency
-			Field<MyUpDownText>(Field<DelayControl>(_frm, "delay"), "txt_value").Value = 10f;
-			MyHighLowTextBar hpf = Field<MyHighLowTextBar>(_frm, "HPF");
-			MyUpDownText box = Field<MyUpDownText>(hpf, "upDowTxt");
-			box.Value = 120f;
-			Raise(hpf, "upDowTxt_LostFocus", box);
-			WaitTimer("tmHlp");
-			EqControl band = Field<MyPanel>(_frm, "pnl").Controls["eqc_2"] as EqControl;
-			band.FreqValue = 3150f;
-			WaitTimer("tmEq");
+			using (Host())
+			{
+				// the user types a delay, a high-pass frequency and a band frequency
+				OverviewTests.Type(Field<MyUpDownText>(Field<DelayControl>(_frm, "delay"), "txt_value"), "10");
+				OverviewTests.Type(Field<MyUpDownText>(Field<MyHighLowTextBar>(_frm, "HPF"), "upDowTxt"), "120");
+				WaitTimer("tmHlp");
+				EqControl band = Field<MyPanel>(_frm, "pnl").Controls["eqc_2"] as EqControl;
+				OverviewTests.Type(Field<MyUpDownText>(band, "txt_Freq"), "3150");
+				WaitTimer("tmEq");
+			}
 
 			ProDelay delay = Mess.DelayList["Out0"];
 			StandIn.ReadBack(_row, delay, () => delay.Delay.Time = 0);

@@ -126,6 +126,23 @@ namespace Tests
 			Type(box, value.ToString());
 		}
 
+		/// <summary>Clicks the up or down button of the box (mouse down, up, click).</summary>
+		internal static void Arrow(MyUpDownText box, bool up)
+		{
+			System.Drawing.Rectangle r = (System.Drawing.Rectangle)typeof(MyUpDownText).GetProperty(up ? "UpSpinButtonRect" : "DownSpinButtonRect1",
+				BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+			MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+			Call(box, "OnMouseDown", at);
+			Call(box, "OnMouseUp", at);
+			Call(box, "OnClick", EventArgs.Empty);
+		}
+
+		/// <summary>Drags the fader's slider to the value, as the mouse does.</summary>
+		private static void Drag(MyNiceTextBar bar, float value)
+		{
+			Call(Get<MyNewTrackBar>(bar, "tBar"), "UserSet", value);
+		}
+
 		/// <summary>Presses the strip's button with the left mouse button.</summary>
 		private static void Press(Control owner, string button)
 		{
@@ -246,7 +263,7 @@ namespace Tests
 			RouteControl row1 = Route("Out1");
 			Control in2 = row1.Controls["In2-Out1"];
 			Call(row1, "btn_Click", in2, EventArgs.Empty);
-			bar.Value = -10f;
+			Drag(bar, -10f);
 			// the page sends the route's gain on its timer's tick
 			Assert.True(Until(() => !Get<MyTimer>(_form, "tm").Enabled));
 			ProMixer m = _dm.MixerList["In2-Out1"];
@@ -301,7 +318,7 @@ namespace Tests
 				() => a.Mixer.Auto == auto && a.Mixer.Mute == mute && a.Mixer.Priority == 6));
 
 			// the selected input's pre-gain comes from the page's mix gain bar
-			Get<MyNiceTextBar>(amc, "tb_MixGain").Value = 4f;
+			Drag(Get<MyNiceTextBar>(amc, "tb_MixGain"), 4f);
 			Assert.True(ReadBack(a, () => a.Mixer.Pre_Gain = 0, () => a.Mixer.Pre_Gain == 4f));
 
 			AutoMixSwitch gain = Get<AutoMixSwitch>(amc, "autoGain");

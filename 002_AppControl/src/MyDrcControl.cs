@@ -555,10 +555,13 @@ namespace AppControl
         [CategoryAttribute("附加属性"), DescriptionAttribute("启控时间")]
         public uint AttackValue
         {
-            get{return txt_Attack.Value <= AttackMaxValue && txt_Attack.Value >= AttackMinValue ? (uint)txt_Attack.Value : (AttackMaxValue - AttackMinValue) / 2;}
+            // With FixValues the box holds a position in its list (see OnPaint): the value is the
+            // entry at that position, and a value set is looked up (added when not listed yet).
+            get{return txt_Attack.Value <= AttackMaxValue && txt_Attack.Value >= AttackMinValue ? (uint)txt_Attack.GetSwitchValue(txt_Attack.Value) : (AttackMaxValue - AttackMinValue) / 2;}
             set
             {
-                _byCode = true; txt_Attack.Value = (short)value; _byCode = false;
+                if (txt_Attack.Items.Count > 0 && !txt_Attack.Items.Contains(value)) { txt_Attack.Items.Add(value); txt_Attack.MaxValue = txt_Attack.Items.Count - 1; }
+                _byCode = true; txt_Attack.Value = (short)txt_Attack.SetSwitchValue(value); _byCode = false;
             }
         }
         /// <summary>
@@ -573,7 +576,7 @@ namespace AppControl
             }
             set
             {
-                txt_Attack.MaxValue = (short)value;
+                if (txt_Attack.Items.Count == 0) txt_Attack.MaxValue = (short)value;
             }
         }
         /// <summary>
@@ -588,7 +591,7 @@ namespace AppControl
             }
             set
             {
-                txt_Attack.MinValue = (short)value;
+                if (txt_Attack.Items.Count == 0) txt_Attack.MinValue = (short)value;
             }
         }
         /// <summary>
@@ -600,11 +603,13 @@ namespace AppControl
         public uint ReleaseValue
         { get
         {
-            return txt_Release.Value <= ReleaseMaxValue && txt_Release.Value >= ReleaseMinValue ? (uint)txt_Release.Value : (ReleaseMaxValue - ReleaseMinValue) / 2;
+            // A position in the list with FixValues, as AttackValue.
+            return txt_Release.Value <= ReleaseMaxValue && txt_Release.Value >= ReleaseMinValue ? (uint)txt_Release.GetSwitchValue(txt_Release.Value) : (ReleaseMaxValue - ReleaseMinValue) / 2;
         }
             set
             {
-                _byCode = true; txt_Release.Value = (short)value; _byCode = false;
+                if (txt_Release.Items.Count > 0 && !txt_Release.Items.Contains(value)) { txt_Release.Items.Add(value); txt_Release.MaxValue = txt_Release.Items.Count - 1; }
+                _byCode = true; txt_Release.Value = (short)txt_Release.SetSwitchValue(value); _byCode = false;
             }
         }
         /// <summary>
@@ -619,7 +624,7 @@ namespace AppControl
             }
             set
             {
-                txt_Release.MaxValue = (short)value;
+                if (txt_Release.Items.Count == 0) txt_Release.MaxValue = (short)value;
             }
         }
         /// <summary>
@@ -634,7 +639,7 @@ namespace AppControl
             }
             set
             {
-                txt_Release.MinValue = (short)value;
+                if (txt_Release.Items.Count == 0) txt_Release.MinValue = (short)value;
             }
         }
         /// <summary>
@@ -1431,42 +1436,36 @@ namespace AppControl
             _byCode = true; this.tBar.Value = this.txt_Thrd.Value = (short)this.ThrdValue; _byCode = false;
             if (_fixValues != null)
             {
-                // Attack and Release are shown as indexes into one sorted, de-duplicated list made
+                // Attack and Release are shown as positions in one sorted, de-duplicated list made
                 // of FixValues plus the current Attack and Release values, so both current values
-                // always have an index.
-                var qurey = from value in _fixValues.Concat(new uint[] { AttackValue, ReleaseValue }).Distinct() orderby value ascending select value;
+                // always have a position. Each box lists every entry, shows the one at its position
+                // and steps one entry; the upright panels keep the width their layout gives the boxes.
+                uint attack = AttackValue, release = ReleaseValue;
+                txt_Attack.Increment = txt_Release.Increment = 1;
+                var qurey = from value in _fixValues.Concat(new uint[] { attack, release }).Distinct() orderby value ascending select value;
                 uint[] list = qurey.ToArray();
 
                 txt_Attack.Items.Clear();
-                // Attack lists only the inner entries, skipping the first and last of the sorted
-                // list; with list {1,5,10,20} it gets items 5 and 10.
-                for (int i = 1; i < list.Length - 1; i++)
+                for (int i = 0; i < list.Length; i++)
                 {
                     txt_Attack.Items.Add(list[i]);
                 }
-                // Attack's upper bound is the list length while Release's is length minus one;
-                // with four entries Attack may step to 4 and Release to 3.
-                txt_Attack.MaxValue = (short)list.Length;
+                txt_Attack.MaxValue = (short)(list.Length - 1);
                 txt_Attack.MinValue = 0;
-                txt_Attack.Width = 25;
-                
-                // IndexOf is taken on the full list, so the Attack index counts the skipped first
-                // entry as position 0.
-                txt_Attack.Value = (short)Array.IndexOf(list, AttackValue);
+                if (base.Height <= base.Width) txt_Attack.Width = 25;
+                txt_Attack.Value = (short)Array.IndexOf(list, attack);
 
 
 
                 txt_Release.Items.Clear();
-                // Release starts at the second entry and keeps the last, so its items run from
-                // list[1] to the end.
-                for (int i = 1; i < list.Length; i++)
+                for (int i = 0; i < list.Length; i++)
                 {
                     txt_Release.Items.Add(list[i]);
                 }
                 txt_Release.MaxValue = (short)(list.Length - 1);
                 txt_Release.MinValue = 0;
-                txt_Release.Width = 25;
-                txt_Release.Value = (short)Array.IndexOf(list, ReleaseValue);
+                if (base.Height <= base.Width) txt_Release.Width = 25;
+                txt_Release.Value = (short)Array.IndexOf(list, release);
             }
             #endregion
             

@@ -59,6 +59,7 @@ namespace AppControl
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private EventHandler UpDowClickHandler;
         private bool _lostfocus = false;
+        private bool _byCode;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private MouseEventHandler BarMouseDownHandler;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -289,12 +290,14 @@ namespace AppControl
             }
             set
             {
-                // Assigning the value the slider already holds does nothing: no text update and no
-                // ValueChanged.
+                // Assigning the value the slider already holds does nothing: no text update. A value
+                // set by code raises no ValueChanged (the slider's move neither).
                 if (value != this.tBar.Value)
                 {
                     this._value = value;
+                    this._byCode = true;
                     this.tBar.Value = this._value;
+                    this._byCode = false;
                     if ((decimal)this._value >= (decimal)this.MinValue)
                     {
                         // The format string is "0." plus one '0' per decimal place. Places 2 turns
@@ -308,10 +311,6 @@ namespace AppControl
                         // from MinValueText padded to Places, so MinValueText must be non-null
                         // here.
                         this.upDowTxt.Text = this._value.ToString("0." + this.MinValueText.PadLeft(this.Places, '0'));
-                    }
-                    if (this.ValueChangedHandler != null)
-                    {
-                        this.ValueChangedHandler(this, new EventArgs());
                     }
                 }
             }
@@ -1067,7 +1066,7 @@ namespace AppControl
             {
                 this.upDowTxt.Text = string.Format("{0:f" + this.Places + "}", (double) this.tBar.Value) + " " + this.Unit;
             }
-            if (this.ValueChangedHandler != null)
+            if (this.ValueChangedHandler != null && !this._byCode)
             {
                 this.ValueChangedHandler(this, new EventArgs());
             }
@@ -1113,9 +1112,6 @@ namespace AppControl
                 {
                     pNum = this.MaxValue;
                 }
-                // The Value setter already raises ValueChanged when the number differs from the
-                // slider. The explicit raise below fires again regardless, so subscribers can see
-                // one or two events per edit.
                 this.Value = pNum;
                 if (this.ValueChangedHandler != null)
                 {

@@ -148,6 +148,12 @@ namespace AppControl
 
         protected virtual void OnValueChanged(EventArgs e)
         {
+            // A box listing Items shows the entry at its position (typing, the arrows and the wheel
+            // write the number).
+            if (this._items.Count > 0)
+            {
+                this.BaseText.Text = this.FormatShown(this._value);
+            }
             if (ValueChanged != null)
             {
                 ValueChanged(this, e);
@@ -156,7 +162,8 @@ namespace AppControl
 
         /// <summary>
         /// Clamps to MinValue first, then MaxValue. If MinValue is above MaxValue, a low value ends
-        /// at MinValue. A changed value raises ValueChanged; the setter never appends the unit.
+        /// at MinValue. A value set by code raises no ValueChanged (typing, the arrows and the wheel
+        /// do); the setter never appends the unit.
         /// </summary>
         [DefaultValue(0.0f), Description("控件的实际值"), Category("附加属性")]
         public float Value
@@ -202,7 +209,6 @@ namespace AppControl
                     this.BaseText.SelectionStart = this.BaseText.TextLength;
                     this.BaseText.SelectionLength = 0;
                     this.Refresh();
-                    this.OnValueChanged(new EventArgs());
                 }
             }
         }
@@ -945,14 +951,19 @@ namespace AppControl
                         else
                         {
                             num = (float)(Convert.ToDouble(this.BaseText.Text));
-                            this.Value = num;
+                            // A box listing Items takes the position of the typed entry.
+                            this.Value = this.SetSwitchValue(num);
                         }
                     }
                     else
                     {
                         num = (float)(Convert.ToDouble(this.BaseText.Text.Substring(0, num2)));
-                        this.Value = num;
+                        this.Value = this.SetSwitchValue(num);
                     }
+                }
+                if (this._value != old)
+                {
+                    this.OnValueChanged(new EventArgs());
                 }
             }
             catch (Exception)
@@ -1377,6 +1388,7 @@ namespace AppControl
         {
             if (this._focus && this.Enabled)
             {
+                float old = this._value;
                 if (e.Delta > 0)
                 {
                     this.Value += this.Increment;
@@ -1384,6 +1396,10 @@ namespace AppControl
                 else
                 {
                     this.Value -= this.Increment;
+                }
+                if (this._value != old)
+                {
+                    this.OnValueChanged(e);
                 }
                 this.Refresh();
             }

@@ -99,8 +99,8 @@ namespace AppClient
             set 
             {
                 myUpDownText1.Value = value;
-                // Calls the handler directly so the slider and listeners update on every
-                // assignment. The handler never reads its arguments, so passing null is accepted.
+                // Calls the handler directly so the slider follows. The null EventArgs marks a value
+                // set by code, which raises no ValueChanged.
                 myUpDownText1_ValueChanged(myUpDownText1, null);
             }
             get { return myUpDownText1.Value; }
@@ -118,7 +118,7 @@ namespace AppClient
             // example, with MinValue -60, MaxValue 100 and Value 0: (0 + 60) / 160 * 100 = 37.5,
             // truncated to 37.
             trackBar1.Value = (int)((myUpDownText1.Value - myUpDownText1.MinValue) / Math.Abs(myUpDownText1.MaxValue - myUpDownText1.MinValue) * 100.0f);
-            if (ValueChanged != null)
+            if (ValueChanged != null && e != null)
                 ValueChanged(this, EventArgs.Empty);
             mod = true;
         }

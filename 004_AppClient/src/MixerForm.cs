@@ -1639,36 +1639,42 @@ namespace AppClient
             // the comparison holds once both agree. For example, bar 25 gives 12.5 s.
             if ((Convert.ToSingle(tBarREMOUT1.Value) / Convert.ToSingle(2.0)) == txtREMOUT1.Value) return;
             txtREMOUT1.Value = Convert.ToSingle(tBarREMOUT1.Value) / Convert.ToSingle(2.0);    
+            txtREMOUT_ValueChanged(txtREMOUT1, EventArgs.Empty);
         }
 
         private void tBarREMOUT2_ValueChanged(object sender, decimal value)
         {
             if ((Convert.ToSingle(tBarREMOUT2.Value) / Convert.ToSingle(2.0)) == txtREMOUT2.Value) return;
             txtREMOUT2.Value = Convert.ToSingle(tBarREMOUT2.Value) / Convert.ToSingle(2.0);   
+            txtREMOUT_ValueChanged(txtREMOUT2, EventArgs.Empty);
         }
 
         private void tBarREMOUT3_ValueChanged(object sender, decimal value)
         {
             if ((Convert.ToSingle(tBarREMOUT3.Value) / Convert.ToSingle(2.0)) ==txtREMOUT3.Value) return;
             txtREMOUT3.Value = Convert.ToSingle(tBarREMOUT3.Value) / Convert.ToSingle(2.0);   
+            txtREMOUT_ValueChanged(txtREMOUT3, EventArgs.Empty);
         }
 
         private void tBarREMOUT4_ValueChanged(object sender, decimal value)
         {
             if ((Convert.ToSingle(tBarREMOUT4.Value) / Convert.ToSingle(2.0)) == txtREMOUT4.Value) return;
             txtREMOUT4.Value = Convert.ToSingle(tBarREMOUT4.Value) / Convert.ToSingle(2.0);    
+            txtREMOUT_ValueChanged(txtREMOUT4, EventArgs.Empty);
         }
 
         private void tBarREMOUT5_ValueChanged(object sender, decimal value)
         {
             if ((Convert.ToSingle(tBarREMOUT5.Value) / Convert.ToSingle(2.0)) == txtREMOUT5.Value) return;
             txtREMOUT5.Value = Convert.ToSingle(tBarREMOUT5.Value) / Convert.ToSingle(2.0);    
+            txtREMOUT_ValueChanged(txtREMOUT5, EventArgs.Empty);
         }
 
         private void tBarREMOUT6_ValueChanged(object sender, decimal value)
         {
             if ((Convert.ToSingle(tBarREMOUT6.Value) / Convert.ToSingle(2.0)) == txtREMOUT6.Value) return;
             txtREMOUT6.Value = Convert.ToSingle(tBarREMOUT6.Value) / Convert.ToSingle(2.0);   
+            txtREMOUT_ValueChanged(txtREMOUT6, EventArgs.Empty);
         }
 
         private void inputControl11_LineClick(object sender, EventArgs e)
