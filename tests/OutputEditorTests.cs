@@ -210,6 +210,37 @@ namespace Tests
 		}
 
 		[Fact]
+		public void LowPassArrowAndDelayArrowKeyAndWheelReachTheDevice()
+		{
+			ProHlpf low = Mess.LpfList["Out0"];
+			ProDelay delay = Mess.DelayList["Out0"];
+			using (Host())
+			{
+				// the low-pass frequency one step down with its down button
+				MyHighLowTextBar lpf = Field<MyHighLowTextBar>(_frm, "LPF");
+				uint fc = low.Hlpf.Fc;
+				OverviewTests.Arrow(Field<MyUpDownText>(lpf, "upDowTxt"), false);
+				Assert.True(lpf.FcValue < fc);
+				StandIn.ReadBack(_row, low, () => low.Hlpf.Fc = fc);
+				Assert.Equal((uint)lpf.FcValue, low.Hlpf.Fc);
+
+				// the delay one step up with the arrow key, then one down with the wheel
+				DelayControl dc = Field<DelayControl>(_frm, "delay");
+				MyUpDownText box = Field<MyUpDownText>(dc, "txt_value");
+				box.FocusTxt();
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box.txt_value, new object[] { new KeyEventArgs(Keys.Up) });
+				float up = dc.Value;
+				Assert.True(up > 0);
+				StandIn.ReadBack(_row, delay, () => delay.Delay.Time = 0);
+				Assert.Equal(up, delay.Delay.Time);
+				typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 5, -120) });
+				Assert.True(dc.Value < up);
+				StandIn.ReadBack(_row, delay, () => delay.Delay.Time = up);
+				Assert.Equal(dc.Value, delay.Delay.Time);
+			}
+		}
+
+		[Fact]
 		public void CopiedOutputFiltersArePastedIntoAnotherOutputAndReachTheDevice()
 		{
 			Mess.HpfList["Out0"].Hlpf.Fc = 180;

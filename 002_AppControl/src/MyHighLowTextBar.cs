@@ -1506,7 +1506,8 @@ namespace AppControl
 			// upDowTxt
 			// 
 			this.upDowTxt.Name = "upDowTxt";
-			this.upDowTxt.Click += new System.EventHandler(this.upDowTxt_Click);
+			// The spin buttons and the arrow keys step the value; a click into the text only puts the caret there.
+			this.upDowTxt.UpDownClick += new System.EventHandler(this.upDowTxt_Click);
 			this.upDowTxt.ValueChanged += new System.EventHandler(this.upDowTxt_ValueChanged);
 			this.upDowTxt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.upDowTxt_KeyPress);
 			this.upDowTxt.LostFocus += new System.EventHandler(this.upDowTxt_LostFocus);

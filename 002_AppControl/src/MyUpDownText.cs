@@ -124,13 +124,14 @@ namespace AppControl
             this.BaseText.BorderStyle = BorderStyle.None;
             this.BaseText.TextAlign = HorizontalAlignment.Right;
             this.Controls.Add(this.BaseText);
+            // First, so that an arrow key has set UpValue before the key steps the value.
+            this.InitShownText();
             this.InitEvents();
             // The timer is created here but is started only by the arrow keys and setValue.
             this.tm = new Timer();
             this.tm.Interval = 50;
             this.tm.Tick += tm_Tick;
             SetStyle(ControlStyles.ResizeRedraw, true);
-            this.InitShownText();
         }
 
         public event EventHandler IconClick;

@@ -184,10 +184,10 @@ namespace AppClient
                 // The curve is updated first, then the frame is sent at once, without the timer.
                 Eq.SetHlp(0, "H", Convert.ToUInt32(mhl.FcValue), mhl.SlopeValue, mhl.BypassValue);
 
-                // OLD and NEW are both clones of the stored high-pass filter, so HLPF_SendFrame
-                // receives two copies taken at the same moment.
+                // OLD is the stored high-pass filter, NEW the same with the stepped frequency.
                 Hlpf hlpfOld = dm.HpfList[_chn].Hlpf.Clone() as Hlpf;
                 Hlpf hlpfNew = dm.HpfList[_chn].Hlpf.Clone() as Hlpf;
+                hlpfNew.Fc = Convert.ToUInt32(mhl.FcValue);
                 Hashtable ht = new Hashtable();
                 ht.Add("OLD", hlpfOld);
                 ht.Add("NEW", hlpfNew);
@@ -200,6 +200,7 @@ namespace AppClient
 
                 Hlpf hlpfOld = dm.LpfList[_chn].Hlpf.Clone() as Hlpf;
                 Hlpf hlpfNew = dm.LpfList[_chn].Hlpf.Clone() as Hlpf;
+                hlpfNew.Fc = Convert.ToUInt32(mhl.FcValue);
                 Hashtable ht = new Hashtable();
                 ht.Add("OLD", hlpfOld);
                 ht.Add("NEW", hlpfNew);
