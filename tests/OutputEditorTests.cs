@@ -171,6 +171,22 @@ namespace Tests
 		}
 
 		[Fact]
+		public void CompressorSliderShowsItsThresholdInItsBox()
+		{
+			MyDrcControl comp = Field<MyDrcControl>(_frm, "tb_Comp");
+			using (Host())
+			{
+				Drag(comp, -33f);
+				WaitTimer("tm_Limter");
+				Assert.Equal(-33f, Field<MyUpDownText>(comp, "txt_Thrd").Value);
+				Assert.Equal("-33.00", Field<MyUpDownText>(comp, "txt_Thrd").Text.Trim());
+			}
+			ProRmsDrc compressor = Mess.CompList["Out0"];
+			StandIn.ReadBack(_row, compressor, () => compressor.RmsDrc.Thrd = 0);
+			Assert.Equal(-33f, compressor.RmsDrc.Thrd);
+		}
+
+		[Fact]
 		public void EqBypassBatchFinishesAndReachesTheDevice()
 		{
 			using (Host())

@@ -980,6 +980,7 @@ namespace AppControl
             // ThrdValue setter.
             _logo = DrcLogo.Thrd;
             _thrdValue = tBar.Value;
+            txt_Thrd.Value = tBar.Value;
             RaiseValueChanged(e);
         }
 
