@@ -152,7 +152,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void CompressorPanelStandsUprightWithSliderValueBoxesAndBypassInside()
+		public void CompressorAndLimiterPanelsStandUprightWithSliderValueBoxesAndBypassInside()
 		{
 			using (Host())
 			{
@@ -167,6 +167,20 @@ namespace Tests
 					System.Drawing.Rectangle r = c.RectangleToScreen(c.ClientRectangle);
 					Assert.True(r.Width > 0 && r.Height > 0 && inside.Contains(r), c.Name + " " + r + " outside " + inside);
 				}
+				// the limiter below it shows the threshold and release its designer gives room for; every
+				// shown value box keeps its text clear of its up/down buttons
+				MyDrcControl clip = Field<MyDrcControl>(_frm, "tb_Clip");
+				clip.Refresh();
+				foreach (MyDrcControl drc in new[] { comp, clip })
+					foreach (MyUpDownText box in new[] { "txt_Thrd", "txt_Ratio", "txt_Hold", "txt_Attack", "txt_Release", "txt_Knee" }
+						.Select(n => Field<MyUpDownText>(drc, n)).Where(b => b.Visible))
+					{
+						System.Drawing.Rectangle r = box.RectangleToScreen(box.ClientRectangle);
+						Assert.True(drc.RectangleToScreen(drc.ClientRectangle).Contains(r), box.Name + " " + r + " outside " + drc.Name);
+						System.Drawing.Rectangle spin = (System.Drawing.Rectangle)typeof(MyUpDownText).GetProperty("UpSpinButtonRect",
+							BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+						Assert.True(box.txt_value.Right <= spin.X, drc.Name + "." + box.Name + ": text under its buttons");
+					}
 			}
 		}
 

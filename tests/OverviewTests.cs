@@ -257,6 +257,19 @@ namespace Tests
 		}
 
 		[Fact]
+		public void StripBoxesShowTheirWholeValue()
+		{
+			foreach (MyUpDownText box in new[] { "txt_Gain", "txt_Ng", "txt_Delay" }.Select(n => Get<MyUpDownText>(In("In0"), n))
+				.Concat(new[] { "txt_Gain", "txt_Delay", "txt_Limit" }.Select(n => Get<MyUpDownText>(Out("Out0"), n))))
+			{
+				TextBox t = box.txt_value;
+				Assert.True(t.Top >= 0 && t.Bottom <= box.Height, box.Name + ": text " + t.Bounds + " outside " + box.Size);
+				int width = TextRenderer.MeasureText(t.Text, t.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding).Width;
+				Assert.True(width <= t.Width, box.Name + ": '" + t.Text + "' (" + width + ") wider than " + t.Width);
+			}
+		}
+
+		[Fact]
 		public void RouteClickSetsTheMixGainAndDoubleClickTogglesTheRoute()
 		{
 			MyNiceTextBar bar = Get<MyNiceTextBar>(_form, "tb_MixGain");

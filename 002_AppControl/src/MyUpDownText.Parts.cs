@@ -92,14 +92,14 @@ namespace AppControl
             set { this._upDownWidth = value; this.Invalidate(); }
         }
 
-        /// <summary>Width of the spin button column.</summary>
+        /// <summary>Width of the spin button column; a set width is kept to the box's height (at least 16), so the text keeps its room.</summary>
         protected int SpinWidth
         {
             get
             {
                 if (this._upAndDownButtonWidth > 0)
                 {
-                    return this._upAndDownButtonWidth;
+                    return Math.Min(this._upAndDownButtonWidth, Math.Max(16, base.Height));
                 }
                 if (this._upDownWidth > 0f)
                 {

@@ -149,12 +149,10 @@ namespace AppControl
 
         protected virtual void OnValueChanged(EventArgs e)
         {
-            // A box listing Items shows the entry at its position (typing, the arrows and the wheel
-            // write the number).
-            if (this._items.Count > 0)
-            {
-                this.BaseText.Text = this.FormatShown(this._value);
-            }
+            // A value the user changed shows as a value set by code does: a box listing Items shows
+            // the entry at its position, and the arrows' unit no longer pushes the number out of a
+            // small box.
+            this.BaseText.Text = this.FormatShown(this._value);
             if (ValueChanged != null)
             {
                 ValueChanged(this, e);
@@ -184,8 +182,8 @@ namespace AppControl
                     value = this.MaxValue;
                 }
                 // An unchanged value leaves the text as typed, so re-entering the same number
-                // keeps its own format.
-                if (value != this._value)
+                // keeps its own format; a box with no text yet shows it.
+                if (value != this._value || this.BaseText.Text == "")
                 {
                     this._value = value;
                     if (this.Places == 0)
@@ -195,9 +193,9 @@ namespace AppControl
                     }
                     else
                     {
-                        // At the minimum with decimals, MinValueText replaces the number. Example:
-                        // Places 2 shows -12.5 as "-12.50".
-                        if (value == this.MinValue)
+                        // At the minimum with decimals, MinValueText (when one is set) replaces the
+                        // number. Example: Places 2 shows -12.5 as "-12.50".
+                        if (value == this.MinValue && this.MinValueText != "")
                         {
                             this.BaseText.Text = this.MinValueText;
                         }
@@ -702,9 +700,9 @@ namespace AppControl
         }
 
         /// <summary>
-        /// SpinWidth (16 px by default) wide, top half, just left of the drop button. Example: Width
-        /// 100, Height 24 gives (71, 0, 16, 12). When hidden, Right is -200 against X -100, so no mouse position can
-        /// match.
+        /// SpinWidth (16 px by default) wide, top half, just left of the drop button (at the right
+        /// edge while the drop button is hidden). Example: Width 100, Height 24 gives (71, 0, 16, 12).
+        /// When hidden, Right is -200 against X -100, so no mouse position can match.
         /// </summary>
         protected virtual Rectangle UpSpinButtonRect
         {
@@ -712,7 +710,7 @@ namespace AppControl
             {
                 if (this.ShowUpDown)
                 {
-                    return new Rectangle(base.Width - this.DownButtonRect.Width - this.SpinWidth, 0, this.SpinWidth, base.Height / 2);
+                    return new Rectangle(base.Width - (this.ShowDownButton ? this.DownButtonRect.Width : 0) - this.SpinWidth, 0, this.SpinWidth, base.Height / 2);
                 }
                 return new Rectangle(-100, -100, -100, -100);
             }
@@ -728,7 +726,7 @@ namespace AppControl
             {
                 if (this.ShowUpDown)
                 {
-                    return new Rectangle(base.Width - this.DownButtonRect.Width - this.SpinWidth, base.Height / 2, this.SpinWidth, base.Height / 2);
+                    return new Rectangle(base.Width - (this.ShowDownButton ? this.DownButtonRect.Width : 0) - this.SpinWidth, base.Height / 2, this.SpinWidth, base.Height / 2);
                 }
                 return new Rectangle(-100, -100, -100, -100);
             }
@@ -767,8 +765,9 @@ namespace AppControl
         }
 
         /// <summary>
-        /// Centres the box vertically, then lifts it 4 px. Example: Height 24 with 12 px text gives
-        /// y = 2. The width leaves 44 px on the right for the buttons.
+        /// Centres the box vertically, then lifts it 4 px, but not out of the control (a box 14 px
+        /// high keeps its 13 px text at y = 0). Example: Height 24 with 12 px text gives y = 2. The
+        /// width leaves 44 px on the right for the buttons.
         /// </summary>
         protected virtual void PositionTextBox()
         {
@@ -777,7 +776,7 @@ namespace AppControl
                 return;
             }
             int height = TextRenderer.MeasureText(this.BaseText.Text, this.Font).Height;
-            this.BaseText.Location = new Point(3, base.Height / 2 - height / 2 - 4);
+            this.BaseText.Location = new Point(3, Math.Max(0, Math.Min(base.Height / 2 - height / 2 - 4, base.Height - this.BaseText.Height)));
             this.BaseText.Width = base.Width - 32 - 12;
         }
 
@@ -1004,18 +1003,18 @@ namespace AppControl
             {
                 this.BaseText.Text = this._minValue + "";
             }
-            // Text width by button layout, for Width 100: spin and drop buttons 56, spin only 68,
-            // drop only 87, neither 99.
+            // Text width by button layout, for Width 100: with the spin buttons up to them (spin and
+            // drop buttons 67, spin only 80), drop only 87, neither 99.
             if (this.ShowUpDown)
             {
                 if (this.ShowDownButton)
                 {
-                    this.BaseText.Width = base.Width - 32 - 12;
+                    this.BaseText.Width = this.UpSpinButtonRect.X - 4;
                     this.ForeColor = Color.FromArgb(110, 110, 110);
                 }
                 else
                 {
-                    this.BaseText.Width = base.Width - 32 - 13 + 13;
+                    this.BaseText.Width = this.UpSpinButtonRect.X - 4;
                     this.ForeColor = Color.FromArgb(110, 110, 110);
                 }
             }

@@ -7,8 +7,8 @@
 --   chnkeys channel groups of IN_MODE.
 -- Param: defaults and ranges per module parameter (parmname = field of the value class;
 --   PEQ Fc defvalue lists one frequency per band; MIXER Mute defvalue lists the routes that start unmuted;
---   fixedval 'names|codes' for selections; enable F: the page shows no box for it, as the noise gate's
---   designer has Ratio, Hold and Knee).
+--   fixedval 'names|codes' for selections; enable F: the page shows no box for it, as the designers of the
+--   noise gate and the limiter have Ratio, Hold and Knee).
 
 CREATE TABLE SysLang(langid TEXT, frm TEXT, cname TEXT, ctext TEXT, tptext TEXT, lbltext TEXT, texttype INTEGER);
 CREATE TABLE LangType(langid TEXT, tpname TEXT);
@@ -105,11 +105,11 @@ INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'NG', 'In', 'Knee', '0', '0', '12', '1', '', 'dB', 'F');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'NG_BPS', 'In', 'Bypass', '0', '0', '1', '1', '', '', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'LIMIT', 'Out', 'Thrd', '0', '-40', '0', '1', '', 'dB', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'LIMIT', 'Out', 'Ratio', '100', '1', '100', '1', '', '', 'T');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'LIMIT', 'Out', 'Ratio', '100', '1', '100', '1', '', '', 'F');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'LIMIT', 'Out', 'Attack', '1', '1', '1000', '1', '', 'ms', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'LIMIT', 'Out', 'Release', '100', '10', '3000', '1', '', 'ms', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'LIMIT', 'Out', 'Hold', '0', '0', '1000', '1', '', 'ms', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'LIMIT', 'Out', 'Knee', '0', '0', '12', '1', '', 'dB', 'T');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'LIMIT', 'Out', 'Hold', '0', '0', '1000', '1', '', 'ms', 'F');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'LIMIT', 'Out', 'Knee', '0', '0', '12', '1', '', 'dB', 'F');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'LIMIT_BPS', 'Out', 'Bypass', '0', '0', '1', '1', '', '', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'COMPRESSOR', 'Out', 'Thrd', '-20', '-60', '0', '1', '', 'dB', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16909058, 'COMPRESSOR', 'Out', 'Ratio', '2', '1', '100', '1', '', '', 'T');
@@ -222,11 +222,11 @@ INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'NG', 'In', 'Knee', '0', '0', '12', '1', '', 'dB', 'F');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'NG_BPS', 'In', 'Bypass', '0', '0', '1', '1', '', '', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'LIMIT', 'Out', 'Thrd', '0', '-40', '0', '1', '', 'dB', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'LIMIT', 'Out', 'Ratio', '100', '1', '100', '1', '', '', 'T');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'LIMIT', 'Out', 'Ratio', '100', '1', '100', '1', '', '', 'F');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'LIMIT', 'Out', 'Attack', '1', '1', '1000', '1', '', 'ms', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'LIMIT', 'Out', 'Release', '100', '10', '3000', '1', '', 'ms', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'LIMIT', 'Out', 'Hold', '0', '0', '1000', '1', '', 'ms', 'T');
-INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'LIMIT', 'Out', 'Knee', '0', '0', '12', '1', '', 'dB', 'T');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'LIMIT', 'Out', 'Hold', '0', '0', '1000', '1', '', 'ms', 'F');
+INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'LIMIT', 'Out', 'Knee', '0', '0', '12', '1', '', 'dB', 'F');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'LIMIT_BPS', 'Out', 'Bypass', '0', '0', '1', '1', '', '', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'COMPRESSOR', 'Out', 'Thrd', '-20', '-60', '0', '1', '', 'dB', 'T');
 INSERT INTO Param(proid, module, chntype, parmname, defvalue, minvalue, maxvalue, step, fixedval, unit, enable) VALUES(16908801, 'COMPRESSOR', 'Out', 'Ratio', '2', '1', '100', '1', '', '', 'T');
