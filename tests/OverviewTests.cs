@@ -436,6 +436,13 @@ namespace Tests
 			Type(Get<MyUpDownText>(Out("Out0"), "txt_Limit"), -99f);
 			ProPeakDrc l = _dm.ClipList["Out0"];
 			Assert.True(ReadBack(l, () => l.PeakDrc.Thrd = 0, () => l.PeakDrc.Thrd == -40f));
+			// a negative delay (0 and up) ends at 0, shown and sent
+			MyUpDownText delay = Get<MyUpDownText>(ic, "txt_Delay");
+			Type(delay, "5");
+			Type(delay, "-12.5");
+			Assert.Equal(0f, float.Parse(delay.Text));
+			ProDelay d = _dm.DelayList["In2"];
+			Assert.True(ReadBack(d, () => d.Delay.Time = 5, () => d.Delay.Time == 0));
 		}
 	}
 }

@@ -832,8 +832,8 @@ namespace AppControl
 
         /// <summary>
         /// Acts only on enabled, focused typing. Empty text and MinValueText are left for the user
-        /// to finish. The value is parsed and clamped here, but not stored; storing happens in
-        /// Validated.
+        /// to finish. The value is only parsed here (text that is no number brings the value back);
+        /// clamping and storing happen in Validated.
         /// </summary>
         private void BaseText_TextChanged(object sender, EventArgs e)
         {
@@ -881,28 +881,9 @@ namespace AppControl
                 {
                     num2 = (float)Convert.ToDouble(this.BaseText.Text);
                 }
-                // Only a number that more digits cannot bring into the range (of the entries shown,
-                // for a box listing Items) is clamped: above the maximum and not negative, or below
-                // the minimum and not positive. One still being typed ("5.", "-0.", "-6" of -80)
-                // stays as typed. Max is checked before min, so min wins when the two overlap.
-                float typed = num2, max = this.GetSwitchValue(this.MaxValue), min = this.GetSwitchValue(this.MinValue);
-                if (max < num2 && num2 >= 0)
-                {
-                    num2 = max;
-                }
-                if (min > num2 && num2 <= 0)
-                {
-                    num2 = min;
-                }
-                if (num2 != typed)
-                {
-                    int selectionStart = this.BaseText.SelectionStart;
-                    // Replaces everything before the unit with the clamped float and keeps the caret
-                    // position. Example: with MaxValue 0, "5 dB" becomes "0dB", because the space goes
-                    // with the number.
-                    this.BaseText.Text = this.BaseText.Text.Remove(0, length).Insert(0, num2 + "");
-                    this.BaseText.SelectionStart = selectionStart;
-                }
+                // The text stays as typed: a number being typed ("5.", "-0.", "-6" of -80) is kept, and
+                // leaving the box clamps it (a clamp at each key ran on with the next digits: -12.5
+                // typed into 0..100 ended as 2.5).
             }
             catch (FormatException)
             {
@@ -932,7 +913,7 @@ namespace AppControl
                 this.BaseText.Text = this.FormatShown(this._value);
                 return;
             }
-            float num = 0f;
+            float num = float.NaN;
             float old = this._value;
             try
             {
@@ -964,6 +945,11 @@ namespace AppControl
                 if (this._value != old)
                 {
                     this.OnValueChanged(new EventArgs());
+                }
+                else if (!float.IsNaN(num) && num != this.GetSwitchValue(this._value))
+                {
+                    // A number out of range left the value as it was: the box shows that value again.
+                    this.BaseText.Text = this.FormatShown(this._value);
                 }
             }
             catch (Exception)
