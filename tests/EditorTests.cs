@@ -61,6 +61,12 @@ namespace Tests
 			return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 		}
 
+		/// <summary>Clicks the named button of the control (a fader's Mute or Phase).</summary>
+		private static void Click(object owner, string button)
+		{
+			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(owner, button), new object[] { EventArgs.Empty });
+		}
+
 		/// <summary>The input page inside a window, as the workspace shows it (its progress bar goes on its parent).</summary>
 		private Frm002 HostedInputPage(Form host)
 		{
@@ -113,15 +119,22 @@ namespace Tests
 		}
 
 		[Fact]
-		public void InputPagePhaseButtonReachesTheDevice()
+		public void InputPageFaderMuteAndPhaseButtonsReachTheDevice()
 		{
 			using (Frm002 frm = InputPage())
 			{
+				// muted, then unmuted again (the button stays clickable); the phase turned over once
 				MyNiceTextBar bar = Field<MyNiceTextBar>(frm, "tb_Gain");
-				Raise(frm, "tb_Gain_InvertButtonClick", bar);
 				ProGain gain = Mess.GainList["In0"];
+				Click(bar, "btn_Mute");
+				Assert.Equal((byte)1, gain.Gain.Mute);
+				Assert.True(Field<Control>(bar, "btn_Mute").Enabled);
+				Click(bar, "btn_Mute");
+				Click(bar, "btn_Phase");
 				Assert.Equal((byte)1, gain.Gain.Phase);
-				StandIn.ReadBack(_row, gain, () => gain.Gain.Phase = 0);
+				Assert.True(Field<Control>(bar, "btn_Phase").Enabled);
+				StandIn.ReadBack(_row, gain, () => { gain.Gain.Mute = 1; gain.Gain.Phase = 0; });
+				Assert.Equal((byte)0, gain.Gain.Mute);
 				Assert.Equal((byte)1, gain.Gain.Phase);
 			}
 		}
@@ -138,8 +151,7 @@ namespace Tests
 				frm.Channel = "Out0";
 				frm.DeviceRows = new DataRow[] { _row };
 				frm.InitiForm();
-				MyNiceTextBar bar = Field<MyNiceTextBar>(frm, "tb_Gain");
-				Raise(frm, "tb_Gain_MuteButtonClick", bar);
+				Click(Field<MyNiceTextBar>(frm, "tb_Gain"), "btn_Mute");
 			}
 			ProGain linked = Mess.GainList["Out1"];
 			Assert.Equal(Mess.GainList["Out0"].Gain.Mute, linked.Gain.Mute);
@@ -423,12 +435,80 @@ namespace Tests
 			{
 				frm.Show();
 				DelayControl delay = Field<DelayControl>(frm, "delay");
-				Field<MyUpDownText>(delay, "txt_value").Value = 12.5f;
+				OverviewTests.Type(Field<MyUpDownText>(delay, "txt_value"), "12.5");
 			}
 			ProDelay d = Mess.DelayList["In0"];
 			Assert.Equal(12.5f, d.Delay.Time);
 			StandIn.ReadBack(_row, d, () => d.Delay.Time = 0);
 			Assert.Equal(12.5f, d.Delay.Time);
+		}
+
+		[Fact]
+		public void NoiseGateShowsThrdAttackReleaseAndItsReleaseArrowSendsTheNextValue()
+		{
+			using (Form host = new Form())
+			{
+				Frm002 frm = HostedInputPage(host);
+				MyDrcControl ng = Field<MyDrcControl>(frm, "tb_Niose");
+				ng.Refresh();
+				// the designer's noise gate has no Ratio, Hold or Knee, and the page sends none of them
+				foreach (string hidden in new[] { "txt_Ratio", "txt_Hold", "txt_Knee" })
+					Assert.False(Field<MyUpDownText>(ng, hidden).Visible, hidden);
+				// the release box steps through its list of values (200 ms, then 500 ms)
+				MyUpDownText release = Field<MyUpDownText>(ng, "txt_Release");
+				Assert.Equal("200", release.Text.Trim());
+				OverviewTests.Arrow(release, true);
+				Assert.Equal("500", release.Text.Trim());
+				for (int i = 0; i < 100 && Field<System.Timers.Timer>(frm, "tmNg").Enabled; i++) { Application.DoEvents(); Thread.Sleep(20); }
+			}
+			ProRmsDrc gate = Mess.NoiseGateList["In0"];
+			StandIn.ReadBack(_row, gate, () => gate.RmsDrc.Release = 0);
+			Assert.Equal(500u, gate.RmsDrc.Release);
+		}
+
+		[Fact]
+		public void OpeningThePagesAndSwitchingChannelsSendsNothing()
+		{
+			// Out0 and Out1 linked for their delay and PEQ, as the link dialogs write it
+			_row["outgains"] = "OUT0,OUT1-1-DELAY=Time,Bypass.PEQ=Fc,Gain,Q,ByPass,Type";
+			_row["outputnum"] = Mess.OutputNames.Count;
+			int acks = 0;
+			DataReceive.AckEvents count = (k, err) => { if (k == _key) Interlocked.Increment(ref acks); };
+			DataReceive.RecAckEvents += count;
+			try
+			{
+				using (Form host = new Form())
+				{
+					Frm002 frm = HostedInputPage(host);
+					MyPanel chn = Field<MyPanel>(frm, "pnl_chn");
+					Raise(frm, "In_Click", chn.Controls["In1"]);
+					Raise(frm, "In_Click", chn.Controls["In0"]);
+					for (int i = 0; i < 40; i++) { Application.DoEvents(); Thread.Sleep(25); }
+				}
+				using (Form host = new Form())
+				using (Frm003 frm = new Frm003())
+				{
+					frm.DevRow = _row;
+					frm.Channel = "Out0";
+					frm.DeviceRows = new DataRow[] { _row };
+					frm.InitiForm();
+					frm.TopLevel = false;
+					host.Size = new System.Drawing.Size(1200, 700);
+					host.Controls.Add(frm);
+					host.Show();
+					frm.Show();
+					frm.RefreshForm();
+					MyPanel chn = Field<MyPanel>(frm, "pnl_chn");
+					Raise(frm, "Out_Click", chn.Controls["Out1"]);
+					Raise(frm, "Out_Click", chn.Controls["Out0"]);
+					for (int i = 0; i < 40; i++) { Application.DoEvents(); Thread.Sleep(25); }
+				}
+			}
+			finally
+			{
+				DataReceive.RecAckEvents -= count;
+			}
+			Assert.Equal(0, acks);
 		}
 
 		[Fact]
@@ -524,7 +604,7 @@ namespace Tests
 
 				ProGain linked = Mess.GainList["In1"];
 				byte before = linked.Gain.Mute;
-				Raise(frm, "tb_Gain_MuteButtonClick", Field<MyNiceTextBar>(frm, "tb_Gain"));
+				Click(Field<MyNiceTextBar>(frm, "tb_Gain"), "btn_Mute");
 				Assert.NotEqual(before, linked.Gain.Mute);
 				byte muted = linked.Gain.Mute;
 				StandIn.ReadBack(_row, linked, () => linked.Gain.Mute = before);
@@ -533,7 +613,7 @@ namespace Tests
 				Raise(frm, "btn_MouseEnter", Field<MyPanel>(frm, "pnl_chn").Controls["In1"]);
 				Raise(frm, "Delink_Click", null);
 				Assert.Equal("", _row["ingains"].ToString());
-				Raise(frm, "tb_Gain_MuteButtonClick", Field<MyNiceTextBar>(frm, "tb_Gain"));
+				Click(Field<MyNiceTextBar>(frm, "tb_Gain"), "btn_Mute");
 				Assert.Equal(muted, linked.Gain.Mute);
 				_row["ingains"] = "IN2,IN3-3-GAIN=Mute";
 				Raise(frm, "DelinkAll_Click", null);

@@ -106,15 +106,17 @@ namespace Tests
 			_row["outgains"] = "OUT0,OUT1-1-LIMIT=Thrd";
 			MyDrcControl clip = Field<MyDrcControl>(_frm, "tb_Clip");
 			MyDrcControl comp = Field<MyDrcControl>(_frm, "tb_Comp");
-			// the user drags the limiter's threshold slider
-			MyNewTrackBar bar = Field<MyNewTrackBar>(clip, "tBar");
-			bar.GetType().GetMethod("UserSet", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { -12f });
-			WaitTimer("tm_Limter");
-			// then types a compressor ratio
-			Field<MyUpDownText>(comp, "txt_Ratio").Value = 7;
-			WaitTimer("tm_Limter");
-			// and switches the limiter's bypass
-			Raise(clip, "btn_ByPass_Click", null);
+			using (Host())
+			{
+				// the user drags the limiter's threshold slider
+				Drag(clip, -12f);
+				WaitTimer("tm_Limter");
+				// then types a compressor ratio
+				OverviewTests.Type(Field<MyUpDownText>(comp, "txt_Ratio"), "7");
+				WaitTimer("tm_Limter");
+				// and switches the limiter's bypass
+				Raise(clip, "btn_ByPass_Click", null);
+			}
 
 			ProPeakDrc limit = Mess.ClipList["Out0"];
 			StandIn.ReadBack(_row, limit, () => limit.PeakDrc.Thrd = 0);
@@ -130,6 +132,13 @@ namespace Tests
 			Assert.Equal(1u, bypass.Bypass.BpValue);
 		}
 
+		/// <summary>Drags the panel's threshold slider to the value, as the mouse does.</summary>
+		private static void Drag(MyDrcControl drc, float value)
+		{
+			MyNewTrackBar bar = Field<MyNewTrackBar>(drc, "tBar");
+			bar.GetType().GetMethod("UserSet", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { value });
+		}
+
 		private Form Host()
 		{
 			Form host = new Form();
@@ -143,7 +152,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void CompressorPanelStandsUprightWithSliderValueBoxesAndBypassInside()
+		public void CompressorAndLimiterPanelsStandUprightWithSliderValueBoxesAndBypassInside()
 		{
 			using (Host())
 			{
@@ -158,7 +167,37 @@ namespace Tests
 					System.Drawing.Rectangle r = c.RectangleToScreen(c.ClientRectangle);
 					Assert.True(r.Width > 0 && r.Height > 0 && inside.Contains(r), c.Name + " " + r + " outside " + inside);
 				}
+				// the limiter below it shows the threshold and release its designer gives room for; every
+				// shown value box keeps its text clear of its up/down buttons
+				MyDrcControl clip = Field<MyDrcControl>(_frm, "tb_Clip");
+				clip.Refresh();
+				foreach (MyDrcControl drc in new[] { comp, clip })
+					foreach (MyUpDownText box in new[] { "txt_Thrd", "txt_Ratio", "txt_Hold", "txt_Attack", "txt_Release", "txt_Knee" }
+						.Select(n => Field<MyUpDownText>(drc, n)).Where(b => b.Visible))
+					{
+						System.Drawing.Rectangle r = box.RectangleToScreen(box.ClientRectangle);
+						Assert.True(drc.RectangleToScreen(drc.ClientRectangle).Contains(r), box.Name + " " + r + " outside " + drc.Name);
+						System.Drawing.Rectangle spin = (System.Drawing.Rectangle)typeof(MyUpDownText).GetProperty("UpSpinButtonRect",
+							BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+						Assert.True(box.txt_value.Right <= spin.X, drc.Name + "." + box.Name + ": text under its buttons");
+					}
 			}
+		}
+
+		[Fact]
+		public void CompressorSliderShowsItsThresholdInItsBox()
+		{
+			MyDrcControl comp = Field<MyDrcControl>(_frm, "tb_Comp");
+			using (Host())
+			{
+				Drag(comp, -33f);
+				WaitTimer("tm_Limter");
+				Assert.Equal(-33f, Field<MyUpDownText>(comp, "txt_Thrd").Value);
+				Assert.Equal("-33.00", Field<MyUpDownText>(comp, "txt_Thrd").Text.Trim());
+			}
+			ProRmsDrc compressor = Mess.CompList["Out0"];
+			StandIn.ReadBack(_row, compressor, () => compressor.RmsDrc.Thrd = 0);
+			Assert.Equal(-33f, compressor.RmsDrc.Thrd);
 		}
 
 		[Fact]
@@ -176,18 +215,18 @@ namespace Tests
 		}
 
 		[Fact]
-		public void OutputDelayHighPassAndPeqBandReachTheDevice()
+		public void OutputDelayHighPassAndPeqBandTypedReachTheDevice()
 		{
-			// the user types a delay, a high-pass frequency (then leaves the box) and a band frequency
-			Field<MyUpDownText>(Field<DelayControl>(_frm, "delay"), "txt_value").Value = 10f;
-			MyHighLowTextBar hpf = Field<MyHighLowTextBar>(_frm, "HPF");
-			MyUpDownText box = Field<MyUpDownText>(hpf, "upDowTxt");
-			box.Value = 120f;
-			Raise(hpf, "upDowTxt_LostFocus", box);
-			WaitTimer("tmHlp");
-			EqControl band = Field<MyPanel>(_frm, "pnl").Controls["eqc_2"] as EqControl;
-			band.FreqValue = 3150f;
-			WaitTimer("tmEq");
+			using (Host())
+			{
+				// the user types a delay, a high-pass frequency and a band frequency
+				OverviewTests.Type(Field<MyUpDownText>(Field<DelayControl>(_frm, "delay"), "txt_value"), "10");
+				OverviewTests.Type(Field<MyUpDownText>(Field<MyHighLowTextBar>(_frm, "HPF"), "upDowTxt"), "120");
+				WaitTimer("tmHlp");
+				EqControl band = Field<MyPanel>(_frm, "pnl").Controls["eqc_2"] as EqControl;
+				OverviewTests.Type(Field<MyUpDownText>(band, "txt_Freq"), "3150");
+				WaitTimer("tmEq");
+			}
 
 			ProDelay delay = Mess.DelayList["Out0"];
 			StandIn.ReadBack(_row, delay, () => delay.Delay.Time = 0);
@@ -198,6 +237,37 @@ namespace Tests
 			ProPeq peq = Mess.PeqList["Out0"][1];
 			StandIn.ReadBack(_row, peq, () => peq.Peq.Fc = 0);
 			Assert.Equal(3150u, peq.Peq.Fc);
+		}
+
+		[Fact]
+		public void LowPassArrowAndDelayArrowKeyAndWheelReachTheDevice()
+		{
+			ProHlpf low = Mess.LpfList["Out0"];
+			ProDelay delay = Mess.DelayList["Out0"];
+			using (Host())
+			{
+				// the low-pass frequency one step down with its down button
+				MyHighLowTextBar lpf = Field<MyHighLowTextBar>(_frm, "LPF");
+				uint fc = low.Hlpf.Fc;
+				OverviewTests.Arrow(Field<MyUpDownText>(lpf, "upDowTxt"), false);
+				Assert.True(lpf.FcValue < fc);
+				StandIn.ReadBack(_row, low, () => low.Hlpf.Fc = fc);
+				Assert.Equal((uint)lpf.FcValue, low.Hlpf.Fc);
+
+				// the delay one step up with the arrow key, then one down with the wheel
+				DelayControl dc = Field<DelayControl>(_frm, "delay");
+				MyUpDownText box = Field<MyUpDownText>(dc, "txt_value");
+				box.FocusTxt();
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box.txt_value, new object[] { new KeyEventArgs(Keys.Up) });
+				float up = dc.Value;
+				Assert.True(up > 0);
+				StandIn.ReadBack(_row, delay, () => delay.Delay.Time = 0);
+				Assert.Equal(up, delay.Delay.Time);
+				typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 5, -120) });
+				Assert.True(dc.Value < up);
+				StandIn.ReadBack(_row, delay, () => delay.Delay.Time = up);
+				Assert.Equal(dc.Value, delay.Delay.Time);
+			}
 		}
 
 		[Fact]

@@ -26,6 +26,7 @@ namespace Tests
 		private DataRow _row;
 		private string _key;
 		private MixerForm _form;
+		private Form _host;
 		private DevMess _dm;
 
 		public OverviewTests()
@@ -40,12 +41,16 @@ namespace Tests
 			_dm = _row["mess"] as DevMess;
 			CSysMess.CurDevRow = _row;
 
-			// the page as DeviceWorkspaceForm builds it
+			// the page as DeviceWorkspaceForm builds it, inside a shown window (so that its boxes take the focus)
 			_form = new MixerForm();
 			_form.TopLevel = false;
 			_form.DevRow = _row;
 			_form.DeviceRows = new[] { _row };
 			_form.InitiForm();
+			_host = new Form();
+			_host.Size = new System.Drawing.Size(1300, 760);
+			_host.Controls.Add(_form);
+			_host.Show();
 			_form.Show();
 			_form.RefreshForm();
 		}
@@ -53,6 +58,7 @@ namespace Tests
 		public void Dispose()
 		{
 			_form.Dispose();
+			_host.Dispose();
 			TcpSend.SendThreadClose();
 			TcpSend.CloseTCP("127.0.0.1");
 			DataSend.DevFrameList.Clear();
@@ -98,16 +104,49 @@ namespace Tests
 			return true;
 		}
 
-		/// <summary>Types the value into the box and leaves it, as a user does (the box commits on Validated).</summary>
-		private static void Type(MyUpDownText box, float value)
+		/// <summary>
+		/// Types the text into the box as a user does: the box has the focus, the old text is selected and
+		/// each key goes in at the caret; then the focus leaves the box (it commits on Validated).
+		/// </summary>
+		internal static void Type(MyUpDownText box, string text)
 		{
-			box.Text = value.ToString();
-			Call(box, "BaseText_Validated", box, EventArgs.Empty);
+			box.FocusTxt();
+			Application.DoEvents();
+			TextBox t = box.txt_value;
+			Assert.True(t.Focused, box.Name + " took no focus");
+			t.SelectAll();
+			foreach (char c in text)
+				t.SelectedText = c.ToString();
+			Call(t, "OnValidated", EventArgs.Empty);
+			Call(t, "OnLostFocus", EventArgs.Empty);
 		}
 
+		private static void Type(MyUpDownText box, float value)
+		{
+			Type(box, value.ToString());
+		}
+
+		/// <summary>Clicks the up or down button of the box (mouse down, up, click).</summary>
+		internal static void Arrow(MyUpDownText box, bool up)
+		{
+			System.Drawing.Rectangle r = (System.Drawing.Rectangle)typeof(MyUpDownText).GetProperty(up ? "UpSpinButtonRect" : "DownSpinButtonRect1",
+				BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+			MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+			Call(box, "OnMouseDown", at);
+			Call(box, "OnMouseUp", at);
+			Call(box, "OnClick", EventArgs.Empty);
+		}
+
+		/// <summary>Drags the fader's slider to the value, as the mouse does.</summary>
+		private static void Drag(MyNiceTextBar bar, float value)
+		{
+			Call(Get<MyNewTrackBar>(bar, "tBar"), "UserSet", value);
+		}
+
+		/// <summary>Presses the strip's button with the left mouse button.</summary>
 		private static void Press(Control owner, string button)
 		{
-			Call(owner, "btn_MouseDown", Get<Control>(owner, button), new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+			Call(Get<Control>(owner, button), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
 		}
 
 		private static void Pick(MyComboBox box, int index)
@@ -202,13 +241,42 @@ namespace Tests
 		}
 
 		[Fact]
+		public void OutputStripMuteAndPhaseButtonsTurnOverWithEachPress()
+		{
+			OutControl oc = Out("Out2");
+			ProGain g = _dm.GainList["Out2"];
+			byte phase = g.Gain.Phase;
+			// muted, then unmuted again; the phase turned over once
+			Press(oc, "btn_Mute");
+			Assert.True(Get<ValueButton>(oc, "btn_Mute").Selected);
+			Press(oc, "btn_Mute");
+			Press(oc, "btn_Phase");
+			Assert.False(Get<ValueButton>(oc, "btn_Mute").Selected);
+			Assert.True(ReadBack(g, () => { g.Gain.Mute = 1; g.Gain.Phase = phase; }, () => g.Gain.Mute == 0 && g.Gain.Phase == 1 - phase));
+			Assert.Equal(0, oc.Mute);
+		}
+
+		[Fact]
+		public void StripBoxesShowTheirWholeValue()
+		{
+			foreach (MyUpDownText box in new[] { "txt_Gain", "txt_Ng", "txt_Delay" }.Select(n => Get<MyUpDownText>(In("In0"), n))
+				.Concat(new[] { "txt_Gain", "txt_Delay", "txt_Limit" }.Select(n => Get<MyUpDownText>(Out("Out0"), n))))
+			{
+				TextBox t = box.txt_value;
+				Assert.True(t.Top >= 0 && t.Bottom <= box.Height, box.Name + ": text " + t.Bounds + " outside " + box.Size);
+				int width = TextRenderer.MeasureText(t.Text, t.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding).Width;
+				Assert.True(width <= t.Width, box.Name + ": '" + t.Text + "' (" + width + ") wider than " + t.Width);
+			}
+		}
+
+		[Fact]
 		public void RouteClickSetsTheMixGainAndDoubleClickTogglesTheRoute()
 		{
 			MyNiceTextBar bar = Get<MyNiceTextBar>(_form, "tb_MixGain");
 			RouteControl row1 = Route("Out1");
 			Control in2 = row1.Controls["In2-Out1"];
 			Call(row1, "btn_Click", in2, EventArgs.Empty);
-			bar.Value = -10f;
+			Drag(bar, -10f);
 			// the page sends the route's gain on its timer's tick
 			Assert.True(Until(() => !Get<MyTimer>(_form, "tm").Enabled));
 			ProMixer m = _dm.MixerList["In2-Out1"];
@@ -263,7 +331,7 @@ namespace Tests
 				() => a.Mixer.Auto == auto && a.Mixer.Mute == mute && a.Mixer.Priority == 6));
 
 			// the selected input's pre-gain comes from the page's mix gain bar
-			Get<MyNiceTextBar>(amc, "tb_MixGain").Value = 4f;
+			Drag(Get<MyNiceTextBar>(amc, "tb_MixGain"), 4f);
 			Assert.True(ReadBack(a, () => a.Mixer.Pre_Gain = 0, () => a.Mixer.Pre_Gain == 4f));
 
 			AutoMixSwitch gain = Get<AutoMixSwitch>(amc, "autoGain");
@@ -368,6 +436,13 @@ namespace Tests
 			Type(Get<MyUpDownText>(Out("Out0"), "txt_Limit"), -99f);
 			ProPeakDrc l = _dm.ClipList["Out0"];
 			Assert.True(ReadBack(l, () => l.PeakDrc.Thrd = 0, () => l.PeakDrc.Thrd == -40f));
+			// a negative delay (0 and up) ends at 0, shown and sent
+			MyUpDownText delay = Get<MyUpDownText>(ic, "txt_Delay");
+			Type(delay, "5");
+			Type(delay, "-12.5");
+			Assert.Equal(0f, float.Parse(delay.Text));
+			ProDelay d = _dm.DelayList["In2"];
+			Assert.True(ReadBack(d, () => d.Delay.Time = 5, () => d.Delay.Time == 0));
 		}
 	}
 }

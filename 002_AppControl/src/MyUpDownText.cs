@@ -124,13 +124,14 @@ namespace AppControl
             this.BaseText.BorderStyle = BorderStyle.None;
             this.BaseText.TextAlign = HorizontalAlignment.Right;
             this.Controls.Add(this.BaseText);
+            // First, so that an arrow key has set UpValue before the key steps the value.
+            this.InitShownText();
             this.InitEvents();
             // The timer is created here but is started only by the arrow keys and setValue.
             this.tm = new Timer();
             this.tm.Interval = 50;
             this.tm.Tick += tm_Tick;
             SetStyle(ControlStyles.ResizeRedraw, true);
-            this.InitShownText();
         }
 
         public event EventHandler IconClick;
@@ -148,6 +149,10 @@ namespace AppControl
 
         protected virtual void OnValueChanged(EventArgs e)
         {
+            // A value the user changed shows as a value set by code does: a box listing Items shows
+            // the entry at its position, and the arrows' unit no longer pushes the number out of a
+            // small box.
+            this.BaseText.Text = this.FormatShown(this._value);
             if (ValueChanged != null)
             {
                 ValueChanged(this, e);
@@ -156,7 +161,8 @@ namespace AppControl
 
         /// <summary>
         /// Clamps to MinValue first, then MaxValue. If MinValue is above MaxValue, a low value ends
-        /// at MinValue. A changed value raises ValueChanged; the setter never appends the unit.
+        /// at MinValue. A value set by code raises no ValueChanged (typing, the arrows and the wheel
+        /// do); the setter never appends the unit.
         /// </summary>
         [DefaultValue(0.0f), Description("控件的实际值"), Category("附加属性")]
         public float Value
@@ -176,8 +182,8 @@ namespace AppControl
                     value = this.MaxValue;
                 }
                 // An unchanged value leaves the text as typed, so re-entering the same number
-                // keeps its own format.
-                if (value != this._value)
+                // keeps its own format; a box with no text yet shows it.
+                if (value != this._value || this.BaseText.Text == "")
                 {
                     this._value = value;
                     if (this.Places == 0)
@@ -187,9 +193,9 @@ namespace AppControl
                     }
                     else
                     {
-                        // At the minimum with decimals, MinValueText replaces the number. Example:
-                        // Places 2 shows -12.5 as "-12.50".
-                        if (value == this.MinValue)
+                        // At the minimum with decimals, MinValueText (when one is set) replaces the
+                        // number. Example: Places 2 shows -12.5 as "-12.50".
+                        if (value == this.MinValue && this.MinValueText != "")
                         {
                             this.BaseText.Text = this.MinValueText;
                         }
@@ -202,7 +208,6 @@ namespace AppControl
                     this.BaseText.SelectionStart = this.BaseText.TextLength;
                     this.BaseText.SelectionLength = 0;
                     this.Refresh();
-                    this.OnValueChanged(new EventArgs());
                 }
             }
         }
@@ -695,9 +700,9 @@ namespace AppControl
         }
 
         /// <summary>
-        /// SpinWidth (16 px by default) wide, top half, just left of the drop button. Example: Width
-        /// 100, Height 24 gives (71, 0, 16, 12). When hidden, Right is -200 against X -100, so no mouse position can
-        /// match.
+        /// SpinWidth (16 px by default) wide, top half, just left of the drop button (at the right
+        /// edge while the drop button is hidden). Example: Width 100, Height 24 gives (71, 0, 16, 12).
+        /// When hidden, Right is -200 against X -100, so no mouse position can match.
         /// </summary>
         protected virtual Rectangle UpSpinButtonRect
         {
@@ -705,7 +710,7 @@ namespace AppControl
             {
                 if (this.ShowUpDown)
                 {
-                    return new Rectangle(base.Width - this.DownButtonRect.Width - this.SpinWidth, 0, this.SpinWidth, base.Height / 2);
+                    return new Rectangle(base.Width - (this.ShowDownButton ? this.DownButtonRect.Width : 0) - this.SpinWidth, 0, this.SpinWidth, base.Height / 2);
                 }
                 return new Rectangle(-100, -100, -100, -100);
             }
@@ -721,7 +726,7 @@ namespace AppControl
             {
                 if (this.ShowUpDown)
                 {
-                    return new Rectangle(base.Width - this.DownButtonRect.Width - this.SpinWidth, base.Height / 2, this.SpinWidth, base.Height / 2);
+                    return new Rectangle(base.Width - (this.ShowDownButton ? this.DownButtonRect.Width : 0) - this.SpinWidth, base.Height / 2, this.SpinWidth, base.Height / 2);
                 }
                 return new Rectangle(-100, -100, -100, -100);
             }
@@ -760,8 +765,9 @@ namespace AppControl
         }
 
         /// <summary>
-        /// Centres the box vertically, then lifts it 4 px. Example: Height 24 with 12 px text gives
-        /// y = 2. The width leaves 44 px on the right for the buttons.
+        /// Centres the box vertically, then lifts it 4 px, but not out of the control (a box 14 px
+        /// high keeps its 13 px text at y = 0). Example: Height 24 with 12 px text gives y = 2. The
+        /// width leaves 44 px on the right for the buttons.
         /// </summary>
         protected virtual void PositionTextBox()
         {
@@ -770,7 +776,7 @@ namespace AppControl
                 return;
             }
             int height = TextRenderer.MeasureText(this.BaseText.Text, this.Font).Height;
-            this.BaseText.Location = new Point(3, base.Height / 2 - height / 2 - 4);
+            this.BaseText.Location = new Point(3, Math.Max(0, Math.Min(base.Height / 2 - height / 2 - 4, base.Height - this.BaseText.Height)));
             this.BaseText.Width = base.Width - 32 - 12;
         }
 
@@ -826,8 +832,8 @@ namespace AppControl
 
         /// <summary>
         /// Acts only on enabled, focused typing. Empty text and MinValueText are left for the user
-        /// to finish. The value is parsed and clamped here, but not stored; storing happens in
-        /// Validated.
+        /// to finish. The value is only parsed here (text that is no number brings the value back);
+        /// clamping and storing happen in Validated.
         /// </summary>
         private void BaseText_TextChanged(object sender, EventArgs e)
         {
@@ -841,6 +847,11 @@ namespace AppControl
             }
             this._cbtn = 0;
             if (this.BaseText.Text == "" || this.BaseText.Text == this.MinValueText)
+            {
+                return;
+            }
+            // A minus sign alone (before the unit) begins a negative number and is left as typed.
+            if ((this.Unit == "" ? this.BaseText.Text : this.BaseText.Text.Replace(this.Unit, "")).Trim() == "-")
             {
                 return;
             }
@@ -870,21 +881,9 @@ namespace AppControl
                 {
                     num2 = (float)Convert.ToDouble(this.BaseText.Text);
                 }
-                // Max is checked before min, so min wins when the two overlap.
-                if (this.MaxValue < num2)
-                {
-                    num2 = this.MaxValue;
-                }
-                if (this.MinValue > num2)
-                {
-                    num2 = this.MinValue;
-                }
-                int selectionStart = this.BaseText.SelectionStart;
-                // Replaces everything before the unit with the clamped float and keeps the caret
-                // position. Example: with MaxValue 0, "5 dB" becomes "0dB", because the space goes
-                // with the number.
-                this.BaseText.Text = this.BaseText.Text.Remove(0, length).Insert(0, num2 + "");
-                this.BaseText.SelectionStart = selectionStart;
+                // The text stays as typed: a number being typed ("5.", "-0.", "-6" of -80) is kept, and
+                // leaving the box clamps it (a clamp at each key ran on with the next digits: -12.5
+                // typed into 0..100 ended as 2.5).
             }
             catch (FormatException)
             {
@@ -908,7 +907,14 @@ namespace AppControl
             {
                 return;
             }
-            float num = 0f;
+            // A minus sign left alone is no number: the box shows its value again and sends nothing.
+            if ((this.Unit == "" ? this.BaseText.Text : this.BaseText.Text.Replace(this.Unit, "")).Trim() == "-")
+            {
+                this.BaseText.Text = this.FormatShown(this._value);
+                return;
+            }
+            float num = float.NaN;
+            float old = this._value;
             try
             {
                 // An empty unit is not searched for (IndexOf("") is 0 and would parse an empty number).
@@ -926,14 +932,24 @@ namespace AppControl
                         else
                         {
                             num = (float)(Convert.ToDouble(this.BaseText.Text));
-                            this.Value = num;
+                            // A box listing Items takes the position of the typed entry.
+                            this.Value = this.SetSwitchValue(num);
                         }
                     }
                     else
                     {
                         num = (float)(Convert.ToDouble(this.BaseText.Text.Substring(0, num2)));
-                        this.Value = num;
+                        this.Value = this.SetSwitchValue(num);
                     }
+                }
+                if (this._value != old)
+                {
+                    this.OnValueChanged(new EventArgs());
+                }
+                else if (!float.IsNaN(num) && num != this.GetSwitchValue(this._value))
+                {
+                    // A number out of range left the value as it was: the box shows that value again.
+                    this.BaseText.Text = this.FormatShown(this._value);
                 }
             }
             catch (Exception)
@@ -973,18 +989,18 @@ namespace AppControl
             {
                 this.BaseText.Text = this._minValue + "";
             }
-            // Text width by button layout, for Width 100: spin and drop buttons 56, spin only 68,
-            // drop only 87, neither 99.
+            // Text width by button layout, for Width 100: with the spin buttons up to them (spin and
+            // drop buttons 67, spin only 80), drop only 87, neither 99.
             if (this.ShowUpDown)
             {
                 if (this.ShowDownButton)
                 {
-                    this.BaseText.Width = base.Width - 32 - 12;
+                    this.BaseText.Width = this.UpSpinButtonRect.X - 4;
                     this.ForeColor = Color.FromArgb(110, 110, 110);
                 }
                 else
                 {
-                    this.BaseText.Width = base.Width - 32 - 13 + 13;
+                    this.BaseText.Width = this.UpSpinButtonRect.X - 4;
                     this.ForeColor = Color.FromArgb(110, 110, 110);
                 }
             }
@@ -1358,6 +1374,7 @@ namespace AppControl
         {
             if (this._focus && this.Enabled)
             {
+                float old = this._value;
                 if (e.Delta > 0)
                 {
                     this.Value += this.Increment;
@@ -1365,6 +1382,10 @@ namespace AppControl
                 else
                 {
                     this.Value -= this.Increment;
+                }
+                if (this._value != old)
+                {
+                    this.OnValueChanged(e);
                 }
                 this.Refresh();
             }
