@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using AppClient;
@@ -412,16 +413,20 @@ namespace Tests
 			Assert.Empty(_thrown);
 		}
 
-		/// <summary>Tree menu Modify Net Para: an IP already in use is refused; the settings then go to the module, whose three replies close the dialog.</summary>
-		[Fact]
-		public void ModifyNetParaRefusesAnIpInUseAndSendsTheModuleSettings()
+		/// <summary>Tree menu Modify Net Para (both editions): the dialog shows the scanned module; an IP already in use is
+		/// refused; the settings then go to the module, whose three replies close the dialog; Cancel changes nothing.</summary>
+		[Theory]
+		[InlineData(1)]
+		[InlineData(2)]
+		public void ModifyNetParaRefusesAnIpInUseAndSendsTheModuleSettings(int edition)
 		{
 			Setting(ScanNetWorkDev.AddressSetting, "127.0.0.1");
 			Setting(ScanNetWorkDev.PortSetting, _scanPort.ToString());
-			StartMain(5, "127.0.0.1");
-			Call(_main, "btn_Scan_MouseUp", null, null);
-			TreeNode node = null;
-			Assert.True(PumpUntil(() => (node = _main.tv.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Tag is NetDev)) != null, 10000), "the scan found no module");
+			StartMain(5, "127.0.0.1", edition);
+			TreeNode node = Scan();
+			Assert.IsType<NetDev>(node.Tag);
+			// the tree takes clicks again when the scan has finished
+			Assert.True(PumpUntil(() => Field<Control>(_main, "pnl_tv").Enabled, 30000), "the scan did not finish");
 			_main.tv.SelectedNode = node;
 			System.Collections.Generic.List<string> told = new System.Collections.Generic.List<string>();
 			int saves = 0;
@@ -439,6 +444,69 @@ namespace Tests
 				Call(_main, "ModNetPara_Click", null, EventArgs.Empty);
 			MethodInfo text = typeof(FrmMessBox).GetMethod("GetLangText", BindingFlags.NonPublic | BindingFlags.Static);
 			Assert.Equal(new[] { text.Invoke(null, new object[] { "M0081" }), text.Invoke(null, new object[] { "M0024" }) }, told);
+			Assert.Equal("127.0.0.1", CSysMess.ProjectDt.Select("guid='" + node.Name + "'")[0]["ip"]);
+		}
+
+		/// <summary>USB: the status bar shows offline soon after the device is gone, and online when it is back.</summary>
+		[Fact]
+		public void UsbLinkLossShowsOfflineInTheStatusBarAndOnlineWhenBack()
+		{
+			Setting("UsbHidAddress", "127.0.0.1:" + _usbPort);
+			StartMain(0, _link);
+			PortSelect(1);
+			ToolStripStatusLabel state = Field<ToolStripStatusLabel>(_main, "ts3");
+			Assert.True(PumpUntil(() => Dev().Online && state.Text == AppCommon.GetText("C0005"), 10000), "the USB device did not come online");
+			StopStandIn();
+			Assert.True(PumpUntil(() => state.Text == AppCommon.GetText("C0006"), 10000), "the status bar kept " + state.Text);
+			StartStandIn();
+			Assert.True(PumpUntil(() => Dev().Online && state.Text == AppCommon.GetText("C0005"), 15000), "the status bar kept " + state.Text);
+		}
+
+		[DllImport("libX11")]
+		private static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+
+		[DllImport("libX11")]
+		private static extern int XFree(IntPtr data);
+
+		/// <summary>Each shown container's overlapping child windows lie on the X server as its Controls list orders them (the first on top).</summary>
+		private static void AssertStacked(Control parent)
+		{
+			Assembly forms = typeof(Control).Assembly;
+			IntPtr display = (IntPtr)forms.GetType("System.Windows.Forms.XplatUIX11").GetField("DisplayHandle", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			Type hwnd = forms.GetType("System.Windows.Forms.Hwnd");
+			XQueryTree(display, parent.Handle, out IntPtr root, out IntPtr up, out IntPtr children, out int count);
+			long[] stack = new long[count]; // bottom first
+			for (int i = 0; i < count; i++) stack[i] = Marshal.ReadIntPtr(children, i * IntPtr.Size).ToInt64();
+			if (children != IntPtr.Zero) XFree(children);
+			// shown by their own flag (Visible is false also under a hidden parent)
+			FieldInfo own = typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance);
+			Control[] shown = parent.Controls.Cast<Control>().Where(c => c.IsHandleCreated && (bool)own.GetValue(c)).ToArray();
+			int[] at = shown.Select(c => Array.IndexOf(stack, ((IntPtr)hwnd.GetProperty("WholeWindow").GetValue(
+				hwnd.GetMethod("ObjectFromHandle", BindingFlags.Static | BindingFlags.Public).Invoke(null, new object[] { c.Handle }))).ToInt64())).ToArray();
+			for (int i = 0; i < shown.Length; i++)
+				for (int j = i + 1; j < shown.Length; j++)
+					Assert.True(!shown[i].Bounds.IntersectsWith(shown[j].Bounds) || at[i] > at[j], shown[i].Name + " lies under " + shown[j].Name + " in " + parent.Name);
+			foreach (Control c in shown) AssertStacked(c);
+		}
+
+		/// <summary>The device's pages, switched back and forth with the page buttons, stack as their designers have them each time they show.</summary>
+		[Theory]
+		[InlineData(1)]
+		[InlineData(2)]
+		public void SwitchedPagesShowAsTheirDesignersStackThem(int edition)
+		{
+			StartMain(0, _link, edition);
+			Form device = DeviceForm(CSysMess.CurDevRow);
+			AppControl.MyButtonList pages = Field<AppControl.MyButtonList>(device, "btn_List");
+			Control pnl = Field<Control>(device, "pnl");
+			foreach (string page in new[] { "OverView", "Input", "OverView", "Output", "OverView", "Input", "Output" })
+			{
+				pages.SelectedIndex = pages.Items.FindIndex(i => i.Name == page);
+				Call(device, "btn_ButtonClick", null, EventArgs.Empty);
+				PumpUntil(() => false, 300);
+				Assert.Equal(page == "OverView" ? "MixerForm" : page == "Input" ? "Frm002" : "Frm003", pnl.Controls[0].GetType().Name);
+				AssertStacked(pnl);
+			}
 		}
 	}
 }

@@ -240,6 +240,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void LimiterThresholdDownArrowSendsTheThresholdItsBoxShows()
+		{
+			MyUpDownText box = Field<MyUpDownText>(Field<MyDrcControl>(_frm, "tb_Clip"), "txt_Thrd");
+			using (Host())
+			{
+				OverviewTests.Arrow(box, false);
+				WaitTimer("tm_Limter");
+			}
+			Assert.True(box.Value < 0);
+			ProPeakDrc limit = Mess.ClipList["Out0"];
+			StandIn.ReadBack(_row, limit, () => limit.PeakDrc.Thrd = 0);
+			Assert.Equal(box.Value, limit.PeakDrc.Thrd);
+		}
+
+		[Fact]
 		public void LowPassArrowAndDelayArrowKeyAndWheelReachTheDevice()
 		{
 			ProHlpf low = Mess.LpfList["Out0"];

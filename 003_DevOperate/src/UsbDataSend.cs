@@ -20,6 +20,8 @@ namespace DevOperate
             UsbControl usb = new UsbControl();
             usb.DevOffLine += key => { if (DevOffLine != null) DevOffLine(key); };
             usb.DevReconnect += key => { if (DevReconnect != null) DevReconnect(key); };
+            usb.OnDeviceArrived += (s, e) => CSysMess.Connected = true;
+            usb.OnDeviceRemoved += (s, e) => CSysMess.Connected = false;
             return usb;
         }
 

@@ -585,14 +585,13 @@ namespace AppClient
                     dr = CSysMess.ProjectDt.Select("ip='" + netDev.IP + "'")[0];
                 }
                 _isFind = false;
-                if (_mainSingleFrm != null)
+                // the tree node of either edition carries the module (Modify Net Para reads it)
+                FrmMainSingle main = _mainSingleFrm ?? _mainFrm;
+                main.Invoke(new MethodInvoker(() =>
                 {
-                    _mainSingleFrm.Invoke(new MethodInvoker(() =>
-                    {
-                        _mainSingleFrm.addDevToTree(dr, netDev);
-                    }));
-                }
-                else
+                    main.addDevToTree(dr, netDev);
+                }));
+                if (_mainSingleFrm == null)
                     FrameBuild.Broadcast(dr["guid"].ToString(), false);
             }
             catch (Exception ex)

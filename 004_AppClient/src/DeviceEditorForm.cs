@@ -367,29 +367,35 @@ namespace AppClient
         private void btn_ButtonClick(object sender, EventArgs e)
         {
             ReadVu = false;
+            // The other pages are hidden, not removed: under Mono a page added again gets new windows, stacked in reverse.
+            foreach (Control c in pnl.Controls) c.Hide();
             switch (btn_List.SelectedItem.Name)
             {
                 case "Input":
-                    this.pnl.Controls.Clear();
                     this.InForm.TopLevel = false;
+                    // A page sits at the panel's corner (Mono applies CenterScreen to a child form too).
+                    this.InForm.StartPosition = FormStartPosition.Manual;
                     this.pnl.Controls.Add(this.InForm);
                     InForm.Show();
+                    InForm.BringToFront();
                     InForm.RefreshForm();
                     InForm.ReadVu = true;
                     break;
                 case "Output":
-                    this.pnl.Controls.Clear();
                     this.OutForm.TopLevel = false;
+                    // A page sits at the panel's corner (Mono applies CenterScreen to a child form too).
+                    this.OutForm.StartPosition = FormStartPosition.Manual;
                     this.pnl.Controls.Add(this.OutForm);
                     OutForm.Show();
+                    OutForm.BringToFront();
                     OutForm.RefreshForm();
                     OutForm.ReadVu = true;
                     break;
                 case "OverView":
-                    this.pnl.Controls.Clear();
                     this.OverForm.TopLevel = false;
                     this.pnl.Controls.Add(this.OverForm);
                     OverForm.Show();
+                    OverForm.BringToFront();
                     OverForm.RefreshForm();
                     OverForm.ReadVu = true;
                     break;

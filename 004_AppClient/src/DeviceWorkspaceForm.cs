@@ -245,13 +245,15 @@ namespace AppClient
                     // rebuild it.
                     if (f == null || f.GetType() != InForm.GetType())
                     {
-                        pnl.Controls.Clear();
+                        // The other pages are hidden, not removed: under Mono a page added again gets new windows, stacked in reverse.
+                        foreach (Control c in pnl.Controls) c.Hide();
                         InForm.TopLevel = false;
                         // A page sits at the panel's corner (Mono applies CenterScreen to a child form too).
                         InForm.StartPosition = FormStartPosition.Manual;
                         pnl.Controls.Add(InForm);
                         InForm.SetLanguage();
                         InForm.Show();
+                        InForm.BringToFront();
                         InForm.RefreshForm();
                         InForm.ReadVu = true;
                     }
@@ -259,13 +261,14 @@ namespace AppClient
                 case "Output":
                     if (f == null || f.GetType() != OutForm.GetType())
                     {
-                        pnl.Controls.Clear();
+                        foreach (Control c in pnl.Controls) c.Hide();
                         OutForm.TopLevel = false;
                         // A page sits at the panel's corner (Mono applies CenterScreen to a child form too).
                         OutForm.StartPosition = FormStartPosition.Manual;
                         pnl.Controls.Add(OutForm);
                         OutForm.SetLanguage();
                         OutForm.Show();
+                        OutForm.BringToFront();
                         OutForm.RefreshForm();
                         OutForm.ReadVu = true;
                     }
@@ -273,10 +276,11 @@ namespace AppClient
                 case "OverView":
                     if (f == null || f.GetType() != OverForm.GetType())
                     {
-                        pnl.Controls.Clear();
+                        foreach (Control c in pnl.Controls) c.Hide();
                         OverForm.TopLevel = false;
                         pnl.Controls.Add(OverForm);
                         OverForm.Show();
+                        OverForm.BringToFront();
                         OverForm.RefreshForm();
                         OverForm.ReadVu = true;
                     }

@@ -196,11 +196,11 @@ namespace AppClient
                         break;
                     case "Thrd":
                         tm_Limter.Tag = 0;
-                        dm.CompList[_chn].RmsDrc.Thrd = dc.ThrdValue;
+                        newValue.Thrd = dc.ThrdValue;
                         //在群控的时候,将门限关联到一起
                         if (_bindThrd)
                         {
-                            if (tb_Comp.ThrdValue < tb_Clip.ThrdValue) dm.CompList[_chn].RmsDrc.Thrd = tb_Comp.ThrdValue;
+                            if (tb_Comp.ThrdValue < tb_Clip.ThrdValue) newValue.Thrd = tb_Comp.ThrdValue;
                         }
                         break;
                     default:
