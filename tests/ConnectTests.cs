@@ -396,7 +396,7 @@ namespace Tests
 			PortSelect(5);
 			Assert.True(_main.OwnedForms.OfType<DeviceEditorForm>().All(f => f.IsDisposed), "the editor stayed on the removed device");
 			row = CSysMess.ProjectDt.Select("guid='" + Scan().Name + "'")[0];
-			Assert.True(PumpUntil(() => ((DevMess)row["mess"]).GainList["In1"].Gain.Value == -7.5f && DeviceForm(row) != null, 20000), "the device did not open over TCP");
+			Assert.True(PumpUntil(() => row["mess"] is DevMess && ((DevMess)row["mess"]).GainList["In1"].Gain.Value == -7.5f && DeviceForm(row) != null, 20000), "the device did not open over TCP");
 			Assert.Empty(_thrown);
 		}
 
