@@ -67,15 +67,21 @@ namespace Tests
 			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Control>(owner, button), new object[] { EventArgs.Empty });
 		}
 
+		/// <summary>Shows the page inside the window, as the workspace's panel holds it.</summary>
+		internal static void ShowInside(Form host, Form page)
+		{
+			page.TopLevel = false;
+			host.Size = new System.Drawing.Size(1200, 700);
+			host.Controls.Add(page);
+			host.Show();
+			page.Show();
+		}
+
 		/// <summary>The input page inside a window, as the workspace shows it (its progress bar goes on its parent).</summary>
 		private Frm002 HostedInputPage(Form host)
 		{
 			Frm002 frm = InputPage();
-			frm.TopLevel = false;
-			host.Size = new System.Drawing.Size(1200, 700);
-			host.Controls.Add(frm);
-			host.Show();
-			frm.Show();
+			ShowInside(host, frm);
 			frm.RefreshForm();
 			Application.DoEvents();
 			return frm;
@@ -492,11 +498,7 @@ namespace Tests
 					frm.Channel = "Out0";
 					frm.DeviceRows = new DataRow[] { _row };
 					frm.InitiForm();
-					frm.TopLevel = false;
-					host.Size = new System.Drawing.Size(1200, 700);
-					host.Controls.Add(frm);
-					host.Show();
-					frm.Show();
+					ShowInside(host, frm);
 					frm.RefreshForm();
 					MyPanel chn = Field<MyPanel>(frm, "pnl_chn");
 					Raise(frm, "Out_Click", chn.Controls["Out1"]);

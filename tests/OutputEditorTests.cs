@@ -142,11 +142,7 @@ namespace Tests
 		private Form Host()
 		{
 			Form host = new Form();
-			_frm.TopLevel = false;
-			host.Size = new System.Drawing.Size(1200, 700);
-			host.Controls.Add(_frm);
-			host.Show();
-			_frm.Show();
+			EditorTests.ShowInside(host, _frm);
 			Application.DoEvents();
 			return host;
 		}

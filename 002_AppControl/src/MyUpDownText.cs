@@ -830,6 +830,12 @@ namespace AppControl
             }
         }
 
+        /// <summary>The text is a minus sign alone (before the unit): the start of a negative number.</summary>
+        private bool MinusAlone
+        {
+            get { return (this.Unit == "" ? this.BaseText.Text : this.BaseText.Text.Replace(this.Unit, "")).Trim() == "-"; }
+        }
+
         /// <summary>
         /// Acts only on enabled, focused typing. Empty text and MinValueText are left for the user
         /// to finish. The value is only parsed here (text that is no number brings the value back);
@@ -851,7 +857,7 @@ namespace AppControl
                 return;
             }
             // A minus sign alone (before the unit) begins a negative number and is left as typed.
-            if ((this.Unit == "" ? this.BaseText.Text : this.BaseText.Text.Replace(this.Unit, "")).Trim() == "-")
+            if (this.MinusAlone)
             {
                 return;
             }
@@ -908,7 +914,7 @@ namespace AppControl
                 return;
             }
             // A minus sign left alone is no number: the box shows its value again and sends nothing.
-            if ((this.Unit == "" ? this.BaseText.Text : this.BaseText.Text.Replace(this.Unit, "")).Trim() == "-")
+            if (this.MinusAlone)
             {
                 this.BaseText.Text = this.FormatShown(this._value);
                 return;

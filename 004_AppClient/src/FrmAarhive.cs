@@ -153,24 +153,31 @@ namespace AppClient
                 return;
             }
 
-            // The load goes first, then the recalled values are read back; each ack releases
-            // the next frame.
+            PresetLoadNo = no;
+            LoadAndReadBack(no, CFunIndex.F010AH, OpRecall);
+        }
+
+        /// <summary>
+        /// The device loads preset no (fun: 0x010A recall, 0x0107 boot), then its values are read
+        /// back; each ack releases the next frame. The preset becomes the current one.
+        /// </summary>
+        private void LoadAndReadBack(int no, CFunIndex fun, int opCode)
+        {
             // The frames go out as they are built; holding the device's queue until the read is
             // set up keeps their ACKs from arriving before it.
             lock (DataSend.DevFrameList[DevRow["guid"].ToString()])
             {
-            ProPresetLoad load = new ProPresetLoad();
-            load.LoadNo = (uint)no;
-            Queue<DataFrame> frames = new Queue<DataFrame>();
-            frames.Enqueue(FrameBuild.BuildFrame(DevRow, load, CFunIndex.F010AH));
-            foreach (DataFrame df in AppCommon.GetDevParam(DevRow, CFunIndex.F0106H, 0)) frames.Enqueue(df);
-            dm.CurrentPreset = (uint)no;
-            PresetLoadNo = no;
-            OpreatCode = OpRecall;
-            _recalled = true;
+                ProPresetLoad load = new ProPresetLoad();
+                load.LoadNo = (uint)no;
+                Queue<DataFrame> frames = new Queue<DataFrame>();
+                frames.Enqueue(FrameBuild.BuildFrame(DevRow, load, fun));
+                foreach (DataFrame df in AppCommon.GetDevParam(DevRow, CFunIndex.F0106H, 0)) frames.Enqueue(df);
+                (DevRow["mess"] as DevMess).CurrentPreset = (uint)no;
+                OpreatCode = opCode;
+                _recalled = true;
 
-            _tempDic = frames;
-            StartRead();
+                _tempDic = frames;
+                StartRead();
             }
         }
 
@@ -215,19 +222,9 @@ namespace AppClient
                 return;
             }
 
-            // The device loads the boot preset too (0x0107): its values are read back as Recall does.
-            lock (DataSend.DevFrameList[DevRow["guid"].ToString()])
-            {
-            ProPresetLoad load = new ProPresetLoad();
-            load.LoadNo = (uint)no;
-            _tempDic = new Queue<DataFrame>();
-            _tempDic.Enqueue(FrameBuild.BuildFrame(DevRow, load, CFunIndex.F0107H));
-            foreach (DataFrame df in AppCommon.GetDevParam(DevRow, CFunIndex.F0106H, 0)) _tempDic.Enqueue(df);
-            dm.BootPreset = dm.CurrentPreset = (uint)no;
-            OpreatCode = OpBoot;
-            _recalled = true;
-            StartRead();
-            }
+            // The device loads the boot preset too: its values are read back as Recall does.
+            dm.BootPreset = (uint)no;
+            LoadAndReadBack(no, CFunIndex.F0107H, OpBoot);
         }
         #endregion
 
