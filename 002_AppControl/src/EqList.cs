@@ -321,6 +321,7 @@ namespace AppControl
                 if (_selectedItem.Name != string.Empty)
                 {
                     _selectedName = _selectedItem.Name;
+                    _selectedIndex = _items.ToList().IndexOf(_selectedItem);
                     OnSelectedItemChanged(new EventArgs());
                 }
                 Invalidate();
