@@ -422,6 +422,9 @@ namespace AppControl
                 return new Size(380, 290);
             }
         }
+
+        private float _baseTableBottom = float.NaN;
+        private float _baseTableRight = float.NaN;
         /// <summary>
         /// Recomputes the table layout, the sample buffers and the gain scale, then rebuilds every
         /// band and filter handle. It must run before drawing, because the buffers and point lists
@@ -432,6 +435,13 @@ namespace AppControl
             // The order matters here. TableBottom is derived from TableHeight, which reads the
             // TableTop just set. TableRight is derived from TableWidth, which reads the TableLeft
             // just set.
+            if (float.IsNaN(_baseTableBottom))
+            {
+                _baseTableBottom = TableBottom;
+                _baseTableRight = TableRight;
+            }
+            TableBottom = _baseTableBottom;
+            TableRight = _baseTableRight;
             TableTop = 68;
             TableBottom = TableHeight - 30;
             // With the defaults, TableHeight is 487 - 68 = 419 and TableBottom becomes 389, so
@@ -808,16 +818,19 @@ namespace AppControl
         protected override void OnPaint(PaintEventArgs e)
         {
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            base.OnPaint(e);
         }
 
         protected override void OnSizeChanged(EventArgs e)
         {
+            base.OnSizeChanged(e);
         }
 
 
      
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
             
         }
 
