@@ -551,8 +551,8 @@ namespace AppControl
         private Color _mainCurveColor = Color.FromArgb(207, 228, 222);
 
         /// <summary>
-        /// Default main-channel bands, 8 entries. InitiPeq overwrites entries 0 to shownum-1 in
-        /// place.
+        /// Default main-channel bands, 8 entries. InitiPeq resizes the list to shownum entries and
+        /// overwrites them.
         /// </summary>
         private Peq[] _mainPeqList = new[]
         {
@@ -809,6 +809,7 @@ namespace AppControl
             SelectType = type;
             DarkLineColor = Color.FromArgb(231, 231, 228);
             TickColor = Color.Red;
+            phcurve_pen = new Pen(TickColor);
             BrightLineColor = Color.FromArgb(231, 231, 228);
             _peqBtnColorList = new List<Color>();
             ItemDiffColor = false;
@@ -825,6 +826,8 @@ namespace AppControl
             CurveCount = 1;
             PeqCount = 8;
             HLpCount = 1;
+            InitiPeq(_peqCount, _showNum);
+            InitiHlp();
             ShowPhase = false;
             ItemDiffColor = true;
             ShowLockMenu = true;
@@ -879,11 +882,15 @@ namespace AppControl
         /// <param name="shownum">显示的段数</param>
         public void InitiPeq(int peqCount, int shownum)
         {
-            // Returns without rebuilding when the main list already has shownum entries. This
-            // means the 8-band default is kept as is at start-up.
-            if (_mainPeqList.Length == shownum)
+            // Resizes the main list and the point buffers when they do not hold shownum entries.
+            if (_mainPeqList.Length != shownum)
             {
-                return;
+                _mainPeqList = new Peq[shownum];
+            }
+            if (_eqPointList.Length != shownum)
+            {
+                _eqPointList = new Point[shownum];
+                _phasePointList = new Point[shownum];
             }
             // The extra-channel dictionary and the EQ items are cleared before being refilled. The
             // Hlp lists are rebuilt separately by InitiHlp.
@@ -947,10 +954,20 @@ namespace AppControl
         public void InitiHlp()
         {
             _hlpItems.Clear();
+            _hLpList.Clear();
+            // Each extra curve channel gets its own high-pass and low-pass pair.
+            for (int i = 0; i < _curveCount - 1; i++)
+            {
+                _hLpList[i] = new[]
+                {
+                    new Hlp { Fc = 40, Slope = 1, Type = 1, Enable = 0 },
+                    new Hlp { Fc = 200, Slope = 1, Type = 2, Enable = 0 }
+                };
+            }
             // Even positions are high-pass items (Type 1) and odd positions are low-pass items
-            // (Type 2). Positions 0 and 1 write into _mainHLpList, and later positions write into
-            // _hLpList[i - 1].
-            for (int i = 0; i < _hLpCount; i++)
+            // (Type 2). Positions 0 and 1 write into _mainHLpList, and later pairs write into
+            // _hLpList[i / 2 - 1] when that channel exists.
+            for (int i = 0; i < _hLpCount * 2; i++)
             {
                 Hlp hlp;
                 if (i % 2 == 0)
@@ -962,9 +979,9 @@ namespace AppControl
 
                         _mainHLpList[0] = hlp;
                     }
-                    else
+                    else if (_hLpList.ContainsKey(i / 2 - 1))
                     {
-                        _hLpList[i - 1][0] = hlp;
+                        _hLpList[i / 2 - 1][0] = hlp;
                     }
                     _hlpItems.Add(new HlpItem(hlp));
                 }
@@ -975,9 +992,9 @@ namespace AppControl
                     {
                         _mainHLpList[1] = hlp;
                     }
-                    else
+                    else if (_hLpList.ContainsKey(i / 2 - 1))
                     {
-                        _hLpList[i - 1][1] = hlp;
+                        _hLpList[i / 2 - 1][1] = hlp;
                     }
                     _hlpItems.Add(new HlpItem(hlp));
 
@@ -1089,9 +1106,8 @@ namespace AppControl
         {
             for (int i = 0; i < _eqItems.Count; i++)
             {
-                // The current item is drawn through CurrEqItem, so _currEqItem must be set before
-                // the first paint.
-                if (_currEqItem.Index != i)
+                // The current item, once one is set, is drawn through CurrEqItem.
+                if (_currEqItem == null || _currEqItem.Index != i)
                 {
                     DrawOneItem(g, format, _eqItems[i]);
                 }
@@ -1317,7 +1333,8 @@ namespace AppControl
                 // (index - 2) / 2 is already integer division on uint, so the Floor has no effect.
                 byte duct = (byte)Math.Floor((float)((index - 2) / 2));
                 byte densit = (byte)((index - 2) % 2);
-                _hLpList[duct][densit] = hlp.BtnObject;
+                if (_hLpList.ContainsKey(duct))
+                    _hLpList[duct][densit] = hlp.BtnObject;
             }
             if (_hlpMoved != null)
             {
@@ -1383,7 +1400,7 @@ namespace AppControl
                     _eqItems[_currEqIndex].AllFilter();
                     break;
                 case 4:
-                    _eqItems[SelectedHlpIndex].Ditto();
+                    _eqItems[_currEqIndex].Ditto();
                     break;
                 default:
                     break;
@@ -1431,7 +1448,7 @@ namespace AppControl
         private void DrawCurveList(Graphics g)
         {
             #region 绘制39级滤光片
-            for (int i = 0; i < 39; i++)
+            for (int i = 0; i < _pStepList.Length; i++)
             {
                 if (i % 10 == 0)
                 {
@@ -1548,8 +1565,7 @@ namespace AppControl
                         // The index is capped at PixlBuffer - 1 in case the stride overshoots.
                         _eqPointList[i] = new Point((int)(_tableLeft + (i) * ((_tableRight - _tableLeft) / 11) + (_tableLeft)), (int)_yOutList[(_pixl * i) < PixlBuffer ? (_pixl * i) : PixlBuffer - 1]);
                     }
-                    // DrawCurve draws all 12 array entries, so any entries beyond _showNum keep
-                    // their earlier values.
+                    // DrawCurve draws every array entry; InitiPeq sizes the array to _showNum.
                     g.DrawCurve(curve_pen, _eqPointList);
 
                     if (_showPhase)
@@ -1922,6 +1938,7 @@ namespace AppControl
             g.SmoothingMode = SmoothingMode.AntiAlias;
             // All drawing goes to the back buffer; e.Graphics is used only for the final copy.
             g = grpBuff;
+            g.Clear(Color.Transparent);
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
             base.OnPaint(e);
@@ -1966,6 +1983,17 @@ namespace AppControl
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
+            if (_isBtnDown && e.Button == MouseButtons.Left)
+            {
+                if (_currEqIndex != -1 && _currEqItem != null)
+                {
+                    MoveEqItem(_currEqItem, e);
+                }
+                else if (_currEqIndex == -1 && _selectedHlpItem != null)
+                {
+                    MoveHlpItem(_selectedHlpItem, e);
+                }
+            }
             if (!ItemDiffColor)
             {
                 return;
