@@ -273,11 +273,11 @@ namespace AppControl
                 else
                 {
                     path.AddArc(rect.Left, rect.Top, wh, wh, 180f, 90f);
-                    path.AddArc(rect.Right - (wh / 2), rect.Top, wh, wh, 270f, 90f);
+                    path.AddArc(rect.Right - wh, rect.Top, wh, wh, 270f, 90f);
                     path.AddLine(rect.Right, rect.Top + (wh / 2), rect.Right, rect.Bottom - (wh / 2));
-                    path.AddArc(rect.Right - (wh / 2), rect.Bottom - (wh / 2), wh, wh, 0f, 90f);
+                    path.AddArc(rect.Right - wh, rect.Bottom - wh, wh, wh, 0f, 90f);
                     path.AddLine(rect.Right - (wh / 2), rect.Bottom, rect.Left, rect.Bottom);
-                    path.AddArc(rect.Left, rect.Bottom - (wh / 2), wh, wh, 90f, 90f);
+                    path.AddArc(rect.Left, rect.Bottom - wh, wh, wh, 90f, 90f);
                     path.AddLine(rect.Left, rect.Bottom - (wh / 2), rect.Left, rect.Top + (wh / 2));
                     path.CloseFigure();
                 }
