@@ -495,7 +495,7 @@ namespace AppControl
             // swallowed. The button is left partly drawn instead of failing the paint cycle.
             try
             {
-                var bounds = CommonHelper.cRect;
+                var bounds = this.ClientRectangle;
                 var text = (EMouseState.Move == MouseState)?("点击我"):(Text);
                 pevent.Graphics.Clear(this.BackColor);
                 pevent.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
