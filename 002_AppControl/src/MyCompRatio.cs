@@ -445,9 +445,9 @@ namespace AppControl
             
             g.Clear(this.BackColor);
 
-            // _textList is never assigned in this class, so every paint sets Text to this default
-            // and replaces any value set through SetLableText.
-            if (_textList == null)
+            // _textList is never assigned in this class, so a paint with an empty Text sets it to
+            // this default.
+            if (_textList == null && string.IsNullOrEmpty(Text))
             {
                 Text = "测试_阈值~处理";
             }
@@ -600,9 +600,9 @@ namespace AppControl
 
                     g.DrawLines(pen3, points2);
 
-                    btnThd.point = new Point((int)Px, (int)py);
+                    btnThd.point = new Point((int)Px, (int)H - (int)py - 10);
                     btnThd.points = points2;
-                    btnThd.rect = new RectangleF(Px - BtnWidt, (int)py - BtnWidt, BtnWidt + 1, BtnWidt + 1);
+                    btnThd.rect = new RectangleF(Px - BtnWidt, H - (int)py - 10 - BtnWidt, BtnWidt + 1, BtnWidt + 1);
 
                     btnRatio.point = new Point((int)Px, (int)H - (int)End_ex - 10);
 
@@ -634,15 +634,14 @@ namespace AppControl
 
                 BtnList.TryGetValue(ChannelName + "_Thd", out btnThd);
 
-                btnThd.point = new Point((int)Px, (int)py);
+                btnThd.point = new Point((int)Px, (int)H - (int)py - 10);
                 btnThd.points = points;
-                btnThd.rect = new RectangleF(Px - BtnWidt, (int)py - BtnWidt, BtnWidt + 1, BtnWidt + 1);
+                btnThd.rect = new RectangleF(Px - BtnWidt, H - (int)py - 10 - BtnWidt, BtnWidt + 1, BtnWidt + 1);
 
 
                 BtnList.TryGetValue(ChannelName + "_Ratio", out btnRatio);
 
-                // The ratio handle uses the flipped y H - py - 10, while the threshold handle uses
-                // py directly.
+                // The ratio handle uses the flipped y H - py - 10, as the threshold handle does.
                 btnRatio.point = new Point((int)Px, (int)H - (int)py - 10);
                 btnRatio.points = points;
                 btnRatio.rect = new RectangleF(Px - _btnWidth, H - (int)py - 10 - _btnWidth, _btnWidth + 1, _btnWidth + 1);
