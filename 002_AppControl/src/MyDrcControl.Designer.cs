@@ -316,7 +316,7 @@ namespace AppControl
             // 
             // tBar
             // 
-            this.tBar.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tBar.Dock = System.Windows.Forms.DockStyle.Right;
             this.tBar.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(214)))), ((int)(((byte)(219)))), ((int)(((byte)(233)))));
             this.tBar.Location = new System.Drawing.Point(264, 1);
             this.tBar.Margin = new System.Windows.Forms.Padding(1);
