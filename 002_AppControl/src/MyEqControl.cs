@@ -378,17 +378,23 @@ namespace AppControl
         private void Inlit()
         {
             txt_Freq.BackColor = Color.White;
+            this.cob_Type.TextChanged -= new System.EventHandler(this.cob_Type_MyTextChanged);
             this.cob_Type.TextChanged += new System.EventHandler(this.cob_Type_MyTextChanged);
+            this.cob_SlvQ.TextChanged -= new System.EventHandler(this.cob_SlvQ_MyTextChanged);
             this.cob_SlvQ.TextChanged += new System.EventHandler(this.cob_SlvQ_MyTextChanged);
+            this.txt_Freq.ValueChanged -= new EventHandler(this.txt_Freq_ValueChanged);
             this.txt_Freq.ValueChanged += new EventHandler(this.txt_Freq_ValueChanged);
+            this.txt_Q.ValueChanged -= new EventHandler(this.txt_Q_ValueChanged);
             this.txt_Q.ValueChanged += new EventHandler(this.txt_Q_ValueChanged);
+            this.txt_Gain.ValueChanged -= new EventHandler(this.txt_Gain_ValueChanged);
             this.txt_Gain.ValueChanged += new EventHandler(this.txt_Gain_ValueChanged);
+            this.btn_Bypass.Click -= new EventHandler(this.btn_ByPass_Click);
             this.btn_Bypass.Click += new EventHandler(this.btn_ByPass_Click);
             // Also records the width in txtwidth.
             this.txt_Freq.Width = txtwidth=_tBoxWidth;
-            // The leftover width is split into three equal gaps. For example, a width of 475 with
-            // boxes of 56, 56 and 56 and a button of 50 gives (475-56-56-56-50-8)/3 = 83.
-            int awidth = (this.Width - this.txt_Freq.Width - this.txt_Q.Width - this.txt_Gain.Width - this.btn_Bypass.Width-8)/3;
+            // The leftover width is split into four equal gaps. For example, a width of 475 with
+            // boxes of 56, 93, 56 and 56 and a button of 50 gives (475-56-93-56-56-50-8)/4 = 39.
+            int awidth = (this.Width - this.txt_Freq.Width - this.cob_Type.Width - this.txt_Q.Width - this.txt_Gain.Width - this.btn_Bypass.Width-8)/4;
             this.txt_Freq.Location = new Point(0, 0);
             this.cob_Type.Location = new Point(this.txt_Freq.Width + awidth, 0);
             this.txt_Q.Location=new Point(this.cob_Type.Location.X+this.cob_Type.Width+awidth,0);
