@@ -17,6 +17,7 @@ namespace AppControl
         public MyForm()
         {
             InitDefaultSkin();
+            this.InitializeComponent();
             SetStyle(ControlStyles.Selectable, true);
             SetStyle(ControlStyles.DoubleBuffer, true);
         }
@@ -83,7 +84,7 @@ namespace AppControl
         }
 
         /// <summary>
-        /// Each assignment triggers this class's Refresh, which also reruns InitializeComponent.
+        /// Each assignment triggers a refresh.
         /// </summary>
         [DefaultValue(0), Description("边角圆弧大小"), Category("附加属性")]
         public int Radius
@@ -168,17 +169,16 @@ namespace AppControl
             if (this._topLeft.CurrentImage != null)
             {
                 e.Graphics.DrawImageUnscaledAndClipped(this._topLeft.CurrentImage, new Rectangle(0, 0, this._topLeft.CurrentImage.Width, this._topLeft.CurrentImage.Height));
-                // DrawImageUnscaledAndClipped never stretches. The middle strip gets a rectangle
-                // sized to fill the gap but shows the image at its own size. Example: Width 300
-                // with 6 px corners gives a 288 px slot at x = 6.
-                e.Graphics.DrawImageUnscaledAndClipped(this._topMiddle.CurrentImage, new Rectangle(this._topLeft.CurrentImage.Width, 0, base.Width - this._topLeft.CurrentImage.Width - this._topRight.CurrentImage.Width, this._topMiddle.CurrentImage.Height));
+                // The edge and middle strips are stretched to fill the gap between the corners.
+                // Example: Width 300 with 6 px corners gives a 288 px slot at x = 6.
+                e.Graphics.DrawImage(this._topMiddle.CurrentImage, new Rectangle(this._topLeft.CurrentImage.Width, 0, base.Width - this._topLeft.CurrentImage.Width - this._topRight.CurrentImage.Width, this._topMiddle.CurrentImage.Height));
                 e.Graphics.DrawImageUnscaledAndClipped(this._topRight.CurrentImage, new Rectangle(base.Width - this._topRight.CurrentImage.Width, 0, this._topRight.CurrentImage.Width, this._topRight.CurrentImage.Height));
-                e.Graphics.DrawImageUnscaledAndClipped(this._centerLeft.CurrentImage, new Rectangle(0, this._topLeft.CurrentImage.Height, this._centerLeft.CurrentImage.Width, base.Height - this._topLeft.CurrentImage.Height - this._bottomLeft.CurrentImage.Height));
-                e.Graphics.DrawImageUnscaledAndClipped(this._centerMiddle.CurrentImage, new Rectangle(this._centerLeft.CurrentImage.Width, this._topMiddle.CurrentImage.Height, base.Width - this._centerLeft.CurrentImage.Width - this._centerRight.CurrentImage.Width, base.Height - this._topMiddle.CurrentImage.Height - this._bottomMiddle.CurrentImage.Height));
-                e.Graphics.DrawImageUnscaledAndClipped(this._centerRight.CurrentImage, new Rectangle(base.Width - this._centerRight.CurrentImage.Width, this._topRight.CurrentImage.Height, this._centerRight.CurrentImage.Width, base.Height - this._topRight.CurrentImage.Height - this._bottomRight.CurrentImage.Height));
+                e.Graphics.DrawImage(this._centerLeft.CurrentImage, new Rectangle(0, this._topLeft.CurrentImage.Height, this._centerLeft.CurrentImage.Width, base.Height - this._topLeft.CurrentImage.Height - this._bottomLeft.CurrentImage.Height));
+                e.Graphics.DrawImage(this._centerMiddle.CurrentImage, new Rectangle(this._centerLeft.CurrentImage.Width, this._topMiddle.CurrentImage.Height, base.Width - this._centerLeft.CurrentImage.Width - this._centerRight.CurrentImage.Width, base.Height - this._topMiddle.CurrentImage.Height - this._bottomMiddle.CurrentImage.Height));
+                e.Graphics.DrawImage(this._centerRight.CurrentImage, new Rectangle(base.Width - this._centerRight.CurrentImage.Width, this._topRight.CurrentImage.Height, this._centerRight.CurrentImage.Width, base.Height - this._topRight.CurrentImage.Height - this._bottomRight.CurrentImage.Height));
                 e.Graphics.DrawImageUnscaledAndClipped(this._bottomLeft.CurrentImage, new Rectangle(0, base.Height - this._bottomLeft.CurrentImage.Height, this._bottomLeft.CurrentImage.Width, this._bottomLeft.CurrentImage.Height));
-                e.Graphics.DrawImageUnscaledAndClipped(this._bottomMiddle.CurrentImage, new Rectangle(this._bottomLeft.CurrentImage.Width, base.Height - this._bottomMiddle.CurrentImage.Height, base.Width - this._bottomLeft.CurrentImage.Width - this._bottomRight.CurrentImage.Width, this._bottomMiddle.CurrentImage.Height));
-                e.Graphics.DrawImageUnscaledAndClipped(this._bottomRight.CurrentImage, new Rectangle(base.Width - this._bottomRight.CurrentImage.Width, this._topRight.CurrentImage.Height + this._centerRight.CurrentImage.Height, this._bottomRight.CurrentImage.Width, this._bottomRight.CurrentImage.Height));
+                e.Graphics.DrawImage(this._bottomMiddle.CurrentImage, new Rectangle(this._bottomLeft.CurrentImage.Width, base.Height - this._bottomMiddle.CurrentImage.Height, base.Width - this._bottomLeft.CurrentImage.Width - this._bottomRight.CurrentImage.Width, this._bottomMiddle.CurrentImage.Height));
+                e.Graphics.DrawImageUnscaledAndClipped(this._bottomRight.CurrentImage, new Rectangle(base.Width - this._bottomRight.CurrentImage.Width, base.Height - this._bottomRight.CurrentImage.Height, this._bottomRight.CurrentImage.Width, this._bottomRight.CurrentImage.Height));
             }
             // The caption is drawn at (5, 7) over the skin. When disabled, it is drawn embossed
             // inside the rest of the form.
@@ -259,12 +259,11 @@ namespace AppControl
         }
 
         /// <summary>
-        /// Every refresh reapplies InitializeComponent. That resets the client size to 302 x 357,
+        /// InitializeComponent runs once in the constructor, so a refresh keeps the client size,
         /// the back colour, the start position and the caption text.
         /// </summary>
         public override void Refresh()
         {
-            this.InitializeComponent();
             base.Refresh();
         }
     }
