@@ -92,15 +92,22 @@ namespace AppControl
             {
                 // Clamps into [MinValue, MaxValue] before choosing how many cells to light.
                 _value = value > _maxValue ? _maxValue : (value < _minValue ? _minValue : value);
-                if (bmpBuff == null)//第一次使用时将背景色画出来
+                if (bmpBuff == null || ((bmpBuff.Width != this.Width || bmpBuff.Height != this.Height) && this.Width > 0 && this.Height > 0))//第一次使用时将背景色画出来
                 {
-                    // The buffer is sized on first use only; later resizes keep this size.
+                    // The buffer is sized on first use and rebuilt whenever the control size changes.
+                    if (grpBuff != null) grpBuff.Dispose();
+                    if (bmpBuff != null) bmpBuff.Dispose();
                     bmpBuff = new Bitmap(this.Width, this.Height);
                     grpBuff = Graphics.FromImage(bmpBuff);
                     grpBuff.FillRectangle(new SolidBrush(this.BackColor), new RectangleF(0, 0, this.Width, this.Height));
                 }
                 grpBuff.Clear(Color.Transparent);//先将缓存图形清空
                 Pen pen = new Pen(this.LineColor, 1);
+                SolidBrush leftDarkBrush = new SolidBrush(_leftDark);
+                SolidBrush leftBrightBrush = new SolidBrush(_leftBright);
+                SolidBrush midDarkBrush = new SolidBrush(_midDark);
+                SolidBrush midBrightBrush = new SolidBrush(_midBright);
+                SolidBrush rightBrightBrush = new SolidBrush(_rightBright);
 
                 // One lit cell per 10 units above the minimum, plus one, so even the minimum
                 // lights a cell. With min -80 and value -25, (int)55 / 10 + 1 = 6. The cast
@@ -110,9 +117,9 @@ namespace AppControl
                 // only a divider line, and lit cells fill the rest to the right edge.
                 if (_stepCount >= innerCount)
                 {
-                    // With innerCount equal to StepCount this is 0, so the bright gray band moves
-                    // to the rightmost cell before the last two green and red cells.
-                    int j = innerCount % _stepCount;
+                    // j equals innerCount here, so at full scale the lit cells keep their green
+                    // and red colors.
+                    int j = innerCount;
                     for (int i = 0; i < _stepCount; i++)
                     {
                         // Cell i spans from i * Width / StepCount, less SplitWidth on the right,
@@ -121,19 +128,19 @@ namespace AppControl
                             grpBuff.DrawLine(pen, (float)i * this.Width / _stepCount - 1f, 0f,
                                 (float)i * this.Width / _stepCount - 1f, this.Height);
                         else if (i >= _stepCount - innerCount && i < _stepCount - j - 1)
-                            grpBuff.FillRectangle(new SolidBrush(_leftDark), (float)i * this.Width / _stepCount,
+                            grpBuff.FillRectangle(leftDarkBrush, (float)i * this.Width / _stepCount,
                                             0f, (float)this.Width / _stepCount - _splitWidth, this.Height);
                         else if (i >= _stepCount - j - 1 && i < _stepCount - j)
-                            grpBuff.FillRectangle(new SolidBrush(_leftBright), (float)i * this.Width / _stepCount,
+                            grpBuff.FillRectangle(leftBrightBrush, (float)i * this.Width / _stepCount,
                                             0f, (float)this.Width / _stepCount - _splitWidth, this.Height);
                         else if (i >= _stepCount - j && i < _stepCount - 2)
-                            grpBuff.FillRectangle(new SolidBrush(_midDark), (float)i * this.Width / _stepCount,
+                            grpBuff.FillRectangle(midDarkBrush, (float)i * this.Width / _stepCount,
                                             0f, (float)this.Width / _stepCount - _splitWidth, this.Height);
                         else if (i >= _stepCount - 2 && i < _stepCount - 1)
-                            grpBuff.FillRectangle(new SolidBrush(_midBright), (float)i * this.Width / _stepCount,
+                            grpBuff.FillRectangle(midBrightBrush, (float)i * this.Width / _stepCount,
                                             0f, (float)this.Width / _stepCount - _splitWidth, this.Height);
                         else if (i >= _stepCount - 1)
-                            grpBuff.FillRectangle(new SolidBrush(_rightBright), (float)i * this.Width / _stepCount,
+                            grpBuff.FillRectangle(rightBrightBrush, (float)i * this.Width / _stepCount,
                                     0f, (float)this.Width / _stepCount - _splitWidth, this.Height);
 
                     }
@@ -146,19 +153,19 @@ namespace AppControl
                     for (int i = 0; i < _stepCount; i++)
                     {
                         if (i < _stepCount - j - 1)
-                            grpBuff.FillRectangle(new SolidBrush(_rightBright), (float)i * this.Width / _stepCount,
+                            grpBuff.FillRectangle(rightBrightBrush, (float)i * this.Width / _stepCount,
                                             0f, (float)this.Width / _stepCount - _splitWidth, this.Height);
                         else if (i >= _stepCount - j - 1 && i < _stepCount - j)
-                            grpBuff.FillRectangle(new SolidBrush(_rightBright), (float)i * this.Width / _stepCount,
+                            grpBuff.FillRectangle(rightBrightBrush, (float)i * this.Width / _stepCount,
                                             0f, (float)this.Width / _stepCount - _splitWidth, this.Height);
                         else if (i >= _stepCount - j && i < _stepCount - 2)
-                            grpBuff.FillRectangle(new SolidBrush(_rightBright), (float)i * this.Width / _stepCount,
+                            grpBuff.FillRectangle(rightBrightBrush, (float)i * this.Width / _stepCount,
                                             0f, (float)this.Width / _stepCount - _splitWidth, this.Height);
                         else if (i >= _stepCount - 2 && i < _stepCount - 1)
-                            grpBuff.FillRectangle(new SolidBrush(_rightBright), (float)i * this.Width / _stepCount,
+                            grpBuff.FillRectangle(rightBrightBrush, (float)i * this.Width / _stepCount,
                                             0f, (float)this.Width / _stepCount - _splitWidth, this.Height);
                         else if (i >= _stepCount - 1)
-                            grpBuff.FillRectangle(new SolidBrush(_rightBright), (float)i * this.Width / _stepCount,
+                            grpBuff.FillRectangle(rightBrightBrush, (float)i * this.Width / _stepCount,
                                     0f, (float)this.Width / _stepCount - _splitWidth, this.Height);
                     }
                 }
@@ -167,6 +174,12 @@ namespace AppControl
                 grpBuff.DrawLine(pen, 0, 0, 0, this.Height);//左边界
                 grpBuff.DrawLine(pen, this.Width - 1, 0, this.Width - 1, this.Height);//右边界
                 grpBuff.DrawLine(pen, 0, this.Height, this.Width, this.Height);//底部横线
+                leftDarkBrush.Dispose();
+                leftBrightBrush.Dispose();
+                midDarkBrush.Dispose();
+                midBrightBrush.Dispose();
+                rightBrightBrush.Dispose();
+                pen.Dispose();
 
                 this.Invalidate();
             }
