@@ -60,6 +60,7 @@ namespace AppControl
             // The nested SizeChanged from this line finds Height already equal and changes
             // nothing.
             this.Height = this.Width;
+            base.OnSizeChanged(e);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -129,8 +130,12 @@ namespace AppControl
                 );
 
             // GDI+ measures angles clockwise from +x, so −225° starts at the lower left. The sweep
-            // works out to fraction × 360; Value 25 of 100 sweeps 90°.
-            g.DrawPie(new Pen(Color.White, _trackWidth), 0, 0, this.Width, this.Width, -225, ConRadToDeg((_value / (_maxValue - _minValue)) * Math.PI *2)+90);
+            // works out to fraction × 270; Value 25 of 100 sweeps 67.5°.
+            float range = _maxValue - _minValue;
+            if (range != 0)
+            {
+                g.DrawPie(new Pen(Color.White, _trackWidth), 0, 0, this.Width, this.Width, -225, (_value - _minValue) / range * 270);
+            }
         }
 
         /// <summary>
@@ -168,29 +173,30 @@ namespace AppControl
             GraphicsPath path = new GraphicsPath();
 
             path.AddLine((float)(num2 + rect.X - num), (float)rect.Y, (float)(rect.X + num), (float)rect.Y);
-            path.AddArc((float)rect.X, (float)rect.Y, (float)num, (float)num, 180f, 90f);
+            path.AddArc((float)rect.X, (float)rect.Y, (float)num, (float)num, 270f, -90f);
             path.AddLine((float)(rect.X), (float)(rect.Y + num), (float)(rect.X), (float)(rect.Y + num3 - num));
-            path.AddArc((float)rect.X, (float)(num3 + rect.Y - num), (float)num, (float)num, 180f, 90f);
+            path.AddArc((float)rect.X, (float)(num3 + rect.Y - num), (float)num, (float)num, 180f, -90f);
             path.AddLine((float)(rect.X + num), (float)(rect.Y + num3), (float)(num2 + rect.X - num), (float)(rect.Y + num3));
-            path.AddArc((float)(num2 + rect.X - num), (float)(num3 + rect.Y - num), (float)num, (float)num, 90f, 90f);
+            path.AddArc((float)(num2 + rect.X - num), (float)(num3 + rect.Y - num), (float)num, (float)num, 90f, -90f);
             path.AddLine((float)(num2 + rect.X), (float)(num3 + rect.Y - num), (float)(num2 + rect.X), (float)(rect.Y + num));
-            path.AddArc((float)(num2 + rect.X - num), (float)rect.Y, (float)num, (float)num, 0f, 90f);
+            path.AddArc((float)(num2 + rect.X - num), (float)rect.Y, (float)num, (float)num, 0f, -90f);
             path.CloseFigure();
 
             return path;
         }
 
         /// <summary>
-        /// Maps an angle to a value at range/270 per degree. For example, a range of 100 and an
-        /// angle of 0 (pointer straight above the centre) give (−90 + 135) × 100 / 270 ≈ 16.67.
+        /// Maps an angle to a value at range/270 per degree, measured from the lower left of the
+        /// track, and keeps it within the range. For example, a range of 100 and an angle of 0
+        /// (pointer straight above the centre) give MinValue + 135 × 100 / 270 = MinValue + 50.
         /// </summary>
         private float getValueFromDegree(double degree)
         {
             var range = (_maxValue - _minValue);
             var prec = range / 270.0f;
-            var value = ((float)ConRadToDeg(degree) + 135) * prec;
+            var value = _minValue + (135 - (float)(degree * 180 / Math.PI)) * prec;
 
-            return value;
+            return Math.Max(_minValue, Math.Min(_maxValue, value));
         }
         /// <summary>
         /// Converts radians to degrees minus 90, adding 360 to results below −180. For example, −π
