@@ -70,8 +70,7 @@ namespace AppControl
         {
             get { return _minValue; }
             // A minimum above the current maximum is ignored and the old minimum kept, so set
-            // MaxValue first. With both at 0 the range is zero and the line height divides by
-            // zero.
+            // MaxValue first. With both at 0 the range is zero and no line is drawn.
             set { _minValue = value > _maxValue ? _minValue : value; this.Value = _value; }
         }
 
@@ -86,10 +85,11 @@ namespace AppControl
                 // Clamps into [MinValue, MaxValue] before drawing, so the line always lies inside
                 // the control.
                 _value = value > _maxValue ? _maxValue : (value < _minValue ? _minValue : value);
-                if (bmpBuff == null)//第一次使用时将背景色画出来
+                if (bmpBuff == null || ((bmpBuff.Width != this.Width || bmpBuff.Height != this.Height) && this.Width > 0 && this.Height > 0))//第一次使用时将背景色画出来
                 {
-                    // The buffer is created once at the size the control has on first use; later
-                    // resizes keep this size.
+                    // The buffer is created at the control's current size and rebuilt when the
+                    // control has been resized since.
+                    if (bmpBuff != null) { grpBuff.Dispose(); bmpBuff.Dispose(); }
                     bmpBuff = new Bitmap(this.Width, this.Height);
                     grpBuff = Graphics.FromImage(bmpBuff);
                     grpBuff.FillRectangle(new SolidBrush(this.BackColor), new RectangleF(0, 0, this.Width, this.Height));
@@ -101,11 +101,14 @@ namespace AppControl
                 Pen tPen = new Pen(Color.Black, 2);
                 // Height fraction from the top: with min -60, max 0 and value -15, 1 - 45/60 =
                 // 0.25, so the line sits a quarter of the way down.
+                if (_maxValue > _minValue)
+                {
                 grpBuff.DrawLine(tPen, this.Width * 0.01f, this.Height * (1 - (_value - _minValue) / (_maxValue - _minValue)),
                     this.Width * 0.99f, this.Height * (1 - (_value - _minValue) / (_maxValue - _minValue)));
                 // Second line runs from the level at mid width to the top right corner.
                 grpBuff.DrawLine(tPen, this.Width / 2, this.Height * (1 - (_value - _minValue) / (_maxValue - _minValue)),
                     this.Width * 0.99f, this.Height * 0.02f);
+                }
                 this.Invalidate();
             }
         }
