@@ -404,7 +404,7 @@ namespace AppControl
             // top-half highlight, text, then outline.
             if (this.ControlState == ControlState.Focus)
             {
-                using (Graphics g = e.Graphics)
+                Graphics g = e.Graphics;
                 {
                     g.SmoothingMode = SmoothingMode.HighQuality;
 
@@ -507,7 +507,7 @@ namespace AppControl
             }
             else
             {
-                using (Graphics g = e.Graphics)
+                Graphics g = e.Graphics;
                 {
                     g.SmoothingMode = SmoothingMode.HighQuality;
                     // Outside the focus look, only Hover gets a background fill here. Normal and
