@@ -109,6 +109,8 @@ namespace AppControl
             rg.MakeInfinite();
             // 5.右下偏移值 减去 WIN32API 做为起点的
             rg.Exclude(new Rectangle(borderSize, borderSize, Width - borderSize * 2, Height - borderSize * 2));
+            rg.Dispose();
+            ctlGraphics.Dispose();
             // 6.清零：在以默认方式执行基类的内部操作之前和之后立即按优先级进行 Message（所有系统消息处理）的处理 pM
             base.WndProc(ref m);
             // 获取非空文本空间的起始左边
@@ -130,7 +132,9 @@ namespace AppControl
             // starts at the left.
             stringFormat.Alignment = this.TextAlign == HorizontalAlignment.Right && !this.Focused ? StringAlignment.Far : StringAlignment.Near;
             using (Graphics ctlGraphic = Graphics.FromHwnd(this.Handle))// 客户区域画笔
-                ctlGraphic.DrawString(this._waterText, this.Font, new SolidBrush(_waterColor), rectangle, stringFormat);// 画文本 //--客户端
+            using (SolidBrush waterBrush = new SolidBrush(_waterColor))
+                ctlGraphic.DrawString(this._waterText, this.Font, waterBrush, rectangle, stringFormat);// 画文本 //--客户端
+            stringFormat.Dispose();
 
             // Each GetWindowDC must be paired with this release; the empty-text return comes
             // before the acquire.
