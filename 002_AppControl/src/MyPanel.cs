@@ -68,7 +68,7 @@ namespace AppControl
         [DefaultValue(1.0f), Description("指示鼠标滚轮滚动时是否引起滚动条滑动"), Category("附加属性")]
         public bool MouseWheelScroll { get => _mouseWheelScroll; set => _mouseWheelScroll = value; }
         [DefaultValue(typeof(Padding), "0"), Description("控件内部间距"), Category("附加属性")]
-        public Padding Padding { get => _padding; set => _padding = value; }
+        public new Padding Padding { get => base.Padding; set => _padding = base.Padding = value; }
 
         private bool _drawBorder;
         private Color _panelBackColor = Color.Empty;
