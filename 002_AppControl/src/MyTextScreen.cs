@@ -295,6 +295,7 @@ namespace AppControl
                 {
                     e.Graphics.DrawString(this._titleText, this._titleFont, titleBrush, 2f, 2f);
                 }
+                titleBrush.Dispose();
                 // textSize is reused from here on for the large font's height, measured on the
                 // title plus "12". If that height is 80, top mode draws the large text at y 90 and
                 // the bar at y 110.
@@ -312,6 +313,7 @@ namespace AppControl
                     {
                         e.Graphics.DrawString(this.Text, this._largeTextFont, largeBrush, 5f, textSize.Height + 10f);
                     }
+                    largeBrush.Dispose();
                     if (this._showBar == true)
                     {
                         StringFormat barFormat = new StringFormat();
@@ -319,6 +321,7 @@ namespace AppControl
                         // The bar is as wide as Text plus one "X" in the large font. The 100 px
                         // layout width keeps this at roughly 100 px however long Text is.
                         SizeF barTextSize = e.Graphics.MeasureString(this.Text + "X", this._largeTextFont, 100, barFormat);
+                        barFormat.Dispose();
                         RectangleF barRect = new RectangleF(5f, textSize.Height + 30f, barTextSize.Width, 10f);
                         if (this._isInBottom)
                         {
@@ -331,8 +334,9 @@ namespace AppControl
                 {
                     // With ShowLargeText off, Text is drawn small and white whatever the colour
                     // properties say.
-                    e.Graphics.DrawString(this.Text, new Font("微软雅黑", 10f, FontStyle.Regular), Brushes.White, 5f, textSize.Height + 10f);
+                    using (Font smallFont = new Font("微软雅黑", 10f, FontStyle.Regular)) e.Graphics.DrawString(this.Text, smallFont, Brushes.White, 5f, textSize.Height + 10f);
                 }
+                format.Dispose();
             }
             else
             {
@@ -341,24 +345,28 @@ namespace AppControl
                     StringFormat largeFormat = new StringFormat();
                     largeFormat.Alignment = StringAlignment.Near;
                     SizeF textSize = e.Graphics.MeasureString(this.Text + "12", this._largeTextFont, 100, largeFormat);
+                    largeFormat.Dispose();
                     // Without a title the large text uses Control.DefaultForeColor, not
                     // LargeForeColor.
                     SolidBrush largeBrush = new SolidBrush(Control.DefaultForeColor);
                     e.Graphics.DrawString(this.Text, this._largeTextFont, largeBrush, 5f, 60f);
+                    largeBrush.Dispose();
                     if (this._showBar == true)
                     {
                         largeFormat = new StringFormat();
                         largeFormat.Alignment = StringAlignment.Near;
                         textSize = e.Graphics.MeasureString(this.Text + "X", this._largeTextFont, 100, largeFormat);
+                        largeFormat.Dispose();
                         RectangleF barRect = new RectangleF(5f, textSize.Height + 30f, textSize.Width, 10f);
                         this.DrawProgressBar(e.Graphics, barRect);
                     }
                 }
                 else
                 {
-                    e.Graphics.DrawString(this.Text, new Font("微软雅黑", 10f, FontStyle.Regular), Brushes.White, 5f, 60f);
+                    using (Font smallFont = new Font("微软雅黑", 10f, FontStyle.Regular)) e.Graphics.DrawString(this.Text, smallFont, Brushes.White, 5f, 60f);
                 }
             }
+            foreBrush.Dispose();
             return;
         }
 
