@@ -257,7 +257,7 @@ namespace AppControl
                 this.OnRenderThumb(e_thumb);//绘制项目使用的自定义的滑块
 
                 // Runs TickFrequency times, asking the native control for tick i each time; each
-                // tick gets its own three-position list and its own render call.
+                // tick gets its own position list and its own render call.
                 for (int i = 0; i < base.TickFrequency; i++)
                 {
                     List<float> TickPosList = new List<float>();
@@ -271,18 +271,14 @@ namespace AppControl
                         // Measured from the channel bottom: channel top 10, bottom 110, tick at 60
                         // gives 0.5.
                         float proportion = (float)(tickRect.Bottom - pos) / (tickRect.Bottom - tickRect.Top);
-                        TickPosList.Add(channelRect.Left - 2f);
-                        TickPosList.Add(e_track.TrackRect.Left + e_track.TrackRect.Width * proportion);
-                        TickPosList.Add(channelRect.Right);
+                        TickPosList.Add(e_track.TrackRect.Bottom - e_track.TrackRect.Height * proportion);
                     }
                     else
                     {
                         // Measured from the channel right end: channel left 10, right 110, tick at
                         // 60 gives 0.5, which maps to the middle of the track width.
                         float proportion = (float)(tickRect.Right - pos) / (tickRect.Right - tickRect.Left);
-                        TickPosList.Add(channelRect.Top - 2f);
                         TickPosList.Add(e_track.TrackRect.Left + e_track.TrackRect.Width * proportion);
-                        TickPosList.Add(channelRect.Bottom);
                     }
 
                     PaintTickEventArgs _tickEventArgs = new PaintTickEventArgs(gh, new Rectangle(channelRect.Left + 1, channelRect.Top + 1, channelRect.Right - channelRect.Left - 1, channelRect.Bottom - channelRect.Top - 1), TickPosList);//区域周围缩小1像素
@@ -409,9 +405,9 @@ namespace AppControl
                 }
                 else
                 {
-                    points[0] = new PointF(pos, (float)rect.Top);
-                    points[1] = new PointF(rect.Top - 3, pos - 3);
-                    points[2] = new PointF(rect.Top - 3, pos + 3);
+                    points[0] = new PointF((float)rect.Left, pos);
+                    points[1] = new PointF(rect.Left - 3, pos - 3);
+                    points[2] = new PointF(rect.Left - 3, pos + 3);
                 }
                 e.Graphics.FillPolygon(TickBrush, points);
             }
@@ -452,19 +448,19 @@ namespace AppControl
         }
 
         /// <summary>
-        /// Compares one mouse coordinate with one edge of the thumb: top edge for horizontal bars,
-        /// left edge for vertical ones.
+        /// Tests whether the mouse position, in client coordinates, lies within the thumb
+        /// rectangle.
         /// </summary>
         private bool ThumbHovering(RECT thumbRect)
         {
-            Point pt = Control.MousePosition;
+            Point pt = this.PointToClient(Control.MousePosition);
             if (base.Orientation == Orientation.Horizontal)
             {
-                return pt.Y >= thumbRect.Top;
+                return pt.X >= thumbRect.Left && pt.X < thumbRect.Right && pt.Y >= thumbRect.Top && pt.Y < thumbRect.Bottom;
             }
             else
             {
-                return pt.X > thumbRect.Left;
+                return pt.X >= thumbRect.Left && pt.X < thumbRect.Right && pt.Y >= thumbRect.Top && pt.Y < thumbRect.Bottom;
             }
         }
     }
