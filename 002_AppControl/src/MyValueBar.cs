@@ -321,7 +321,7 @@ namespace AppControl
         {
             // The unit is stripped so the pad receives only the number. The result is written to
             // the label only; Value is updated later, when focus leaves.
-            FormNumBoard numbord = new FormNumBoard((this.lbl_Value.Text).Replace(Unit, ""), MinValue, MaxValue);
+            FormNumBoard numbord = new FormNumBoard(string.IsNullOrEmpty(Unit) ? this.lbl_Value.Text : (this.lbl_Value.Text).Replace(Unit, ""), MinValue, MaxValue);
             if (numbord.ShowDialog() == DialogResult.OK)
             {
                 lbl_Value.Text = numbord.GetNumber;
@@ -350,7 +350,12 @@ namespace AppControl
             {
                 // float.Parse uses the current culture and throws if the label does not hold a
                 // number once the unit is removed.
-                Value = float.Parse(lbl_Value.Text.Replace(Unit, ""));
+                float oldValue = _value;
+                Value = float.Parse(string.IsNullOrEmpty(Unit) ? lbl_Value.Text : lbl_Value.Text.Replace(Unit, ""));
+                if (_value != oldValue && ValueChanged != null)
+                {
+                    ValueChanged(this, e);
+                }
 
             }
         }
@@ -392,10 +397,11 @@ namespace AppControl
 
             // A standard wheel notch is 120, so Vmouse is +1 or -1 per notch.
             int Vmouse = e.Delta / 120;
+            float oldValue = Value;
 
-            // Syncs the bar to the current Value. The wheel direction only clamps at the ends; it
-            // does not change the step.
-            tBar.Value = (int)(Value * Math.Pow(10, Places));
+            // Moves the bar from the current Value by Increment per notch, kept within the range.
+            int step = (int)Math.Round(Increment * Math.Pow(10, Places)) * Vmouse;
+            tBar.Value = Math.Max(tBar.Minimum, Math.Min(tBar.Maximum, (int)(Value * Math.Pow(10, Places)) + step));
 
 
             if (Vmouse > 0)
@@ -414,10 +420,10 @@ namespace AppControl
                 }
             }
 
-            // ValueChanged is raised even when the value stayed the same.
+            // ValueChanged is raised only when the value changed.
             Value = tBar.Value / (float)Math.Pow(10, Places);
             lbl_Value.Text = "" + Value + Unit;
-            if (ValueChanged != null)
+            if (Value != oldValue && ValueChanged != null)
             {
                 ValueChanged(this, e);
             }
