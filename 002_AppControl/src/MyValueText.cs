@@ -130,17 +130,23 @@ namespace AppControl
         protected override void OnValidated(EventArgs e)
         {
             base.OnValidated(e);
-            // TryParse writes into _value directly. If parsing fails the parsed value is lost as
-            // 0, and the else branch shows 0, not the earlier value.
-            if (decimal.TryParse(this.Text, out _value))
+            // The unit is stripped before parsing. If parsing fails the else branch shows the
+            // earlier value again.
+            decimal old = _value;
+            decimal tValue;
+            if (decimal.TryParse(valueText(), out tValue))
             {
                 // Clamp, then reformat with the unit so the shown text is always normalized.
-                _value = (_value > this._maxValue) ? _maxValue : ((_value < _minValue) ? _minValue : _value);
+                _value = (tValue > this._maxValue) ? _maxValue : ((tValue < _minValue) ? _minValue : tValue);
                 base.Text = _value.ToString(_places <= 0 ? "F0" : ("F" + _places.ToString())) + this.Unit;
             }
             else
             {
                 base.Text = _value.ToString(_places <= 0 ? "F0" : ("F" + _places.ToString())) + this.Unit;
+            }
+            if (old != _value)
+            {
+                OnValueChanged(e);
             }
         }
 
@@ -163,9 +169,10 @@ namespace AppControl
         private void setValue(bool isAdd, EventArgs e)
         {
             decimal tValue;
-            // Text that ends with a non-empty Unit does not parse, so the step is skipped and only
-            // the text is rewritten from the stored value.
-            if (decimal.TryParse(this.Text, out tValue))
+            decimal old = _value;
+            // The unit is stripped before parsing; text that still does not parse skips the step
+            // and only the text is rewritten from the stored value.
+            if (decimal.TryParse(valueText(), out tValue))
             {
                 this._value = tValue;
                 if (isAdd)
@@ -184,6 +191,20 @@ namespace AppControl
             {
                 base.Text = _value.ToString(_places <= 0 ? "F0" : ("F" + _places.ToString())) + this.Unit;
             }
+            if (old != _value)
+            {
+                OnValueChanged(e);
+            }
+        }
+
+        private string valueText()
+        {
+            string t = this.Text;
+            if (!string.IsNullOrEmpty(_unit) && t.EndsWith(_unit, StringComparison.Ordinal))
+            {
+                t = t.Substring(0, t.Length - _unit.Length);
+            }
+            return t;
         }
 
         /*键盘输入操作上下键*/
