@@ -320,8 +320,8 @@ namespace DevOperate
         #endregion
 
         /// <summary>
-        /// Each named property builds a new opaque value on every read, through FromARGB with alpha
-        /// 255. FromString maps lower-case names to these properties. A property added here is
+        /// Each named property builds a new value on every read. All but Transparent are opaque,
+        /// through FromARGB with alpha 255. FromString maps lower-case names to these properties. A property added here is
         /// reachable by name only once a matching case is added there.
         /// </summary>
         public static MyColor AliceBlue
@@ -1263,7 +1263,7 @@ namespace DevOperate
         {
             get
             {
-                return MyColor.FromARGB(192, 192, 192);
+                return new MyColor(Color.Transparent);
             }
         }
         public static MyColor Turquoise
