@@ -582,14 +582,15 @@ namespace DevOperate
 
           
                 // Packs one flag byte from high to low: parity in bits 7-6, data size in bit 5,
-                // work type in bits 3-2 and PortNo in the low bits. The shifted values are ORed,
-                // not masked, so an out-of-range field spills into its neighbour. For example
+                // work type in bits 3-2 and PortNo in bits 1-0. PortNo is masked to two bits; the
+                // other shifted values are ORed, not masked, so an out-of-range field spills into
+                // its neighbour. For example
                 // Parity 2, DataSize 1, WorkTypes 3 and PortNo 1 give 0x80 | 0x20 | 0x0C | 0x01 =
                 // 0xAD.
                 value = (byte)((byte)netComm.Parity << 6 | //校验位，奇校验，偶校验，无校验
                                (byte)netComm.DataSize << 5 | //7位或者8位
                                (byte)((byte)netComm.WorkTypes << 2) |  //工作方式
-                               (byte)PortNo
+                               (byte)(PortNo & 0x03)
                               );
 
                 return value;
@@ -697,13 +698,12 @@ namespace DevOperate
         /// </summary>
         public void PortFlagsFrameFill(byte flags)
         {
-            // Each pin state is masked to two bits after shifting. Bits 3-2 are read into pin 4
-            // and bits 1-0 into pin 5, so a byte packed by PortFlagsFrameGet with pin 4 = 1 and
-            // pin 5 = 2 reads back as pin 4 = 2 and pin 5 = 1.
+            // Each pin state is masked to two bits after shifting. Bits 3-2 are read into pin 5
+            // and bits 1-0 into pin 4, matching the layout used by PortFlagsFrameGet.
             this.hwConfig.IOPin6.HighStatus = (byte)((flags >> 6) & 0x03);
             this.hwConfig.IOPin7.HighStatus = (byte)((flags >> 4) & 0x03);
-            this.hwConfig.IOPin4.HighStatus = (byte)((flags >> 2) & 0x03);
-            this.hwConfig.IOPin5.HighStatus = (byte)((flags >> 0) & 0x03);
+            this.hwConfig.IOPin5.HighStatus = (byte)((flags >> 2) & 0x03);
+            this.hwConfig.IOPin4.HighStatus = (byte)((flags >> 0) & 0x03);
         }
         #endregion
 
