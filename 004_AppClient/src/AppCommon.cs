@@ -361,7 +361,8 @@ namespace AppClient
                         {
                             //定义连接字符串
                             string connString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strFileName + ";Extended Properties='Excel 8.0;HDR=False;IMEX=1'";
-                            OleDbConnection conn = new OleDbConnection(connString);
+                            using (OleDbConnection conn = new OleDbConnection(connString))
+                            {
                             conn.Open();
                             // Only the sheet named Sheet1 is read.
                             string strSQL = "SELECT * FROM  [Sheet1$]";
@@ -370,6 +371,7 @@ namespace AppClient
                                 DataSet ds = new DataSet();
                                 adapter.Fill(ds, "Sheet1");
                                 if (ds != null && ds.Tables.Count > 0) dataResult = ds.Tables[0];
+                            }
                             }
                         }
 
