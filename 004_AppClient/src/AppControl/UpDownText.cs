@@ -114,11 +114,11 @@ namespace AppControl
             }
             set
             {
-                // float.TryParse sets f to 0 when parsing fails, so text that is not a plain
-                // number, including one ending in the unit, stores 0 rather than the previous
-                // value.
+                // The unit is removed before parsing, and text that still is not a plain number
+                // keeps the previous value.
                 float f = _value;
-                float.TryParse(value,out f);
+                if (!float.TryParse(_unit != "" && value != null ? value.Replace(_unit, "") : value, out f))
+                    f = _value;
                 _value = f;
                 string s = "0.".PadRight(_places + 2, '0');
                 _value = (float)Convert.ToDecimal(f.ToString(s));
@@ -153,7 +153,7 @@ namespace AppControl
         /// <summary>
         /// 获取或设置为单位的字符串
         /// </summary>
-        [DefaultValue("")]
+        [DefaultValue("dB")]
         [Description("单位")]
         [Category("附加属性")]
         public string Unit
@@ -230,7 +230,7 @@ namespace AppControl
         /// <summary>
         /// 步进值
         /// </summary>
-        [DefaultValue(10)]
+        [DefaultValue(0.1f)]
         [Description("步进值")]
         [Category("附加属性")]
         public float Increment
@@ -255,7 +255,7 @@ namespace AppControl
         /// <summary>
         /// 控件能显示的小数位
         /// </summary>
-        [DefaultValue(0)]
+        [DefaultValue(2)]
         [Description("指定显示的小数位")]
         [Category("附加属性")]
         public int Places
