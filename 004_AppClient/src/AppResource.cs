@@ -21,11 +21,13 @@ namespace AppClient {
 				string skey = "AppClient.Resources." + key + ".png";
 				if (Array.IndexOf(assembly.GetManifestResourceNames(), tkey) >= 0) {
 					using (Stream stream = assembly.GetManifestResourceStream(tkey))
-						result = Image.FromStream(stream);
+					using (Image img = Image.FromStream(stream))
+						result = new Bitmap(img);
 				}
 				else if (Array.IndexOf(assembly.GetManifestResourceNames(), skey) >= 0) {
 					using (Stream stream = assembly.GetManifestResourceStream(skey))
-						result = Image.FromStream(stream);
+					using (Image img = Image.FromStream(stream))
+						result = new Bitmap(img);
 				}
 				mResourceMap[key] = result;
 			}
