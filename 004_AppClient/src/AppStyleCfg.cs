@@ -45,6 +45,8 @@ namespace AppClient {
 		}
 
 		private static void GetSubStyle(AppStyleCfg appStyleCfg, XmlNode node) {
+			if (node.Attributes == null)
+				return;
 			foreach (XmlAttribute attr in node.Attributes) {
 				// A dotted attribute "T.Color" goes to SubTypeStyleMap["T"].AttributeMap["Color"];
 				// any segments after the second are dropped.
