@@ -114,10 +114,10 @@ namespace AppClient
             if (!mod)
                 return;
             mod = false;        
-            // Maps the value onto a 0..100 slider, matching trackBar1's designer range. For
+            // Maps the value onto the slider's range, 0..100 with trackBar1's designer settings. For
             // example, with MinValue -60, MaxValue 100 and Value 0: (0 + 60) / 160 * 100 = 37.5,
             // truncated to 37.
-            trackBar1.Value = (int)((myUpDownText1.Value - myUpDownText1.MinValue) / Math.Abs(myUpDownText1.MaxValue - myUpDownText1.MinValue) * 100.0f);
+            trackBar1.Value = trackBar1.Minimum + (int)((myUpDownText1.Value - myUpDownText1.MinValue) / Math.Abs(myUpDownText1.MaxValue - myUpDownText1.MinValue) * (trackBar1.Maximum - trackBar1.Minimum));
             if (ValueChanged != null && e != null)
                 ValueChanged(this, EventArgs.Empty);
             mod = true;
@@ -130,7 +130,7 @@ namespace AppClient
             mod = false;
             // This is the inverse mapping, and a round trip is not exact. Slider 37 gives -60 + 37
             // * 160 / 100 = -0.8, not 0.
-            myUpDownText1.Value = myUpDownText1.MinValue + trackBar1.Value * Math.Abs(myUpDownText1.MaxValue - myUpDownText1.MinValue) / 100.0f;
+            myUpDownText1.Value = myUpDownText1.MinValue + (trackBar1.Value - trackBar1.Minimum) * Math.Abs(myUpDownText1.MaxValue - myUpDownText1.MinValue) / (float)(trackBar1.Maximum - trackBar1.Minimum);
             if (ValueChanged != null)
                 ValueChanged(this, EventArgs.Empty);
             mod = true;
