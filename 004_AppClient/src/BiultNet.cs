@@ -566,24 +566,28 @@ namespace AppClient
             try
             {
                 Console.WriteLine("Broadcase IP:" + netDev.IP);
-                if (CSysMess.ProjectDt == null)
-                {
-                    DevHelper.InlitTable();
-                }
+                Form frmOwner = _mainSingleFrm != null ? (Form)_mainSingleFrm : _mainFrm;
                 DataRow dr = null;
-                if (CSysMess.ProjectDt.Rows.Count == 0 ||
-                               CSysMess.ProjectDt.Select("ip='" + netDev.IP + "'").Length == 0)
+                frmOwner.Invoke(new MethodInvoker(() =>
                 {
-                    dr = CSysMess.ProjectDt.NewRow();
-                    dr["guid"] = CCommon.BuiltNewKey();
-                    dr["ip"] = netDev.IP;
-                    dr["PortType"] = netDev.PortNo;
-                    CSysMess.ProjectDt.Rows.Add(dr);
-                }
-                else
-                {
-                    dr = CSysMess.ProjectDt.Select("ip='" + netDev.IP + "'")[0];
-                }
+                    if (CSysMess.ProjectDt == null)
+                    {
+                        DevHelper.InlitTable();
+                    }
+                    if (CSysMess.ProjectDt.Rows.Count == 0 ||
+                                   CSysMess.ProjectDt.Select("ip='" + netDev.IP + "'").Length == 0)
+                    {
+                        dr = CSysMess.ProjectDt.NewRow();
+                        dr["guid"] = CCommon.BuiltNewKey();
+                        dr["ip"] = netDev.IP;
+                        dr["PortType"] = netDev.PortNo;
+                        CSysMess.ProjectDt.Rows.Add(dr);
+                    }
+                    else
+                    {
+                        dr = CSysMess.ProjectDt.Select("ip='" + netDev.IP + "'")[0];
+                    }
+                }));
                 _isFind = false;
                 // the tree node of either edition carries the module (Modify Net Para reads it)
                 FrmMainSingle main = _mainSingleFrm ?? _mainFrm;
