@@ -153,9 +153,9 @@ namespace AppClient
 			}
 			for (int j = 0; j < ioputnum; j++)
 			{
-				// A channel goes in the left list only when its name appears nowhere in the stored
-				// grouping text.
-				if (iogains.IndexOf(cType + j) < 0)
+				// A channel goes in the left list only when its name is not among the channel
+				// names of the stored grouping.
+				if (!iogains.Split('|').Any(g => g.Split('-')[0].Split(',').Contains(cType + j)))
 				{
 					ChannelSel chanSel = new ChannelSel();
 					chanSel.ChanBackColor = initColor;
@@ -222,7 +222,7 @@ namespace AppClient
 				}
 				else
 				{
-					if (addgroupname.IndexOf(ch.Name) == 0)
+					if (addgroupname.IndexOf(ch.Name + ",") == 0)
 					{
 						addgroupname = addgroupname.Replace(ch.Name + ",", "");
 						addgrouptext = addgrouptext.Replace(ch.ChanText + ",", "");
@@ -263,7 +263,7 @@ namespace AppClient
 				}
 				else
 				{
-					if (movegroupname.IndexOf(chGroup.Name) == 0)
+					if (movegroupname.IndexOf(chGroup.Name + "|") == 0)
 					{
 						movegroupname = movegroupname.Replace(chGroup.Name + "|", "");
 						movegrouptext = movegrouptext.Replace(chGroup.GroupText + "|", "");
@@ -362,7 +362,7 @@ namespace AppClient
 				}
 				else
 				{
-					if (movegroupname.IndexOf(chGroup.Name) == 0)
+					if (movegroupname.IndexOf(chGroup.Name + "|") == 0)
 					{
 						movegroupname = movegroupname.Replace(chGroup.Name + "|", "");
 						movegrouptext = movegrouptext.Replace(chGroup.GroupText + "|", "");
@@ -508,7 +508,7 @@ namespace AppClient
 			// match the renamed group.
 			string rawname = chGroup.Name;
 			string rawtext = chGroup.GroupText;
-			if (chGroup.Name.IndexOf(tsmi.Name) == 0)
+			if (chGroup.Name.IndexOf(tsmi.Name + ",") == 0)
 			{
 				chGroup.Name = chGroup.Name.Replace(tsmi.Name + ",", "");
 				chGroup.GroupText = chGroup.GroupText.Replace(tsmi.Text + ",", "");
@@ -554,7 +554,7 @@ namespace AppClient
 				}
 				else
 				{
-					if (addgroupname.IndexOf(chSel.Name) == 0)
+					if (addgroupname.IndexOf(chSel.Name + ",") == 0)
 					{
 						addgroupname = addgroupname.Replace(chSel.Name + ",", "");
 						addgrouptext = addgrouptext.Replace(chSel.ChanText + ",", "");
