@@ -173,7 +173,7 @@ namespace AppClient
             string temp = "";
             foreach (string item in data)
             {
-                if (item.Contains(chntype.ToUpper()))
+                if (Array.IndexOf(item.Split('-')[0].Split(','), chntype.ToUpper()) >= 0)
                 {
                     temp = item;
                     break;

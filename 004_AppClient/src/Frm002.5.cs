@@ -869,9 +869,8 @@ namespace AppClient
                 for (int j = 0; j < temp.Count(); j++)
                 {
                     
-                    // Contains does a substring match, so "IN1" also matches a group that lists
-                    // "IN10". The first matching group wins.
-                    if (temp[j].Contains(lable))
+                    // The first group whose channel names include the label wins.
+                    if (temp[j].Split('-')[0].Split(',').Contains(lable))
                     {
                         // Convert.ToInt32 throws if a segment has no '-' or a number that cannot
                         // be read.
