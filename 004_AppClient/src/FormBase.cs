@@ -74,6 +74,7 @@ namespace AppClient
                     if (fi.FieldType.Name == m.Key)
                     {
                         Control csub = fi.GetValue(ctrl) as Control;
+                        if (csub == null) continue;
                         LoadSubStyle(csub, m.Value);
                     }
 
