@@ -82,10 +82,9 @@ namespace AppClient
                 this.InputPower.Line = dm.PowerList[this.Channel].PhantomPower.Line;
                 this.InputPower.Power = dm.PowerList[this.Channel].PhantomPower.Power;
             }
-            // Unlike the block above, this only checks that the list is non-empty. It still
-            // indexes this.Channel directly, so the channel key must be present whenever any power
-            // entry exists.
-            if (dm.PowerList != null && dm.PowerList.Count > 0)
+            // Like the block above, this reads the sensitivity level only when the model has a
+            // non-null power entry for this channel.
+            if (dm.PowerList != null && dm.PowerList.ContainsKey(this.Channel) && dm.PowerList[this.Channel] != null)
                 this.InputPower.SensitivityLevel = dm.PowerList[this.Channel].PhantomPower.SensitivityLevel;
             if (dm.FeedBackList == null || !dm.FeedBackList.ContainsKey(this.Channel) || dm.FeedBackList[this.Channel] == null)
             {
@@ -549,8 +548,9 @@ namespace AppClient
         private void InputPower_ValueChanged(object sender, EventArgs e)
         {
             DevMess dm = this._dr["mess"] as DevMess;
+            bool hasPower = dm.PowerList != null && dm.PowerList.ContainsKey(Channel) && dm.PowerList[Channel] != null;
             bool haschange = false;
-            if (InputPower.MicGainEnabled)
+            if (hasPower && InputPower.MicGainEnabled)
             {
                 // haschange is computed before the model is overwritten, because the comparison
                 // needs the old Line and SensitivityLevel. It decides later whether the noise gate
@@ -562,13 +562,16 @@ namespace AppClient
             }
             // Captured before the panel values are copied into the model, so the Line case can
             // tell whether power actually changed.
-            uint oldCcMode = dm.PowerList[Channel].PhantomPower.Power;
+            uint oldCcMode = hasPower ? dm.PowerList[Channel].PhantomPower.Power : 0;
             // Under the app configuration name tested here, the Line value from the panel is never
             // written back to the model.
-            if (!AppCfg.CurrentAppConfig.Name.Equals("飞思达"))
+            if (hasPower && !AppCfg.CurrentAppConfig.Name.Equals("飞思达"))
                 dm.PowerList[Channel].PhantomPower.Line = InputPower.Line;
-            dm.PowerList[Channel].PhantomPower.SensitivityLevel = InputPower.SensitivityLevel;
-            dm.PowerList[Channel].PhantomPower.Power = InputPower.Power;
+            if (hasPower)
+            {
+                dm.PowerList[Channel].PhantomPower.SensitivityLevel = InputPower.SensitivityLevel;
+                dm.PowerList[Channel].PhantomPower.Power = InputPower.Power;
+            }
 
             if (dm.FeedBackList.ContainsKey(Channel))
             {
