@@ -142,9 +142,17 @@ namespace AppClient
             // Invoke runs the update on the thread that owns the form and waits for it to finish.
             this.Invoke(new Action(() =>
             {
-                tb_Release.Value = (float)set.CameraFuncSet.Release;
-                tb_Thrd.Value = (float)set.CameraFuncSet.Thrd;
-                tb_Attack.Value = (float)set.CameraFuncSet.Attack;
+                this.init = false;
+                try
+                {
+                    tb_Release.Value = (float)set.CameraFuncSet.Release;
+                    tb_Thrd.Value = (float)set.CameraFuncSet.Thrd;
+                    tb_Attack.Value = (float)set.CameraFuncSet.Attack;
+                }
+                finally
+                {
+                    this.init = true;
+                }
 
                 for (int i = 0; i < 8; i++)
                 {
