@@ -59,6 +59,10 @@ namespace AppClient
         /// and each acknowledgement releases the next one.
         /// </summary>
         Queue<DataFrame> _tempDic = new Queue<DataFrame>();
+        /// <summary>
+        /// Guid of the device the current transfer is sent to.
+        /// </summary>
+        string _sendKey = "";
         #endregion
         #region ==============程序部分================
 
@@ -246,7 +250,7 @@ namespace AppClient
         private void txt_OutSourceChannel_IconClick(object sender, EventArgs e)
         {
             if (DevRow == null) return;
-            DevMess mess = DevRow["mess"] as DevMess;
+            DevMess mess = GetDevMess(outPage.txt_SourceDevice.Tag.ToString());
             Cmenu_Out.Items.Clear();
             Cmenu_Out.Height = 5;
             Cmenu_Out.Width = outPage.txt_SourceChannel.Width - 2;
@@ -587,6 +591,7 @@ namespace AppClient
                 AppCommon.ShowTips("M055");////M055
                 return;
             }
+            _tempDic.Clear();
             DevMess inSourceMess = GetDevMess(inPage.txt_SourceDevice.Tag.ToString());
             DevMess inTargetMess = GetDevMess(inPage.txt_TargetDevice.Tag.ToString());
             DataRow inTargetRow = GetDataRow(inPage.txt_TargetDevice.Tag.ToString());
@@ -716,7 +721,7 @@ namespace AppClient
             }
             // The local model is updated whether or not the device is online. Frames are sent only
             // when it is online.
-            if (inTargetMess.Online)
+            if (inTargetMess.Online && _tempDic.Count > 0)
             {
                 FrmProcess proc = new FrmProcess();
                 proc.ProStyle = FrmProcess.Style.ProcessBar;
@@ -735,6 +740,7 @@ namespace AppClient
                 // the dialog busy for FormClosing.
                 SetEnable(false);
                 string key = inTargetRow["guid"].ToString();
+                _sendKey = key;
                 // Only the first frame is sent here, and ReadForAck sends the rest one per ack.
                 // With 3 frames: send 1; ack one sends 2 (bar 1); ack two sends 3 (bar 2); ack
                 // three finds the queue empty, sets the bar to 3 and closes.
@@ -765,7 +771,7 @@ namespace AppClient
                 // The progress form is found by the control name "FrmProcess". Acks that arrive
                 // while no transfer is running find nothing and are ignored.
                 FrmProcess proc = this.Controls["FrmProcess"] as FrmProcess;
-                if (proc == null) return;
+                if (proc == null || key != _sendKey) return;
                 if (_tempDic.Count == 0)
                 {
                     proc.BarValue = proc.Maximum;
