@@ -522,12 +522,15 @@ namespace AppClient
             frm.Channel = Channel;
             frm.DevRow = DevRow;
             frm.IsRename = true;
-            frm.SavePath = lvi.Tag.ToString();
+            frm.SavePath = lvi.Tag == null ? null : lvi.Tag.ToString();
             frm.ShowDialog();
             if (frm.DialogResult == DialogResult.OK)
             {
                 lvi.ImageIndex = 1;
-                lvi.Tag = frm.SavePath;
+                if (CSysMess.ProMode == 0)
+                    lvi.Tag = frm.SavePath;
+                else
+                    dm.EqPresetNames[Channel][int.Parse(lvi.Name)] = frm.PresetName;
                 lvi.Text = (int.Parse(lvi.Name) + 1) + ":" + frm.PresetName;
             }
         }

@@ -71,7 +71,7 @@ namespace AppClient
 
             if (IsRename)
             {
-                if (SavePath != path)
+                if (SavePath != null && SavePath != path)
                 {
                     if (File.Exists(path)) File.Delete(path);
                     File.Move(SavePath, path);
