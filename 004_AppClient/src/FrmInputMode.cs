@@ -52,6 +52,7 @@ namespace AppClient
             // RowList is kept in the same order as the combo items, so the selected index
             // addresses it directly.
             DevRow = RowList[index];
+            this.pnl.Enabled = this.pnl_Noise.Enabled = true;
             Initi();
         }
 
@@ -101,7 +102,7 @@ namespace AppClient
                     this.myComboBox1.Items=StrItems.ToArray();
                     this.myComboBox1.SelectedIndex = index;
                     if (index != -1) DevRow = RowList[index];
-                    this.pnl.Enabled = this.pnl_Noise.Enabled = true;
+                    this.pnl.Enabled = this.pnl_Noise.Enabled = DevRow != null;
                 }else
                 {
                     this.pnl.Enabled = this.pnl_Noise.Enabled = false;
