@@ -381,6 +381,28 @@ namespace Tests
 			Assert.Empty(_thrown);
 		}
 
+		/// <summary>The toolbar's connect button over TCP: a press closes the link and the device goes offline, a second press
+		/// opens it again.</summary>
+		[Fact]
+		public void ToolbarConnectButtonClosesTheTcpLinkAndOpensItAgain()
+		{
+			Setting(ScanNetWorkDev.AddressSetting, "127.0.0.1");
+			Setting(ScanNetWorkDev.PortSetting, _scanPort.ToString());
+			Setting(UdpSend.PortSetting, _tcpPort.ToString());
+			StartMain(0, _link);
+			PortSelect(5);
+			TreeNode node = Scan();
+			_main.tv.SelectedNode = node;
+			Call(_main, "tv_NodeMouseDoubleClick", node, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+			Assert.True(PumpUntil(() => Dev() != null && Dev().Online, 20000), "the device did not come online");
+
+			Call(_main, "btn_Connect_Click", null, EventArgs.Empty);
+			Assert.True(PumpUntil(() => !CSysMess.Connected && !Dev().Online, 3000), "the link stayed open");
+			Call(_main, "btn_Connect_Click", null, EventArgs.Empty);
+			Assert.True(PumpUntil(() => CSysMess.Connected && Dev().Online, 10000), "the link did not open again");
+			Assert.Empty(_thrown);
+		}
+
 		/// <summary>Network edition: a device open over UDP, Port Select to TCP removes it with its editor; Scan finds it over TCP.</summary>
 		[Fact]
 		public void NetworkEditionSwitchesAnOpenDeviceFromUdpToTcp()

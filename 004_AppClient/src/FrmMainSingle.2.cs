@@ -345,8 +345,11 @@ namespace AppClient
                         for (int i = 0; i < CSysMess.ProjectDt.Rows.Count; i++)
                         {
                             dm = CSysMess.ProjectDt.Rows[i]["mess"] as DevMess;
-                            dm.Online = false;
-                            SetState(CSysMess.ProjectDt.Rows[i]["guid"].ToString());
+                            if (dm != null)
+                            {
+                                dm.Online = false;
+                                SetState(CSysMess.ProjectDt.Rows[i]["guid"].ToString());
+                            }
                             onlineTestKeys.Clear();
                             broadcastKeys.Clear();
                         }
@@ -731,12 +734,24 @@ namespace AppClient
                 {
                     UsbDataSend.CloseUSB();
                 }
+                else if (_connType == ConnectionType.UDP)
+                {
+                    UdpSend.CloseUDP(CSysMess.CurDevRow["ip"].ToString());
+                    _udpConnState = false;
+                }
+                else if (_connType == ConnectionType.TCP)
+                {
+                    TcpSend.CloseTCP(CSysMess.CurDevRow["ip"].ToString());
+                    _tcpConnState = false;
+                }
 
                 DataSend.DevFrameList.Clear();
                 DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-                dm.Online = false;
+                if (dm != null)
+                    dm.Online = false;
                 _isDisConect = true;
-                SetState(CSysMess.CurDevRow["guid"].ToString());
+                if (dm != null)
+                    SetState(CSysMess.CurDevRow["guid"].ToString());
                 if (_connType == ConnectionType.UDP || _connType == ConnectionType.TCP)
                 {
                     if (onlineTestKeys.Contains(CSysMess.CurDevRow["guid"].ToString()))

@@ -494,6 +494,7 @@ namespace AppClient
         {
             if (CSysMess.CurDevRow == null) return;
             DevMess _devMess = CSysMess.CurDevRow["mess"] as DevMess;
+            if (_devMess == null) return;
 
             if (_devMess.InputModeList.Keys.Count == 0)
             {
@@ -518,6 +519,7 @@ namespace AppClient
             AppCommon.CheckCMenu(ContextMenu, CSysMess.CurDevRow);
 
             DevMess _devMess = CSysMess.CurDevRow["mess"] as DevMess;
+            if (_devMess == null) return;
             if (_devMess.InputModeList.Keys.Count == 0)
             {
                 ContextMenu.Items["cm_InputMode"].Visible = false;

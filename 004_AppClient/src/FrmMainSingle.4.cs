@@ -663,7 +663,7 @@ namespace AppClient
         void ts_MakeFactory_Click(object sender, EventArgs e)
         {
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-            if (!dm.Online)
+            if (dm == null || !dm.Online)
             {
                 AppCommon.ShowTips("M0075");
                 return;
@@ -740,7 +740,7 @@ namespace AppClient
         void ts_LoadFactory_Click(object sender, EventArgs e)
         {
             DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-            if (!dm.Online)
+            if (dm == null || !dm.Online)
             {
                 AppCommon.ShowTips("M0075");
                 return;

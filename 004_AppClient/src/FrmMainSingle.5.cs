@@ -277,7 +277,7 @@ namespace AppClient
 
             string cname = "ts_Connect";
             string ctext = "";
-            if (CSysMess.CurDevRow != null && CSysMess.CurDevRow["mess"]!=null)
+            if (CSysMess.CurDevRow != null && CSysMess.CurDevRow["mess"] is DevMess)
             {
                 DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
                 cname = dm.Online ? "ts_DisConnect" : "ts_Connect";
