@@ -305,7 +305,7 @@ namespace AppClient
             frm.RefreshForm();
             DevMess _mess = CSysMess.CurDevRow["mess"] as DevMess;
 
-            char[] _devName = _mess.DevName.DevName;
+            char[] _devName = _mess == null ? null : _mess.DevName.DevName;
             DataRow drCur = CSysMess.CurDevRow;
             string unitName = drCur["unit"].ToString();
 
@@ -324,7 +324,7 @@ namespace AppClient
                 DCText = "<" + index + "> " + msg + "-|-" + dev.MAC + "(" + dev.IP + ")";
             }
             this.tv.Nodes[CSysMess.CurDevRow["guid"].ToString()].Text = DCText;
-            this.ts_ComParaSet.Enabled = _mess.Online ? true : false;
+            this.ts_ComParaSet.Enabled = (_mess != null && _mess.Online) ? true : false;
         }
 
         /// <summary>
