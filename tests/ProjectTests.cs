@@ -418,6 +418,9 @@ namespace Tests
 			Assert.Equal(3f, fac.Presets[2].InGainList[1].Gain.Value);
 			Assert.Equal(-6f, fac.Presets[3].InGainList[1].Gain.Value);
 
+			// the file's boot preset is its first stored one
+			fac.BootPreset = 2;
+			File.WriteAllBytes(path, AppHelper.ObjHelper.SerializeObject(fac));
 			Answer = DialogResult.Yes;
 			Call(frm, "btn_Clear_Click", null, EventArgs.Empty);
 			Sent();
@@ -427,6 +430,7 @@ namespace Tests
 			Read(frm, "btn_ReadAll_Click");
 			Assert.Equal("Alpha", Dev().ArchiveNames[2]);
 			Assert.Equal("Beta", Dev().ArchiveNames[3]);
+			Assert.Equal(2u, Dev().BootPreset);
 			Select(frm, 3);
 			Read(frm, "btn_Recall_Click");
 			Assert.Equal(-6f, Dev().GainList["In1"].Gain.Value);

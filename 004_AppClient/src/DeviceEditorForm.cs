@@ -995,6 +995,7 @@ namespace AppClient
                                                     _presetIndex = (byte)i;
                                                     gmess.PresetFlag[_presetIndex] = 1;
                                                     gmess.ArchiveNames[_presetIndex] = _fac.PresetNames[_presetIndex];
+                                                    gmess.Aarhive[_presetIndex] = _fac.Presets[_presetIndex];
                                                     AppCommon.TbCurrPreset(gmess, _fac.Presets[_presetIndex]);
                                                     if (!_tempDic.ContainsKey(itemRow))
                                                     {
@@ -1016,6 +1017,14 @@ namespace AppClient
                                                     DataFrame copyDf = FrameBuild.BuildFrame(row, presetCopy,
                                                         CFunIndex.PRO_COPYPRESET);
                                                     _tempDic[itemRow].Enqueue(copyDf);
+                                                    if (_fac.BootPreset == _presetIndex)
+                                                    {
+                                                        gmess.BootPreset = (uint)_presetIndex;
+                                                        ProPresetLoad presetBootLoad = new ProPresetLoad();
+                                                        presetBootLoad.LoadNo = gmess.BootPreset;
+                                                        _tempDic[itemRow].Enqueue(FrameBuild.BuildFrame(row, presetBootLoad,
+                                                            CFunIndex.PRO_LOADPRESET));
+                                                    }
 
                                                     fmProcess.Maximum += _tempDic[itemRow].Count;
 

@@ -811,6 +811,7 @@ namespace AppClient
                                         _presetIndex = (byte)i;
                                         dm.PresetFlag[_presetIndex] = 1;
                                         dm.ArchiveNames[_presetIndex] = _fac.PresetNames[_presetIndex];
+                                        dm.Aarhive[_presetIndex] = _fac.Presets[_presetIndex];
                                         AppCommon.TbCurrPreset(dm, _fac.Presets[_presetIndex]);
                                         //0105H
                                         _tempDic = AppCommon.GetDevParam(CSysMess.CurDevRow, CFunIndex.F0105H, 0);
@@ -828,6 +829,15 @@ namespace AppClient
                                         copy.SaveFlag = 2;
                                         DataFrame df2 = FrameBuild.BuildFrame(CSysMess.CurDevRow, copy, CFunIndex.F010FH);
                                         _tempDic.Enqueue(df2);
+
+                                        if (_fac.BootPreset == _presetIndex)
+                                        {
+                                            dm.BootPreset = _presetIndex;
+                                            ProPresetLoad load = new ProPresetLoad();
+                                            load.LoadNo = dm.BootPreset;
+                                            DataFrame df3 = FrameBuild.BuildFrame(CSysMess.CurDevRow, load, CFunIndex.F0107H);
+                                            _tempDic.Enqueue(df3);
+                                        }
 
                                         f.Maximum = _tempDic.Count;
 
