@@ -365,7 +365,7 @@ namespace AppClient
                                 devNum++;
                             }
 
-                            this.datagrid.DataSource = ds.Tables[0];
+                            this.datagrid.DataSource = dt;
                         }
                     }
                 }
