@@ -51,7 +51,7 @@ namespace AppClient
                     // Mixer keys have the form "input-output" (see rc_ButtonClick), so this keeps
                     // the entries that belong to this output. An input counts as routed when its
                     // Mute is 0.
-                    if (!aname.Contains(clname)) continue;
+                    if (!aname.EndsWith("-" + clname, StringComparison.Ordinal)) continue;
                     if (clcontrol.MixerList[aname].Mixer.Mute == 0)
                     {
                         inputs.Add(aname);
