@@ -6,6 +6,7 @@ using DevOperate;
 using AppControl;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace AppClient
 {
@@ -22,9 +23,9 @@ namespace AppClient
             SetColor();
         }
 
-        private void btn_DefId_Click(object sender, EventArgs e)
+        private async void btn_DefId_Click(object sender, EventArgs e)
         {
-            foreach (DataRow dr in CSysMess.ProjectDt.Rows)
+            foreach (DataRow dr in CSysMess.ProjectDt.Select())
             {
                 // Deleted rows throw when their fields are read.
                 if (dr.RowState == DataRowState.Deleted)
@@ -36,9 +37,10 @@ namespace AppClient
                 // txt_32 exist.
                 MyTextBox txt = (MyTextBox)this.Gp.Controls["txt_" + xh.ToString("00")];
                 txt.Text = "Scaning...";
-                // The pause runs on the UI thread, so each row adds one second and SetOnLine
-                // updates only land after the loop returns.
-                System.Threading.Thread.Sleep(1000);
+                // The pause yields the UI thread, so each row waits one second while SetOnLine
+                // updates still land during the loop.
+                await Task.Delay(1000);
+                if (IsDisposed) return;
                 FrameBuild.Broadcast(dr, addrt, (ushort)addr1);
             }
         }
