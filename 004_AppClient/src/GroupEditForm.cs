@@ -393,10 +393,12 @@ namespace AppClient
                     item.Tag = mname2 + "=" + pname;
 
                     // In Add mode every module starts checked. Otherwise a module starts checked
-                    // when its raw module name appears in the saved string.
+                    // when its raw module name appears in the saved string; for GAIN, its own
+                    // parameter must also appear in that entry.
                     if (this.MainDevStates == "Add" || 
-                        (mname2.Contains("GAIN") && arrPara.Contains("parmname")) ||
-                        arrModule.Contains(mname2))
+                        (mname2 == "GAIN" && Array.IndexOf(arrModule, mname2) >= 0 &&
+                            arrPara[Array.IndexOf(arrModule, mname2)].Split('+').Contains(pname)) ||
+                        (mname2 != "GAIN" && arrModule.Contains(mname2)))
                     {
                         item.Checked = true;
 
