@@ -81,6 +81,8 @@ namespace AppClient
                 cancelBtn.HangNum = Convert.ToInt32(dtGroup.Rows[i]["hangNum"].ToString());
                 cancelBtn.InLinkPara = dtGroup.Rows[i]["inlinkparas"].ToString();
                 cancelBtn.OutLinkPara = dtGroup.Rows[i]["outlinkparas"].ToString();
+                if (!(dtGroup.Rows[i]["linkmode"] is DBNull) && dtGroup.Rows[i]["linkmode"].ToString() != "")
+                    cancelBtn.LinkMode = (LinkMode)Enum.Parse(typeof(LinkMode), dtGroup.Rows[i]["linkmode"].ToString());
                 cancelBtn.TextBackColor = this.initColor;
                 cancelBtn.Initi();
                 panel_Right.Controls.Add(cancelBtn);
