@@ -418,6 +418,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnInputOfALinkGroupPaintsBeforeTheGroupDialogGaveItsColour()
+		{
+			// a saved link group; the group dialog, which fills the groups' lock pictures, not opened
+			ControlMess.ColorLockImage.Clear();
+			_row["ingains"] = "IN0,IN1-3-GAIN=Mute";
+			_form.RefreshForm();
+			InControl strip = In("In0");
+			Assert.Equal(3, strip.LinkNo);
+			using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(strip.Width, strip.Height))
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+				Call(strip, "OnPaint", new PaintEventArgs(g, strip.ClientRectangle));
+		}
+
+		[Fact]
 		public void AnInputInAnalogModeShowsItsOwnLineMicButton()
 		{
 			// a fresh device's inputs are analog (mode 0): no mode tag, the strip's line/mic and phantom power instead

@@ -769,6 +769,10 @@ namespace AppClient
                         }
                         soildBrush = new SolidBrush(Color.White);
                     }
+                    else
+                    {
+                        soildBrush = new SolidBrush(color);
+                    }
                 }
                 else
                 {
