@@ -382,9 +382,9 @@ namespace AppClient
                 val = Convert.ToSingle(Math.Round(f * 100 / _fs) / 100);
                 // Stepping continues only while the rounded value equals oldVal plus or minus
                 // StepValue, rounded to two places. Otherwise the rounded value is returned.
-                if (val == Convert.ToSingle(Math.Round(oldVal - StepValue, 2)) ||
+                if (Math.Round(StepValue, 2) > 0 && (val == Convert.ToSingle(Math.Round(oldVal - StepValue, 2)) ||
 
-                    val == Convert.ToSingle(Math.Round(oldVal + StepValue, 2)))
+                    val == Convert.ToSingle(Math.Round(oldVal + StepValue, 2))))
                 {
                     if (symbol == "+")
                         oldVal += StepValue;

@@ -396,7 +396,7 @@ namespace AppClient
             // differs from both rounded neighbours one step away, and returns that rounding. With
             // step 0.01, 1.234 returns 1.23 at once, because the neighbours round to 1.22 and
             // 1.24. On the "-" path it also stops once oldVal drops below zero and returns the
-            // last rounding.
+            // last rounding. A step that rounds to 0.00 returns the first rounding.
             float samples = 0;
             float curVal = 0;
             while (true)
@@ -408,7 +408,7 @@ namespace AppClient
                 float downVal = Convert.ToSingle(Math.Round(oldVal - StepValue, 2));
                 //比当前值大一个步进的值
                 float upVal = Convert.ToSingle(Math.Round((oldVal + StepValue), 2));
-                if (curVal != downVal && curVal != upVal)
+                if (Math.Round(StepValue, 2) <= 0 || (curVal != downVal && curVal != upVal))
                 {
                     break;
                 }
