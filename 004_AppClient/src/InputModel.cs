@@ -236,7 +236,7 @@ namespace AppClient
         private void SetColor()
         {
             Color c = ControlMess.AppColor;
-            IGain.BaseColor = c;
+            IGain.BaseColor = _mute ? Color.Red : c;
             NoiseGate.BaseColor = c;
             IPEQ.BaseColor = c;
             Delay.BaseColor = c;
