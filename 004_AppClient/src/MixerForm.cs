@@ -323,7 +323,7 @@ namespace AppClient
                     Application.DoEvents();
                 }
             }
-            if (tabmod != null)
+            if (Modes != null)
             {
                 foreach (var item in myDevMess.InputModeList)
                 {
