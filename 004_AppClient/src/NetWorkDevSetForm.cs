@@ -183,6 +183,7 @@ namespace AppClient
                     // The row now holds the object the device reported, so a later save starts
                     // from the device's current values.
                     drv.Tag = netDev;//绑定网络设备类到行
+                    currentNetDev = netDev;
                     break;
                 }
             }
