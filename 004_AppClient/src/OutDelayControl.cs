@@ -404,9 +404,9 @@ namespace AppClient
                 temp = Convert.ToSingle(Math.Round(var * 100 / _fs) / 100);
                 float a1 = Convert.ToSingle(Math.Round(oldVal - StepValue, 2));
                 float a3 = Convert.ToSingle(Math.Round(oldVal + StepValue, 2));
-                // If the rounded value lands on a neighbouring step, oldVal moves one more step in
-                // the given direction and is rounded again.
-                if (temp == a1 || temp == a3)
+                // If the step survives the rounding and the rounded value lands on a neighbouring
+                // step, oldVal moves one more step in the given direction and is rounded again.
+                if (Math.Round(StepValue, 2) > 0 && (temp == a1 || temp == a3))
                 {
                     if (symbol == "+")
                     {
