@@ -171,7 +171,7 @@ namespace AppClient
             Limiter.Left = OGain.Right + _space;
             lbl_text.Left = Limiter.Right + 5;
             // Runs on every resize and on Space or LableWidth changes, reapplying the app colour
-            // to all four buttons, OGain included.
+            // to all four buttons, with OGain kept red while muted.
             SetColor();
         }
 
@@ -234,7 +234,7 @@ namespace AppClient
         private void SetColor()
         {
             var color = ControlMess.AppColor;
-            OGain.BaseColor = color;
+            OGain.BaseColor = _mute ? Color.Red : color;
             Limiter.BaseColor = color;
             OPEQ.BaseColor = color;
             Delay.BaseColor = color;
