@@ -131,6 +131,7 @@ namespace AppClient
             {
                 if (bWork.CancellationPending)
                 {
+                    _isReading = false;
                     e.Cancel = true;
                     return;
                 }
