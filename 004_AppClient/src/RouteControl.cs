@@ -378,7 +378,7 @@ namespace AppClient
                 mic = AutoMixControl.AutoInList.FirstOrDefault(d => d.Tag.ToString() == inkey);
                 if (AutoMixInControl.SelectedAutoMixIn != null)
                 {
-                    if (AutoMixInControl.SelectedAutoMixIn.Tag.ToString() != mic.Tag.ToString())
+                    if (mic != null && AutoMixInControl.SelectedAutoMixIn.Tag.ToString() != mic.Tag.ToString())
                     {
                         // Only one auto-mix input stays selected: a different previous one is
                         // cleared before the new one is set.
@@ -509,10 +509,10 @@ namespace AppClient
 
                 if (_showInText)
                 {
-                    // Inlist is read before any custom label, so with labels shown an index of 8
-                    // or more throws even when ShowInChannelText covers it.
+                    // Inlist gives the default label; an index of 8 or more has none unless
+                    // ShowInChannelText covers it.
                     int index = int.Parse(c.Tag.ToString());
-                    string t = "IN " + Inlist[index];
+                    string t = index < Inlist.Count ? "IN " + Inlist[index] : "";
                     if (ShowInChannelText != null && ShowInChannelText.Count > 0)
                     {
                         // A custom label is used only when the list reaches this index. Shorter
