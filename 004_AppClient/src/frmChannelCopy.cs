@@ -512,8 +512,8 @@ namespace AppClient
 
         /// <summary>
         /// Handles an acknowledgement by sending the next queued frame. It is marshalled to the UI
-        /// thread through Invoke. The next frame comes from the first non-empty queue in _tempDic,
-        /// not necessarily from the unit named by key.
+        /// thread through Invoke. The next frame comes from the first non-empty queue of an online
+        /// unit in _tempDic, not necessarily from the unit named by key.
         /// </summary>
         private void ReadForAck(string key, uint err)
         {
@@ -535,6 +535,10 @@ namespace AppClient
                 Queue<DataFrame> tempFrames = new Queue<DataFrame>();
                 foreach (string str in keys)
                 {
+                    DataRow row = GetDataRow(str);
+                    DevMess devMess = row == null ? null : row["mess"] as DevMess;
+                    if (devMess == null || !devMess.Online)
+                        continue;
                     if (_tempDic[str].Count > 0)
                     {
                         tempFrames = _tempDic[str];
