@@ -74,6 +74,7 @@ namespace AppClient
                     if (fi.FieldType.Name == m.Key)
                     {
                         Control csub = fi.GetValue(ctrl) as Control;
+                        if (csub == null) continue;
                         LoadSubStyle(csub, m.Value);
                     }
 
@@ -173,7 +174,7 @@ namespace AppClient
             string temp = "";
             foreach (string item in data)
             {
-                if (item.Contains(chntype.ToUpper()))
+                if (Array.IndexOf(item.Split('-')[0].Split(','), chntype.ToUpper()) >= 0)
                 {
                     temp = item;
                     break;
