@@ -23,7 +23,7 @@ namespace Tests
 			DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
 			while (dir != null)
 			{
-				string path = Path.Combine(dir.FullName, "004_AppClient", "data", "data.sql");
+				string path = Path.Combine(dir.FullName, "AppClient", "data", "data.sql");
 				if (File.Exists(path)) return path;
 				dir = dir.Parent;
 			}

@@ -50,7 +50,7 @@ namespace Tests
 			string path = Path.Combine(Path.GetTempPath(), "protocol-" + Guid.NewGuid().ToString("N") + ".mdb");
 			File.WriteAllBytes(path, new byte[0]);
 			DbOleCtrl db = new DbOleCtrl(DbOpt.GetDBTypeString("", path, "", "", DataBaseUseType.DATA_BASE_TYPE_USE_ACCESS_MDB));
-			string script = string.Join("\n", File.ReadAllLines(RepoFile("004_AppClient", "data", "data.sql")).Where(l => !l.TrimStart().StartsWith("--")).ToArray());
+			string script = string.Join("\n", File.ReadAllLines(RepoFile("AppClient", "data", "data.sql")).Where(l => !l.TrimStart().StartsWith("--")).ToArray());
 			Assert.True(db.NoExecSqlList(script.Split(';').Select(s => s.Trim()).Where(s => s.Length > 0).ToList()));
 			DataSet ds = db.ExecSqlList(new List<string> { "select * from ModIndex where proid=" + Model, "select * from Param where proid=" + Model });
 			CSysMess.ModuleDt[Model] = ds.Tables[0];

@@ -1,5 +1,5 @@
 // Stand-in for the audio processor: the device's memory and its answers to the frames of
-// 003_DevOperate/src/FrameBuild.cs (the frame format is documented there).
+// DevOperate/src/FrameBuild.cs (the frame format is documented there).
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,5 @@
 // Stand-in for the serial-to-Ethernet module in front of the processor: answers the module search and
-// the configuration frames of 003_DevOperate/src/NetDev.cs (FF len cmd data sum) on UDP.
+// the configuration frames of DevOperate/src/NetDev.cs (FF len cmd data sum) on UDP.
 using System;
 using System.Collections.Generic;
 using System.Net;

@@ -1,5 +1,5 @@
 // Stand-in for the audio processor and for the serial-to-Ethernet module in front of it. It speaks the
-// frame format of 003_DevOperate/src/FrameBuild.cs on the links it is told to open:
+// frame format of DevOperate/src/FrameBuild.cs on the links it is told to open:
 //   --serial LINK  a pty made by socat, LINK being the name the client opens (e.g. /dev/ttyUSB9, a name
 //                  Mono's SerialPort.GetPortNames lists); socat carries it to this program's stdin/stdout
 //   --tcp PORT     TCP on 127.0.0.1 (the module's TCP server); port 0 takes a free port (printed)
