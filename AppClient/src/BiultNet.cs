@@ -566,9 +566,9 @@ namespace AppClient
             try
             {
                 Console.WriteLine("Broadcase IP:" + netDev.IP);
-                Form frmOwner = _mainSingleFrm != null ? (Form)_mainSingleFrm : _mainFrm;
+                FrmMainSingle main = _mainSingleFrm ?? _mainFrm;
                 DataRow dr = null;
-                frmOwner.Invoke(new MethodInvoker(() =>
+                main.Invoke(new MethodInvoker(() =>
                 {
                     if (CSysMess.ProjectDt == null)
                     {
@@ -590,7 +590,6 @@ namespace AppClient
                 }));
                 _isFind = false;
                 // the tree node of either edition carries the module (Modify Net Para reads it)
-                FrmMainSingle main = _mainSingleFrm ?? _mainFrm;
                 main.Invoke(new MethodInvoker(() =>
                 {
                     main.addDevToTree(dr, netDev);
