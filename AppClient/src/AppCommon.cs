@@ -700,6 +700,14 @@ namespace AppClient
             return ps;
         }
 
+        /// <summary>
+        /// Whether a link group, "IN0,IN1-colour-parameters", lists the channel among its names.
+        /// </summary>
+        public static bool LinkGroupHas(string group, string channel)
+        {
+            return group.Split('-')[0].Split(',').Contains(channel);
+        }
+
         ///<summary>
         ///将SysPreset保存至.pcs文件
         ///</summary>

@@ -155,7 +155,7 @@ namespace AppClient
 			{
 				// A channel goes in the left list only when its name is not among the channel
 				// names of the stored grouping.
-				if (!iogains.Split('|').Any(g => g.Split('-')[0].Split(',').Contains(cType + j)))
+				if (!iogains.Split('|').Any(g => AppCommon.LinkGroupHas(g, cType + j)))
 				{
 					ChannelSel chanSel = new ChannelSel();
 					chanSel.ChanBackColor = initColor;

@@ -292,7 +292,7 @@ namespace AppClient
                 string chnname = "OUT" + i;
                 for (int j = 0; j < outdata.Count(); j++)
                 {
-                    if (outdata[j].Split('-')[0].Split(',').Contains(chnname))
+                    if (AppCommon.LinkGroupHas(outdata[j], chnname))
                     {
                         // The colour index must be within ControlMess.ColorList.
                         int _colorIndex = Convert.ToInt32(outdata[j].Split('-')[1]);
@@ -341,7 +341,7 @@ namespace AppClient
             {
                 // Only the first group containing the hovered channel is removed; the method
                 // returns after it.
-                if (outdata[i].Split('-')[0].Split(',').Contains(curChanName))
+                if (AppCommon.LinkGroupHas(outdata[i], curChanName))
                 {
                     string[] chns = outdata[i].Split('-')[0].Split(',');
                     int _color = Convert.ToInt32(outdata[i].Split('-')[1]);
@@ -386,7 +386,7 @@ namespace AppClient
             string temp = "";
             foreach (string item in data)
             {
-                if (item.Split('-')[0].Split(',').Contains(chntype.ToUpper()))
+                if (AppCommon.LinkGroupHas(item, chntype.ToUpper()))
                 {
                     temp = item;
                     break;

@@ -174,7 +174,7 @@ namespace AppClient
             string temp = "";
             foreach (string item in data)
             {
-                if (Array.IndexOf(item.Split('-')[0].Split(','), chntype.ToUpper()) >= 0)
+                if (AppCommon.LinkGroupHas(item, chntype.ToUpper()))
                 {
                     temp = item;
                     break;

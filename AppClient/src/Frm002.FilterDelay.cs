@@ -870,7 +870,7 @@ namespace AppClient
                 {
                     
                     // The first group whose channel names include the label wins.
-                    if (temp[j].Split('-')[0].Split(',').Contains(lable))
+                    if (AppCommon.LinkGroupHas(temp[j], lable))
                     {
                         // Convert.ToInt32 throws if a segment has no '-' or a number that cannot
                         // be read.

@@ -88,7 +88,7 @@ namespace AppClient
 
             for (int i = 0; i < indata.Count(); i++)
             {
-                if (indata[i].Split('-')[0].Split(',').Contains(curChanName))
+                if (AppCommon.LinkGroupHas(indata[i], curChanName))
                 {
                     string[] chns = indata[i].Split('-')[0].Split(',');
                     for (int j = 0; j < chns.Count(); j++)

@@ -1496,7 +1496,7 @@ namespace AppClient
             foreach (var item in arr)
             {
                 // The first group whose channel names include the upper-cased channel name is used.
-                if (item.Split('-')[0].Split(',').Contains(chntype.ToUpper()))
+                if (AppCommon.LinkGroupHas(item, chntype.ToUpper()))
                 {
                     sv = item;
                     break;
@@ -1556,7 +1556,7 @@ namespace AppClient
             for (int i = 0; i < arr.Length; i++)
             {
                 var vals = arr[i];
-                if (vals.Split('-')[0].Split(',').Contains(chntype.ToUpper()))
+                if (AppCommon.LinkGroupHas(vals, chntype.ToUpper()))
                 {
                     // Returns the number in the second '-' field of the first group containing the
                     // channel name, for example 2 for "IN0,IN1-2-…". It returns -1 when there is
