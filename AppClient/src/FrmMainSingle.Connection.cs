@@ -298,6 +298,23 @@ namespace AppClient
         }
 
         /// <summary>
+        /// Closes the current device's UDP or TCP link.
+        /// </summary>
+        private void CloseNetLink()
+        {
+            if (_connType == ConnectionType.UDP)
+            {
+                UdpSend.CloseUDP(CSysMess.CurDevRow["ip"].ToString());
+                _udpConnState = false;
+            }
+            else if (_connType == ConnectionType.TCP)
+            {
+                TcpSend.CloseTCP(CSysMess.CurDevRow["ip"].ToString());
+                _tcpConnState = false;
+            }
+        }
+
+        /// <summary>
         /// 
         /// </summary>
         /// <param name="offLineAll"></param>
@@ -327,16 +344,7 @@ namespace AppClient
                 }
                 else
                 {
-                    if (_connType == ConnectionType.UDP)
-                    {
-                        UdpSend.CloseUDP(CSysMess.CurDevRow["ip"].ToString());
-                        _udpConnState = false;
-                    }
-                    else if (_connType == ConnectionType.TCP)
-                    {
-                        TcpSend.CloseTCP(CSysMess.CurDevRow["ip"].ToString());
-                        _tcpConnState = false;
-                    }
+                    CloseNetLink();
 
                     DataSend.DevFrameList.Clear();
                     if (offLineAll)
@@ -734,24 +742,19 @@ namespace AppClient
                 {
                     UsbDataSend.CloseUSB();
                 }
-                else if (_connType == ConnectionType.UDP)
+                else
                 {
-                    UdpSend.CloseUDP(CSysMess.CurDevRow["ip"].ToString());
-                    _udpConnState = false;
-                }
-                else if (_connType == ConnectionType.TCP)
-                {
-                    TcpSend.CloseTCP(CSysMess.CurDevRow["ip"].ToString());
-                    _tcpConnState = false;
+                    CloseNetLink();
                 }
 
                 DataSend.DevFrameList.Clear();
                 DevMess dm = CSysMess.CurDevRow["mess"] as DevMess;
-                if (dm != null)
-                    dm.Online = false;
                 _isDisConect = true;
                 if (dm != null)
+                {
+                    dm.Online = false;
                     SetState(CSysMess.CurDevRow["guid"].ToString());
+                }
                 if (_connType == ConnectionType.UDP || _connType == ConnectionType.TCP)
                 {
                     if (onlineTestKeys.Contains(CSysMess.CurDevRow["guid"].ToString()))
