@@ -358,6 +358,20 @@ namespace Tests
 			Assert.True(PumpUntil(() => Dev().GainList["In1"].Gain.Value == -7.5f, 20000), "the read did not bring the stand-in's gain");
 		}
 
+		/// <summary>Port Select to UDP or TCP, toolbar Scan, a double-click on the device's node (which selects it): the scanned node.</summary>
+		private TreeNode OpenScanned(int portType, int edition)
+		{
+			Setting(ScanNetWorkDev.AddressSetting, "127.0.0.1");
+			Setting(ScanNetWorkDev.PortSetting, _scanPort.ToString());
+			Setting(UdpSend.PortSetting, (portType == 3 ? _udpPort : _tcpPort).ToString());
+			StartMain(0, _link, edition);
+			PortSelect(portType);
+			TreeNode node = Scan();
+			_main.tv.SelectedNode = node;
+			Call(_main, "tv_NodeMouseDoubleClick", node, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+			return node;
+		}
+
 		/// <summary>Port Select to UDP or TCP, toolbar Scan, a double-click on the device's node: the device opens (the personal
 		/// edition's workspace, the network edition's editor) with the stand-in's values, and no handler throws.</summary>
 		[Theory]
@@ -368,13 +382,7 @@ namespace Tests
 		public void PortSelectScanAndDoubleClickOpenTheDeviceWithItsValues(int edition, int portType)
 		{
 			PresetGain(-7.5f);
-			Setting(ScanNetWorkDev.AddressSetting, "127.0.0.1");
-			Setting(ScanNetWorkDev.PortSetting, _scanPort.ToString());
-			Setting(UdpSend.PortSetting, (portType == 3 ? _udpPort : _tcpPort).ToString());
-			StartMain(0, _link, edition);
-			PortSelect(portType);
-			TreeNode node = Scan();
-			Call(_main, "tv_NodeMouseDoubleClick", node, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+			TreeNode node = OpenScanned(portType, edition);
 			System.Data.DataRow row = CSysMess.ProjectDt.Select("guid='" + node.Name + "'")[0];
 			Assert.True(PumpUntil(() => row["mess"] is DevMess && ((DevMess)row["mess"]).GainList["In1"].Gain.Value == -7.5f && DeviceForm(row) != null, 20000),
 				"the device did not open with the stand-in's gain");
@@ -386,14 +394,7 @@ namespace Tests
 		[Fact]
 		public void ToolbarConnectButtonClosesTheTcpLinkAndOpensItAgain()
 		{
-			Setting(ScanNetWorkDev.AddressSetting, "127.0.0.1");
-			Setting(ScanNetWorkDev.PortSetting, _scanPort.ToString());
-			Setting(UdpSend.PortSetting, _tcpPort.ToString());
-			StartMain(0, _link);
-			PortSelect(5);
-			TreeNode node = Scan();
-			_main.tv.SelectedNode = node;
-			Call(_main, "tv_NodeMouseDoubleClick", node, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+			OpenScanned(5, 1);
 			Assert.True(PumpUntil(() => Dev() != null && Dev().Online, 20000), "the device did not come online");
 
 			Call(_main, "btn_Connect_Click", null, EventArgs.Empty);
