@@ -236,18 +236,28 @@ namespace Tests
 		}
 
 		[Fact]
-		public void LimiterThresholdDownArrowSendsTheThresholdItsBoxShows()
+		public void LimiterThresholdAndKneeDownArrowsSendTheValuesTheirBoxesShow()
 		{
 			MyUpDownText box = Field<MyUpDownText>(Field<MyDrcControl>(_frm, "tb_Clip"), "txt_Thrd");
+			MyUpDownText knee = Field<MyUpDownText>(Field<MyDrcControl>(_frm, "tb_Clip"), "txt_Knee");
 			using (Host())
 			{
 				OverviewTests.Arrow(box, false);
 				WaitTimer("tm_Limter");
+				// the knee two steps up, then one down: the step down reaches the device too
+				OverviewTests.Arrow(knee, true);
+				WaitTimer("tm_Limter");
+				OverviewTests.Arrow(knee, true);
+				WaitTimer("tm_Limter");
+				OverviewTests.Arrow(knee, false);
+				WaitTimer("tm_Limter");
 			}
 			Assert.True(box.Value < 0);
 			ProPeakDrc limit = Mess.ClipList["Out0"];
-			StandIn.ReadBack(_row, limit, () => limit.PeakDrc.Thrd = 0);
+			StandIn.ReadBack(_row, limit, () => { limit.PeakDrc.Thrd = 0; limit.PeakDrc.Knee = 0; });
 			Assert.Equal(box.Value, limit.PeakDrc.Thrd);
+			Assert.True(knee.Value > 0);
+			Assert.Equal(knee.Value, limit.PeakDrc.Knee);
 		}
 
 		[Fact]

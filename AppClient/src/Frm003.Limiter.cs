@@ -79,7 +79,7 @@ namespace AppClient
                         else
                         {
                             tm_Limter.Tag = 0;
-                            newValue.Attack = dc.AttackValue;
+                            newValue.Release = dc.ReleaseValue;
                         }
                         break;
                     case "Hold":
@@ -187,7 +187,7 @@ namespace AppClient
                         else
                         {
                             tm_Limter.Tag = 0;
-                            newValue.Hold = dc.HoldValue;
+                            newValue.Knee = dc.KneeValue;
                         }
                         break;
                     case "Ratio":
