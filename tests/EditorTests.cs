@@ -435,6 +435,29 @@ namespace Tests
 		}
 
 		[Fact]
+		public void EqBandBypassReachesANetworkLinkedDevice()
+		{
+			// a second device on the link, its PEQ bypass linked over the network
+			DataRow other = CSysMess.ProjectDt.NewRow();
+			other["guid"] = CCommon.BuiltNewKey();
+			other["ip"] = "127.0.0.1";
+			CSysMess.ProjectDt.Rows.Add(other);
+			StandIn.Discover(other);
+			ProPeq band = (other["mess"] as DevMess).PeqList["In0"][0];
+			byte before = band.Peq.Bypass;
+			using (Form host = new Form())
+			{
+				Frm002 frm = HostedInputPage(host);
+				frm.DeviceRows = new DataRow[] { _row, other };
+				frm.InNetPara = "PEQ=Bypass";
+				Click(Field<Control>(frm, "pnl").Controls["eqc_1"], "btn_Bypass");
+				for (int i = 0; i < 40 && band.Peq.Bypass == before; i++) { Application.DoEvents(); Thread.Sleep(25); }
+			}
+			Assert.NotEqual(before, band.Peq.Bypass);
+			Assert.Equal(band.Peq.Bypass, Mess.PeqList["In0"][0].Peq.Bypass);
+		}
+
+		[Fact]
 		public void DelayTypedOnTheInputPageReachesTheDevice()
 		{
 			using (Frm002 frm = InputPage())

@@ -36,18 +36,20 @@ namespace AppClient
             Peq newPeq;
             Hashtable ht;
 
+            // OLD is the stored band, taken before the bypass states below are copied in, so that a
+            // bypass change differs between OLD and NEW.
+            oldPeq = dm.PeqList[_chn][eqc.EqIndex].Peq.Clone() as Peq;
             //将其他EQ的ByPass值赋给当前数据（因为操作EQ时旁通值会上发，所以有可能此时已经改变了旁通，而这里的旁通参数为发生修改的值，造成数据不一致）
             for (int i = 0; i < _showNum; i++)
             {
                 EqControl td = this.pnl.Controls["eqc_" + (i + 1)] as EqControl;
                 // Copy every band's bypass from its control into the data first. Bypass can be
                 // reported back while a band is being edited, so the stored value may be stale,
-                // and the clone below would carry it.
+                // and the clone of NEW below would carry it.
                 dm.PeqList[_chn][i].Peq.Bypass = td.ByPassValue;
             }
             _eqvalueChange = eqc.ChangeValue.ToString();
             //解决在禁用当前EQ时，再修改当前EQ参数值，会导致界面与数据的错乱，因此采集数据的方式。
-            oldPeq = dm.PeqList[_chn][eqc.EqIndex].Peq.Clone() as Peq;
             newPeq = dm.PeqList[_chn][eqc.EqIndex].Peq.Clone() as Peq;
             newPeq.Fc = Convert.ToUInt32(eqc.FreqValue);
             newPeq.Gain = eqc.GainValue;

@@ -446,8 +446,9 @@ namespace AppClient
             DevMess dm = _dr["mess"] as DevMess;
             EqControl eqc = sender as EqControl;
 
-            // Band bypass states are copied from the controls into dm before oldpeq is cloned.
-            // Because of that, OLD already holds the new bypass value for this band.
+            // OLD is taken before the band bypass states are copied from the controls into dm, so
+            // it holds the stored bypass value for this band.
+            var oldpeq = (Peq)dm.PeqList[_chn][eqc.EqIndex].Peq.Clone();
             for (int i = 0; i < _showNum; i++)
             {
                 EqControl tempeqc = pnl.Controls["eqc_" + (i + 1)] as EqControl;
@@ -455,7 +456,6 @@ namespace AppClient
             }
 
             _eqvalueChange = (eqc.ChangeValue).ToString();
-            var oldpeq = (Peq)dm.PeqList[_chn][eqc.EqIndex].Peq.Clone();
             var newpeq = (Peq)dm.PeqList[_chn][eqc.EqIndex].Peq.Clone();
             newpeq.Fc = Convert.ToUInt32(eqc.FreqValue);
             newpeq.Gain =  eqc.GainValue;
