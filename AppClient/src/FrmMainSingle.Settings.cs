@@ -423,14 +423,14 @@ namespace AppClient
                 UsbDataSend.CloseUSB();
                 return ConnectionType.USB;
             }
-            bool udpConnect = PortHelper.OpenComPort();
+            bool udpConnect = UdpSend.ConnectUDP(CSysMess.SystemSet.IPAddress);
             if (udpConnect == true)
             {
                 if (CSysMess.SystemSet.IPAddress.Trim().Length > 0)
                     UdpSend.ConnectUDP(CSysMess.SystemSet.IPAddress);
                 return ConnectionType.UDP;
             }
-            bool tcpConnect = PortHelper.OpenComPort();
+            bool tcpConnect = TcpSend.ConnectTCP(CSysMess.SystemSet.IPAddress);
             if (tcpConnect == true)
             {
                 if (CSysMess.SystemSet.IPAddress.Trim().Length > 0)
