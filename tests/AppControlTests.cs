@@ -335,6 +335,14 @@ namespace Tests
             box.ValueChanged += (s, e) => seen = box.Value;
             box.ClickUp();
             Assert.Equal(0.5F, seen);
+
+            // The down arrow key held: the first step and the repeat both go down.
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(box.txt_value, new object[] { new KeyEventArgs(Keys.Down) });
+            Assert.Equal(0F, box.Value);
+            typeof(MyUpDownText).GetMethod("tm_Tick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(box, new object[] { null, EventArgs.Empty });
+            Assert.Equal(-0.5F, box.Value);
         }
 
         [Fact]
@@ -395,6 +403,15 @@ namespace Tests
             box.SelectionStart = 3;
             Assert.False(box.Type('.'));
             Assert.False(box.Type('x'));
+
+            // A date takes its second '/'.
+            box.InputTypeSet = MyBaseTextBox.Inputtype.Datetime;
+            box.Text = "01/02";
+            box.SelectionStart = 5;
+            Assert.True(box.Type('/'));
+            box.Text = "01/02/";
+            box.SelectionStart = 6;
+            Assert.False(box.Type('/'));
 
             box.InputTypeSet = MyBaseTextBox.Inputtype.NumLetters;
             Assert.True(box.Type('Q'));

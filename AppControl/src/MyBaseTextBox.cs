@@ -171,12 +171,13 @@ namespace AppControl
                             else if (e.KeyChar == '-' && SelectionStart == 0)
                                 e.Handled = false;
                             break;
-                        // '/' is accepted into empty text, or before position 6 when no '/' exists
-                        // yet; ':' only once the text is exactly 10 characters and has no ':'.
+                        // '/' is accepted into empty text, or before position 6 when the text has at
+                        // most one '/' yet; ':' only once the text is exactly 10 characters and has
+                        // no ':'.
                         case Inputtype.Datetime:
                             if (e.KeyChar >= '0' && e.KeyChar <= '9')
                                 e.Handled = false;
-                            else if (e.KeyChar == '/' && (TextLength == 0 || SelectionStart != 0 && Text.IndexOf('/') == -1 && Text.LastIndexOf('/') == -1 && SelectionStart < 6))
+                            else if (e.KeyChar == '/' && (TextLength == 0 || SelectionStart != 0 && Text.IndexOf('/') == Text.LastIndexOf('/') && SelectionStart < 6))
                                 e.Handled = false;
                             else if (e.KeyChar == ':' && Text.Length == 10 && Text.IndexOf(':') == -1 && Text.LastIndexOf(':') == -1)
                                 e.Handled = false;

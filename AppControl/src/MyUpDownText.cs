@@ -73,7 +73,8 @@ namespace AppControl
         private DateTime time;
 
         /// <summary>
-        /// While this is 1, each timer tick steps the value up. Focused typing sets it back to 0.
+        /// While this is 1, each timer tick steps the value the way of the last arrow (UpValue).
+        /// Focused typing sets it back to 0.
         /// </summary>
         private int _cbtn = 0;
 
@@ -1571,8 +1572,8 @@ namespace AppControl
         }
 
         /// <summary>
-        /// Speeds up to 100 ms once a second has passed since the last step. Each tick steps up
-        /// only while _cbtn is 1.
+        /// Speeds up to 100 ms once a second has passed since the last step. Each tick steps the
+        /// way of the last arrow (UpValue), only while _cbtn is 1.
         /// </summary>
         private void tm_Tick(object sender, EventArgs e)
         {
@@ -1582,7 +1583,7 @@ namespace AppControl
             }
             if (this._cbtn == 1)
             {
-                this.setValue(true, new EventArgs());
+                this.setValue(this.UpValue, new EventArgs());
             }
         }
 
