@@ -563,12 +563,11 @@ namespace AppControl
             this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);//使用双缓冲区以降低闪烁
             tBar.TickStyle = TickStyle.None;
             upDowTxt.TextAling = StringAlignment.Center;
-            // Each layout first resets the box to 70 wide, read-only and showing "0"; the checks
-            // below then narrow or widen it.
+            // Each layout first resets the box to 70 wide, showing the value; the checks below
+            // then narrow or widen it.
             upDowTxt.Width = 70;
             upDowTxt.Height = this.Height;
-            upDowTxt.ReadOnly = true;
-            upDowTxt.Text = "0";
+            upDowTxt.Value = _value;
             upDowTxt.Location = new Point(0, 0);//都是文本框
             // A zero height falls through to the 50 pixel minimum only when the control has no
             // height yet.
@@ -656,8 +655,8 @@ namespace AppControl
         [Category("附加属性")]
         public new event EventHandler ValueChanged
         {
-            // The handlers are held in a private delegate field; this class itself never invokes
-            // it.
+            // The handlers are held in a private delegate field; a scroll or a value the user
+            // enters in the box invokes it.
             add
             {
                 _valueChangedHandler = (EventHandler)Delegate.Combine(_valueChangedHandler, value);
@@ -675,7 +674,8 @@ namespace AppControl
         {
             _value = tBar.Value;
             upDowTxt.Value = tBar.Value;
-           
+            if (_valueChangedHandler != null)
+                _valueChangedHandler(this, e);
         }
 
         #endregion
@@ -735,6 +735,8 @@ namespace AppControl
             }
             tBar.Value = (int)_value;
             Invalidate();
+            if (_valueChangedHandler != null)
+                _valueChangedHandler(this, e);
         }
 
         private void upDowTxt_KeyPress(object sender, KeyPressEventArgs e)
@@ -976,11 +978,11 @@ namespace AppControl
         /// <returns></returns>
         private bool Mod(int a, int b)
         {
-            // The quotient counts as whole when its fractional part is at most 0.01. Mod(100, 10)
-            // gives 10.0, which is true; Mod(150, 100) gives 1.5, which is false; Mod(100, 100000)
-            // gives 0.001, which is also true.
+            // The quotient counts as whole when it is at least 1 and its fractional part is at
+            // most 0.01. Mod(100, 10) gives 10.0, which is true; Mod(150, 100) gives 1.5, which is
+            // false; Mod(100, 100000) gives 0.001, which is false too.
             float deci = (float)a / (float)b;
-            if (deci - (int)deci <= 0.01)
+            if (deci >= 1 && deci - (int)deci <= 0.01)
             {
                 return true;
             }
@@ -1073,9 +1075,8 @@ namespace AppControl
                         n_inner *= 10;
                     }
 
-                    // This loop draws the same mark once for each large step, at the position of
-                    // n_inner * j_innerMax; its scale subtracts (thumb width - 2) in two bands
-                    // instead of (thumb width - 4).
+                    // This loop draws one mark at the end of each large step; its scale subtracts
+                    // (thumb width - 2) in two bands instead of (thumb width - 4).
                     for (int j_inner_lastboard = j_innerMin; j_inner_lastboard < j_innerMax; j_inner_lastboard++)
                     {
 
@@ -1084,8 +1085,8 @@ namespace AppControl
                             b.Color = Color.Black;
                             _tickMaxLength = 6;
                             b.Width = 2;
-                            g.DrawLine(b, new PointF(tBar.Left + (float)((TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width / 2) - 5.5) + (int)Math.Round(((n_inner * j_innerMax) - _minValue) * ((tBar.Width - (TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width - 2) - 1) / (_maxValue - _minValue))),
-                                tBar.Top + 14), new PointF(tBar.Left + (int)Math.Round(((n_inner * j_innerMax) - _minValue) * ((tBar.Width - (TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width - 2) - 1) / (_maxValue - _minValue))) + (float)((TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width / 2) - 5.5),
+                            g.DrawLine(b, new PointF(tBar.Left + (float)((TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width / 2) - 5.5) + (int)Math.Round((((j_inner_lastboard + 1) * _tickLargeStep) - _minValue) * ((tBar.Width - (TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width - 2) - 1) / (_maxValue - _minValue))),
+                                tBar.Top + 14), new PointF(tBar.Left + (int)Math.Round((((j_inner_lastboard + 1) * _tickLargeStep) - _minValue) * ((tBar.Width - (TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width - 2) - 1) / (_maxValue - _minValue))) + (float)((TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width / 2) - 5.5),
                                 tBar.Top + 19));
                         }
 
@@ -1094,8 +1095,8 @@ namespace AppControl
                             b.Color = Color.Black;
                             _tickMaxLength = 6;
                             b.Width = 2;
-                            g.DrawLine(b, new PointF(tBar.Left + (float)((TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width / 2) - 5.5) + (int)Math.Round(((n_inner * j_innerMax) - _minValue) * ((tBar.Width - (TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width - 4) - 1) / (_maxValue - _minValue))),
-                                tBar.Top + 15), new PointF(tBar.Left + (int)Math.Round(((n_inner * j_innerMax) - _minValue) * ((tBar.Width - (TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width - 4) - 1) / (_maxValue - _minValue))) + (float)((TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width / 2) - 5.5),
+                            g.DrawLine(b, new PointF(tBar.Left + (float)((TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width / 2) - 5.5) + (int)Math.Round((((j_inner_lastboard + 1) * _tickLargeStep) - _minValue) * ((tBar.Width - (TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width - 4) - 1) / (_maxValue - _minValue))),
+                                tBar.Top + 15), new PointF(tBar.Left + (int)Math.Round((((j_inner_lastboard + 1) * _tickLargeStep) - _minValue) * ((tBar.Width - (TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width - 4) - 1) / (_maxValue - _minValue))) + (float)((TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width / 2) - 5.5),
                                 tBar.Top + 22));
                         }
                         if (tBar.Width <= this.Width * 0.8)
@@ -1103,8 +1104,8 @@ namespace AppControl
                             b.Color = Color.Black;
                             _tickMaxLength = 6;
                             b.Width = 2;
-                            g.DrawLine(b, new PointF(tBar.Left + (float)((TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width / 2) - 5.5) + (int)Math.Round(((n_inner * j_innerMax) - _minValue) * ((tBar.Width - (TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width - 2) - 1) / (_maxValue - _minValue))),
-                                tBar.Top + 11), new PointF(tBar.Left + (int)Math.Round(((n_inner * j_innerMax) - _minValue) * ((tBar.Width - (TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width - 2) - 1) / (_maxValue - _minValue))) + (float)((TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width / 2) - 5.5),
+                            g.DrawLine(b, new PointF(tBar.Left + (float)((TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width / 2) - 5.5) + (int)Math.Round((((j_inner_lastboard + 1) * _tickLargeStep) - _minValue) * ((tBar.Width - (TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width - 2) - 1) / (_maxValue - _minValue))),
+                                tBar.Top + 11), new PointF(tBar.Left + (int)Math.Round((((j_inner_lastboard + 1) * _tickLargeStep) - _minValue) * ((tBar.Width - (TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width - 2) - 1) / (_maxValue - _minValue))) + (float)((TrackBarRenderer.GetBounds(tBar, TrackBarThumbState.Normal).Width / 2) - 5.5),
                                 tBar.Top + 16));
                         }
                     }
