@@ -256,9 +256,10 @@ namespace AppControl
 
                 this.OnRenderThumb(e_thumb);//绘制项目使用的自定义的滑块
 
-                // Runs TickFrequency times, asking the native control for tick i each time; each
-                // tick gets its own position list and its own render call.
-                for (int i = 0; i < base.TickFrequency; i++)
+                // Runs once per tick, from Minimum to Maximum every TickFrequency, asking the native
+                // control for tick i each time; each tick gets its own position list and its own
+                // render call.
+                for (int i = 0; i <= (base.Maximum - base.Minimum) / Math.Max(1, base.TickFrequency); i++)
                 {
                     List<float> TickPosList = new List<float>();
                     msg = PaintHelper.SendMessage(base.Handle, TrackBarMessage.TBM_GETTIC, i, IntPtr.Zero);

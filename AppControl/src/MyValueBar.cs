@@ -82,8 +82,7 @@ namespace AppControl
         public float MaxValue
         {
             get { return _maxValue; }
-            // Places is taken from the new maximum, so setting MinValue after MaxValue decides the
-            // final precision.
+            // Places is the finer of the two bounds' precisions, whichever is set last.
             set
             {
                 _maxValue = value;
@@ -93,7 +92,7 @@ namespace AppControl
                 }
                 // Places must be set before SetSize, because SetSize scales every value by
                 // 10^Places.
-                Places = AppHelper.Help.GetPlace(value);
+                Places = Math.Max(AppHelper.Help.GetPlace(_minValue), AppHelper.Help.GetPlace(value));
                 SetSize();
             }
         }
@@ -111,7 +110,7 @@ namespace AppControl
                 {
                     _value = _minValue;
                 }
-                Places = AppHelper.Help.GetPlace(value);
+                Places = Math.Max(AppHelper.Help.GetPlace(_maxValue), AppHelper.Help.GetPlace(value));
                 SetSize();
             }
         }
