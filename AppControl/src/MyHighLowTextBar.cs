@@ -1368,7 +1368,8 @@ namespace AppControl
 					}
 					else
 					{
-						cob_Slope.Location = upDowTxt.Location = new Point(upDowTxt.Left, upDowTxt.Top);
+						// The place SetControlSize gives the text box.
+						cob_Slope.Location = upDowTxt.Location = new Point(_showTracBar ? tBar.Width + 10 : 0, Height / 2 - upDowTxt.Height / 2);
 					}
 
 
