@@ -155,6 +155,23 @@ namespace Tests
         }
 
         [Fact]
+        public void FaderBoxLetsEnterAndTheArrowsThrough()
+        {
+            using (Form form = new Form())
+            {
+                MyNiceTextBar bar = new MyNiceTextBar();
+                form.Controls.Add(bar);
+                form.Show();
+                MyUpDownText box = (MyUpDownText)typeof(MyNiceTextBar).GetField("upDowTxt", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(bar);
+                foreach (Keys key in new[] { Keys.Return, Keys.Up })
+                {
+                    Message down = Message.Create(box.txt_value.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+                    Assert.False(box.txt_value.PreProcessMessage(ref down));
+                }
+            }
+        }
+
+        [Fact]
         public void FaderDrawsWithAndWithoutImages()
         {
             MyNewTrackBar bar = new MyNewTrackBar();
@@ -464,6 +481,19 @@ namespace Tests
             // Out of range is ignored.
             bar.FcValue = 30000F;
             Assert.Equal(1000F, bar.FcValue);
+
+            // After the bar loses focus, one paint moves its box away and the next brings it back.
+            bar.ChangeValue = MyHighLowTextBar.ChangeType.Bypass;
+            bar.Size = new Size(300, 40);
+            Control box = (Control)typeof(MyHighLowTextBar).GetField("upDowTxt", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(bar);
+            Point at = box.Location;
+            System.Reflection.MethodInfo call = typeof(Control).GetMethod("OnLostFocus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            call.Invoke(bar, new object[] { EventArgs.Empty });
+            using (Paint(bar))
+            using (Paint(bar))
+            {
+            }
+            Assert.Equal(at, box.Location);
         }
 
         [Fact]

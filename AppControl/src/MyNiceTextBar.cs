@@ -1264,13 +1264,12 @@ namespace AppControl
         }
 
         /// <summary>
-        /// Every command key (arrows, Tab, Enter handled as a command and the like) is reported as
-        /// handled and never reaches the child controls or the form. Keyboard slider moves by
-        /// SmallChange therefore never happen through this path.
+        /// Command keys (arrows, Tab, Enter and the like) go on to the child controls and the form:
+        /// Enter commits the typed value and the arrows step it.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            return true;
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
         private void c_MouseDown(object sender, MouseEventArgs e)

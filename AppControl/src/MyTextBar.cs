@@ -886,9 +886,9 @@ namespace AppControl
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Returning true marks every command key (arrows, Tab, Enter and so on) as processed
-            // at this level, so none reach the default handling of this control or its children.
-            return true;
+            // Command keys (arrows, Tab, Enter and so on) go on to the children, so Enter reaches
+            // upDowTxt_KeyPress.
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
 
