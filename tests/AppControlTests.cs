@@ -533,11 +533,11 @@ namespace Tests
         [Fact]
         public void PageControlsBuildAndDraw()
         {
-            // The controls the program's pages use are built and drawn with their defaults.
+            // The controls the program's pages use, and MyTextBar, are built and drawn with their defaults.
             Control[] controls =
             {
                 new MyNiceTextBar(), new MyHighLowTextBar(), new MyDrcControl(), new MyOutputLevel(),
-                new MyLine(), new MyUpDownText(), new MyNewTrackBar(), new MyBaseButton(), new MyCheckBox(),
+                new MyLine(), new MyUpDownText(), new MyNewTrackBar(), new MyBaseButton(), new MyCheckBox(), new MyTextBar(),
             };
             foreach (Control c in controls)
             {
@@ -550,7 +550,7 @@ namespace Tests
                 }
             }
             // The other bar controls of the part at least build.
-            foreach (Control c in new Control[] { new MyTextBar(), new MyHorizontalTextBar(), new MyEqControl(), new MyCompRatio(), new MyKnobButton(), new MyHorizontalLevel() })
+            foreach (Control c in new Control[] { new MyHorizontalTextBar(), new MyEqControl(), new MyCompRatio(), new MyKnobButton(), new MyHorizontalLevel() })
             {
                 Assert.NotNull(c.Controls);
             }

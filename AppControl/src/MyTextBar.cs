@@ -912,13 +912,18 @@ namespace AppControl
                 Graphics g = e.Graphics;
                 g.FillRectangle(BrushBack, new Rectangle(new Point(pTick.Left - 1, pTick.Top - 1), new Size(pTick.Size.Width + 2, pTick.Size.Height + 2)));
 
-                // Text is drawn before the marks, so the marks lie over the labels wherever they
-                // overlap.
-                DrawTickText(g, new RectangleF(pTick.Left - 1, pTick.Top - 1, pTick.Width, pTick.Height), _tickFrequency, Convert.ToInt32(tBar.Minimum), Convert.ToInt32(tBar.Maximum), _tickColor, lbl_Text.Font);//刻度（先画格子在画刻度）
+                // The scale is drawn only once TickFrequency and TickLargeStep are positive, as
+                // MyDrcControl does: zero divides by zero, and the loops would not advance.
+                if (_tickFrequency > 0 && _tickLargeStep > 0)
+                {
+                    // Text is drawn before the marks, so the marks lie over the labels wherever
+                    // they overlap.
+                    DrawTickText(g, new RectangleF(pTick.Left - 1, pTick.Top - 1, pTick.Width, pTick.Height), _tickFrequency, Convert.ToInt32(tBar.Minimum), Convert.ToInt32(tBar.Maximum), _tickColor, lbl_Text.Font);//刻度（先画格子在画刻度）
 
-                // TickLargeStep is passed as the step and TickFrequency as the small step.
-                // tBar.SmallChange fills both increment arguments.
-                DrawTickLine(g, new RectangleF(pTick.Left - 1, pTick.Top - 1, pTick.Width, pTick.Height), _tickLargeStep, _tickFrequency,tBar.SmallChange,tBar.SmallChange, Convert.ToInt32(tBar.Minimum), Convert.ToInt32(tBar.Maximum), _tickColor);//刻度小划线
+                    // TickLargeStep is passed as the step and TickFrequency as the small step.
+                    // tBar.SmallChange fills both increment arguments.
+                    DrawTickLine(g, new RectangleF(pTick.Left - 1, pTick.Top - 1, pTick.Width, pTick.Height), _tickLargeStep, _tickFrequency,tBar.SmallChange,tBar.SmallChange, Convert.ToInt32(tBar.Minimum), Convert.ToInt32(tBar.Maximum), _tickColor);//刻度小划线
+                }
 
             }
         }
