@@ -1265,7 +1265,7 @@ namespace AppControl
 
         /// <summary>
         /// Command keys (arrows, Tab, Enter and the like) go on to the child controls and the form:
-        /// Enter commits the typed value and the arrows step it.
+        /// the arrows step the value box, and Tab moves on (leaving the box commits a typed value).
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {

@@ -886,8 +886,8 @@ namespace AppControl
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Command keys (arrows, Tab, Enter and so on) go on to the children, so Enter reaches
-            // upDowTxt_KeyPress.
+            // Command keys (arrows, Tab, Enter and so on) go on to the children and the form, so the
+            // arrows step the value box and Tab moves on.
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
