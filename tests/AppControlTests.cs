@@ -363,6 +363,39 @@ namespace Tests
         }
 
         [Fact]
+        public void SpinButtonsPointUpAndDown()
+        {
+            ArrowBox box = new ArrowBox();
+            box.Size = new Size(60, 24);
+            using (Bitmap bmp = Paint(box))
+            {
+                Assert.True(ArrowPointsUp(bmp, SpinRect(box, "UpSpinButtonRect")), "the up button's arrow points down");
+                Assert.False(ArrowPointsUp(bmp, SpinRect(box, "DownSpinButtonRect1")), "the down button's arrow points up");
+            }
+        }
+
+        private static Rectangle SpinRect(MyUpDownText box, string name)
+        {
+            return (Rectangle)typeof(MyUpDownText).GetProperty(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box, null);
+        }
+
+        /// <summary>The arrow's black rows inside the button's border widen downwards.</summary>
+        private static bool ArrowPointsUp(Bitmap bmp, Rectangle r)
+        {
+            List<int> rows = new List<int>();
+            for (int y = r.Top + 2; y < r.Bottom - 2; y++)
+            {
+                int n = 0;
+                for (int x = r.Left + 2; x < r.Right - 2; x++)
+                {
+                    if (bmp.GetPixel(x, y).R < 60) n++;
+                }
+                if (n > 0) rows.Add(n);
+            }
+            return rows.Count > 1 && rows[0] < rows[rows.Count - 1];
+        }
+
+        [Fact]
         public void BoxWithAUnitAndNoTypedNumberValidatesWithoutAChange()
         {
             // Mono validates every box when a window closes: a box showing only its unit must not

@@ -1147,7 +1147,7 @@ namespace AppControl
                         break;
                 }
                 e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(242, 242, 242)), this.UpSpinButtonRect);
-                ControlPaint.DrawScrollButton(e.Graphics, this.UpSpinButtonRect, ScrollButton.Down, nextButtonState);
+                ControlPaint.DrawScrollButton(e.Graphics, this.UpSpinButtonRect, ScrollButton.Up, nextButtonState);
                 // Applied last, so it affects only the final triangle and nothing drawn before it.
                 e.Graphics.TranslateTransform(0f, (float)base.Height / 2f);
                 e.Graphics.RotateTransform(180f);
