@@ -460,6 +460,8 @@ namespace Tests
 		[Fact]
 		public void DelayTypedOnTheInputPageReachesTheDevice()
 		{
+			// IN0 and IN1 linked for the delay time alone
+			_row["ingains"] = "IN0,IN1-1-DELAY=Time";
 			using (Frm002 frm = InputPage())
 			{
 				frm.Show();
@@ -470,6 +472,9 @@ namespace Tests
 			Assert.Equal(12.5f, d.Delay.Time);
 			StandIn.ReadBack(_row, d, () => d.Delay.Time = 0);
 			Assert.Equal(12.5f, d.Delay.Time);
+			ProDelay linked = Mess.DelayList["In1"];
+			StandIn.ReadBack(_row, linked, () => linked.Delay.Time = 0);
+			Assert.Equal(12.5f, linked.Delay.Time);
 		}
 
 		[Fact]

@@ -213,6 +213,8 @@ namespace Tests
 		[Fact]
 		public void OutputDelayHighPassAndPeqBandTypedReachTheDevice()
 		{
+			// OUT0 and OUT1 linked for the delay time alone
+			_row["outgains"] = "OUT0,OUT1-1-DELAY=Time";
 			using (Host())
 			{
 				// the user types a delay, a high-pass frequency and a band frequency
@@ -227,6 +229,9 @@ namespace Tests
 			ProDelay delay = Mess.DelayList["Out0"];
 			StandIn.ReadBack(_row, delay, () => delay.Delay.Time = 0);
 			Assert.Equal(10f, delay.Delay.Time);
+			ProDelay linked = Mess.DelayList["Out1"];
+			StandIn.ReadBack(_row, linked, () => linked.Delay.Time = 0);
+			Assert.Equal(10f, linked.Delay.Time);
 			ProHlpf high = Mess.HpfList["Out0"];
 			StandIn.ReadBack(_row, high, () => high.Hlpf.Fc = 0);
 			Assert.Equal(120u, high.Hlpf.Fc);

@@ -173,7 +173,7 @@ namespace AppClient
             temp_new.Time = dc.MsValue;
 
             string chn = _chn;
-            if (IsNetLink(_chn, "DELAY", "Bypass"))
+            if (IsNetLink(_chn, "DELAY", "Time"))
             {
                 for (int j = 0; j < DeviceRows.Count(); j++)
                 {
@@ -183,7 +183,7 @@ namespace AppClient
                     temp_new.CompareAndLinkObj(temp_old, dm.DelayList[_chn].Delay);
                     // The current channel is sent first. Linked channels then receive its time.
                     FrameBuild.BuildFrame(drr, dm.DelayList[_chn], CFunIndex.CHN_SET);
-                    if (IsLink(_chn, "DELAY", "Bypass", out chn))
+                    if (IsLink(_chn, "DELAY", "Time", out chn))
                     {
                         string[] chns = chn.Split(',');
                         for (int i = 0; i < chns.Count(); i++)
@@ -202,7 +202,7 @@ namespace AppClient
                 FrameBuild.BuildFrame(_dr, dm.DelayList[_chn], CFunIndex.CHN_SET);
                 // When the channel is in no group, IsLink returns false and only the current
                 // channel is sent.
-                if (IsLink(_chn, "DELAY", "Bypass", out chn))
+                if (IsLink(_chn, "DELAY", "Time", out chn))
                 {
                     string[] chns = chn.Split(',');
                     for (int i = 0; i < chns.Count(); i++)

@@ -587,8 +587,7 @@ namespace AppClient
             DelayClipBoard.Bypass = Convert.ToByte(dc.IsByPass);
             string linkchan = _chn;
             #region 是网络链接
-            // The network link is looked up under "DELAY"/"Bypass". Both the bypass and time
-            // handlers use this key.
+            // The network link is looked up under "DELAY"/"Bypass"; the time handler uses "Time".
             if (IsNetLink(_chn, "DELAY", "Bypass"))
             {
                 //先修改数据
@@ -703,9 +702,8 @@ namespace AppClient
 
 
             #region  有网络链接
-            // The link check uses the "Bypass" key even though the time is what changes, so the
-            // time follows the bypass link grouping.
-            if (IsNetLink(_chn, "DELAY", "Bypass"))
+            // The time follows the links that hold the delay's "Time".
+            if (IsNetLink(_chn, "DELAY", "Time"))
             {
                 //修改所有的数据 并且打上已修改的标识
                 for (int i = 0; i < DeviceRows.Count(); i++)
@@ -714,7 +712,7 @@ namespace AppClient
                     dm = dr["mess"] as DevMess;
                     DelayClipBoard.CompareAndLinkObj(oldDelay, dm.DelayList[_chn].Delay);
                     #region 有通道链接
-                    if (IsLink(_chn, "DELAY", "Bypass", out linkchan))
+                    if (IsLink(_chn, "DELAY", "Time", out linkchan))
                     {
                         string[] chns = linkchan.Split(',');
                         for (int j = 0; j < chns.Count(); j++)
@@ -740,7 +738,7 @@ namespace AppClient
             {
                 DelayClipBoard.CompareAndLinkObj(oldDelay, dm.DelayList[_chn].Delay);
                 #region 有通道链接
-                if (IsLink(_chn, "DELAY", "Bypass", out linkchan))
+                if (IsLink(_chn, "DELAY", "Time", out linkchan))
                 {
                     string[] chns = linkchan.Split(',');
                     for (int j = 0; j < chns.Count(); j++)
