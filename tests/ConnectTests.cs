@@ -345,6 +345,11 @@ namespace Tests
 				int lit = Enumerable.Range(0, level.Height).Count(y => bmp.GetPixel(level.Width / 2, y).ToArgb() == System.Drawing.Color.FromArgb(26, 103, 254).ToArgb());
 				Assert.True(lit > level.Height / 6, "the meter shows " + lit + " lit rows for " + level.Value + " dB");
 			}
+			// the shown page's button clicked again: its meter goes on reading
+			Call(ws, "btn_ButtonClick", null, EventArgs.Empty);
+			PumpUntil(() => false, 500);
+			level.Value = level.MinValue;
+			Assert.True(PumpUntil(() => level.Value > level.MinValue, 20000), "the meter stopped when its page's button was clicked again");
 		}
 
 		[Fact]
@@ -387,6 +392,13 @@ namespace Tests
 			Assert.True(PumpUntil(() => row["mess"] is DevMess && ((DevMess)row["mess"]).GainList["In1"].Gain.Value == -7.5f && DeviceForm(row) != null, 20000),
 				"the device did not open with the stand-in's gain");
 			Assert.Empty(_thrown);
+			// the picked node, selected while the tree has the focus, is drawn on the selection colour
+			using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(300, 40))
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+			{
+				Call(_main, "tv_DrawNode", _main.tv, new DrawTreeNodeEventArgs(g, node, new System.Drawing.Rectangle(0, 0, 300, 40), TreeNodeStates.Selected | TreeNodeStates.Focused));
+				Assert.Equal(System.Drawing.SystemColors.ActiveCaption.ToArgb(), bmp.GetPixel(299, 39).ToArgb());
+			}
 		}
 
 		/// <summary>The toolbar's connect button over TCP: a press closes the link and the device goes offline, a second press

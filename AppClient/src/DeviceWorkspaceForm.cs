@@ -230,7 +230,8 @@ namespace AppClient
         }
         private void btn_ButtonClick(object sender, EventArgs e)
         {
-            // All VU reading stops first, so only the page shown afterwards is polled.
+            // All VU reading stops first, so only the page shown afterwards is polled (the page
+            // already shown starts again).
             InForm.ReadVu = false;
             OutForm.ReadVu = false;
             OverForm.ReadVu = false;
@@ -255,8 +256,8 @@ namespace AppClient
                         InForm.Show();
                         InForm.BringToFront();
                         InForm.RefreshForm();
-                        InForm.ReadVu = true;
                     }
+                    InForm.ReadVu = true;
                     break;
                 case "Output":
                     if (f == null || f.GetType() != OutForm.GetType())
@@ -270,8 +271,8 @@ namespace AppClient
                         OutForm.Show();
                         OutForm.BringToFront();
                         OutForm.RefreshForm();
-                        OutForm.ReadVu = true;
                     }
+                    OutForm.ReadVu = true;
                     break;
                 case "OverView":
                     if (f == null || f.GetType() != OverForm.GetType())
@@ -282,8 +283,8 @@ namespace AppClient
                         OverForm.Show();
                         OverForm.BringToFront();
                         OverForm.RefreshForm();
-                        OverForm.ReadVu = true;
                     }
+                    OverForm.ReadVu = true;
                     break;
             }
         }

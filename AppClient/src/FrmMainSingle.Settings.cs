@@ -484,7 +484,7 @@ namespace AppClient
         private void tv_DrawNode(object sender, DrawTreeNodeEventArgs e)
         {
             //background
-            if (e.State == TreeNodeStates.Selected)
+            if ((e.State & TreeNodeStates.Selected) != 0)
                 e.Graphics.FillRectangle(new SolidBrush(SystemColors.ActiveCaption), e.Bounds);
 
             //string
