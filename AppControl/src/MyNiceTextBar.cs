@@ -29,6 +29,7 @@ namespace AppControl
         private byte _phaseValue = 0;
         private bool _showMuteButton = true;
         private bool _showInvertButton = true;
+        private bool _showUpDown = true;
         private TickMode _tickType = TickMode.Standard;
         private TitleMode _titleType = TitleMode.Line;
         private Color _tickColor = Color.FromArgb(60, 0x5c, 90);
@@ -129,8 +130,7 @@ namespace AppControl
             {
                 return this._tickType;
             }
-            // Any mode other than Standard hides the numeric box, but the next resize shows it
-            // again.
+            // Any mode other than Standard hides the numeric box.
             set
             {
                 this._tickType = (this._tickType != value) ? value : this._tickType;
@@ -524,6 +524,7 @@ namespace AppControl
             }
             set
             {
+                this._showUpDown = value;
                 this.upDowTxt.Visible = value;
             }
         }
@@ -832,13 +833,13 @@ namespace AppControl
                     this.btn_Mute.font_Out = "";
                     this.btn_Mute.font_Over = "";
                 }
-                if (NameAndTexts.Split(new char[] { '|' })[1] == "1")
+                if (!this.ButtonImage && NameAndTexts.Split(new char[] { '|' })[1] == "1")
                 {
                     this.btn_Phase.font_Mouse_Down = "√";
                     this.btn_Phase.font_Out = "√";
                     this.btn_Phase.font_Over = "√";
                 }
-                else if (NameAndTexts.Split(new char[] { '|' })[1] == "0")
+                else if (!this.ButtonImage && NameAndTexts.Split(new char[] { '|' })[1] == "0")
                 {
                     this.btn_Phase.font_Mouse_Down = "";
                     this.btn_Phase.font_Out = "";
@@ -893,9 +894,8 @@ namespace AppControl
                 // slider at 52, the box sits at 454 and the slider is 508 - 56 - 55 = 397 wide.
                 this.upDowTxt.Left = (base.Width - this.upDowTxt.Width) - 4;
                 this.tBar.Width = (base.Width - (this.tBar.Left + 4)) - (this.upDowTxt.Width + 5);
-                // The text box is made visible on every resize, which overrides ShowUpDown = false
-                // or a non-Standard TickType.
-                this.upDowTxt.Visible = true;
+                // The text box shows as ShowUpDown (or the TickType that set it) last said.
+                this.upDowTxt.Visible = this._showUpDown;
                 this.pLeft.Visible = true;
             }
             else if (base.Width <= 556)
@@ -917,7 +917,7 @@ namespace AppControl
                 this.upDowTxt.Top = (base.Height - this.upDowTxt.Height) / 2;
                 this.upDowTxt.Left = (base.Width - this.upDowTxt.Width) - 4;
                 this.tBar.Width = (base.Width - (this.tBar.Left + 4)) - (this.upDowTxt.Width + 5);
-                this.upDowTxt.Visible = true;
+                this.upDowTxt.Visible = this._showUpDown;
                 this.pLeft.Visible = true;
             }
             else
@@ -939,7 +939,7 @@ namespace AppControl
                 this.upDowTxt.Top = (base.Height - this.upDowTxt.Height) / 2;
                 this.upDowTxt.Left = (base.Width - this.upDowTxt.Width) - 4;
                 this.tBar.Width = (base.Width - (this.tBar.Left + 4)) - (this.upDowTxt.Width + 5);
-                this.upDowTxt.Visible = true;
+                this.upDowTxt.Visible = this._showUpDown;
                 this.pLeft.Visible = true;
             }
             this.tBar.Top = ((base.Height - this.tBar.Height) / 2)-1;
@@ -1453,10 +1453,9 @@ namespace AppControl
                 }
                 else
                 {
-                    // Precision mode places a fixed 8x16 tick image instead of a number. Its X
-                    // subtracts minimum from i a second time, so it only lines up with the labels
-                    // when minimum is 0.
-                    float num7 = drawRect.X + (float)(((((i - minimum) * 1.0) / ((double) (maximum - minimum))) * ((double) drawRect.Width)));
+                    // The other modes place a fixed 8x16 tick image instead of a number, where the
+                    // label would stand.
+                    float num7 = drawRect.X + (float)((((i * 1.0) / ((double) (maximum - minimum))) * ((double) drawRect.Width)));
                     float num8 = (drawRect.Y + (drawRect.Height / 2f)) - 8f;
                     g.DrawImage(RResource.Tickline, num7, num8, 8, 0x10);
                 }
