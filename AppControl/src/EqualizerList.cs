@@ -685,13 +685,13 @@ namespace AppControl
         public int ShowNum
         {
             get { return _showNum; }
-            // The value is capped at PeqCount but has no lower bound here. The drawing code
-            // divides by _showNum - 1, so it must stay at least 2.
+            // The value is capped at PeqCount and kept at least 2, because the drawing code
+            // divides by _showNum - 1.
             set
             {
                 if (_showNum != value)
                 {
-                    value = Math.Min(_peqCount, value);
+                    value = Math.Max(2, Math.Min(_peqCount, value));
                     _showNum = value;
                     InitiPeq(_peqCount, _showNum);
                     InitiHlp();

@@ -51,7 +51,7 @@ namespace AppControl
             get
             {
                 string text;
-                // The entry under the empty key holds the full label text; until one is stored,
+                // The entry under the empty key holds the label's name; until one is stored,
                 // the base Text is returned.
                 return _textList.TryGetValue(string.Empty, out text) ? text : base.Text;
             }
@@ -566,7 +566,7 @@ namespace AppControl
         }
 
         /// <summary>
-        /// Parses "name,key:value,key:value". The whole input is stored as the name entry.
+        /// Parses "name,key:value,key:value". The first part is stored as the name entry.
         /// base.Text takes the first part only when that part has no colon. Later parts with at
         /// least one colon add or overwrite an entry using the text before and after the first
         /// colon; parts without a colon are skipped.
@@ -579,7 +579,7 @@ namespace AppControl
                 if (array.Length >= 1)
                 {
                     string[] array1 = array[0].Split(':');
-                    this._textList[string.Empty] = NameAndTexts;
+                    this._textList[string.Empty] = array[0];
                     if (array1.Length == 1 && array1[0] != null)
                     {
                         base.Text = array[0];

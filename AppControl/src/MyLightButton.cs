@@ -10,7 +10,8 @@ namespace AppControl
 {
     /// <summary>
     /// Button that paints its own face. The look depends on ControlState, DrawImage and the colour
-    /// properties below, and SetRegion clips the control to an elliptical outline on every paint.
+    /// properties below, and SetRegion clips the control to an elliptical outline on every paint
+    /// while Ellipse is set.
     /// </summary>
     public class MyLightButton : Button
     {
@@ -641,7 +642,7 @@ namespace AppControl
                 path.AddEllipse(new Rectangle(x + 1, y + 1, w - 2, h - 2));
 
                 //appy the region
-                this.Region = new Region(path);
+                this.Region = _ellipse ? new Region(path) : null;
 
             }
 

@@ -70,8 +70,7 @@ namespace AppControl
         }
         /// <summary>
         /// Only the image pair for the current Orientation is loaded; the other pair stays as it
-        /// was, null if never loaded, so a later Orientation change needs ButtonImage or
-        /// buttonEllipse set again.
+        /// was, null until OnRenderThumb first draws that Orientation.
         /// </summary>
         private void GetButtonImage()
         {
@@ -314,12 +313,16 @@ namespace AppControl
             if (buttonImage)
             {
                 bool flag = e.Orientation == Orientation.Horizontal;
+                // The pair of an Orientation set after ButtonImage is loaded at its first paint.
+                if ((flag ? this._norImage_H : this._norImage_V) == null)
+                {
+                    this.GetButtonImage();
+                }
                 if (flag)
                 {
                     bool flag2 = e.Pressed == Thumb_Pressed.Pressed;
                     if (flag2)
                     {
-                        // Images must already be loaded through ButtonImage or buttonEllipse.
                         e.Graphics.DrawImage(this._preImage_H, e.ThumbRect);
                     }
                     else
