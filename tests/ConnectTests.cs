@@ -531,7 +531,8 @@ namespace Tests
 		public void SwitchedPagesShowAsTheirDesignersStackThem(int edition)
 		{
 			StartMain(0, _link, edition);
-			Form device = DeviceForm(CSysMess.CurDevRow);
+			Form device = null;
+			Assert.True(PumpUntil(() => (device = DeviceForm(CSysMess.CurDevRow)) != null, 20000), "the device did not open");
 			AppControl.MyButtonList pages = Field<AppControl.MyButtonList>(device, "btn_List");
 			Control pnl = Field<Control>(device, "pnl");
 			foreach (string page in new[] { "OverView", "Input", "OverView", "Output", "OverView", "Input", "Output" })
