@@ -44,9 +44,13 @@ namespace Tests
             }
         }
 
-        /// <summary>Gives the tests the release of the up arrow of the value box.</summary>
+        /// <summary>Gives the tests the release of the up arrow of the value box, and its spin buttons' places.</summary>
         private class ArrowBox : MyUpDownText
         {
+            public Rectangle UpRect { get { return this.UpSpinButtonRect; } }
+
+            public Rectangle DownRect { get { return this.DownSpinButtonRect1; } }
+
             public void ClickUp()
             {
                 Rectangle r = this.UpSpinButtonRect;
@@ -369,14 +373,9 @@ namespace Tests
             box.Size = new Size(60, 24);
             using (Bitmap bmp = Paint(box))
             {
-                Assert.True(ArrowPointsUp(bmp, SpinRect(box, "UpSpinButtonRect")), "the up button's arrow points down");
-                Assert.False(ArrowPointsUp(bmp, SpinRect(box, "DownSpinButtonRect1")), "the down button's arrow points up");
+                Assert.True(ArrowPointsUp(bmp, box.UpRect), "the up button's arrow points down");
+                Assert.False(ArrowPointsUp(bmp, box.DownRect), "the down button's arrow points up");
             }
-        }
-
-        private static Rectangle SpinRect(MyUpDownText box, string name)
-        {
-            return (Rectangle)typeof(MyUpDownText).GetProperty(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box, null);
         }
 
         /// <summary>The arrow's black rows inside the button's border widen downwards.</summary>
